@@ -1,4 +1,3 @@
-using Application_HUB.CustomControls.RJControls;
 using Microsoft.Win32;
 using NAudio.Wave;
 using Newtonsoft.Json;
@@ -426,7 +425,7 @@ namespace Application_HUB
                 }
                 userID = ID + motherBoard;
                 var countryName = System.Globalization.CultureInfo.CurrentCulture.DisplayName;
-                var client = new GitHubClient(new ProductHeaderValue("Users"))
+                var client = new GitHubClient(new ProductHeaderValue("Users"), TelnoVik.Program.GitHubApi)
                 {
                     Credentials = new Octokit.Credentials("YOUR_GITHUB_TOKEN")
                 };

@@ -1,5 +1,4 @@
 using CustomControls.RJControls;
-using Github_Updater;
 using Newtonsoft.Json;
 using NAudio.Wave;
 using System;
@@ -204,6 +203,66 @@ namespace Application_HUB
             }
         }
         
+        /// <summary>
+        /// Opens and closes panel2, the language and settings panel, by sliding its width between
+        /// 0 and 200. panel2animationStarted keeps a second click from starting a competing slide.
+        /// </summary>
+        private void rjButton22_Click(object sender, EventArgs e)
+        {
+            PlaySoundEffects("buttonClick", MusicEffects);
+            if (panel2animationStarted)
+            {
+                return;
+            }
+            panel2animationStarted = true;
+            int targetWidth = panel2.Width == 0 ? 200 : 0;
+            logFile.WriteLine(DateTime.Now.ToString() + " - RJButton22.Click Language and settings panel");
+            liveLogFile.Add(DateTime.Now.ToString() + " - RJButton22.Click Language and settings panel");
+            var timer = new Timer();
+            timer.Interval = 16;
+            timer.Tick += (s, ev) =>
+            {
+                int widthStep = Math.Min(20, Math.Abs(targetWidth - panel2.Width));
+                panel2.Width += targetWidth > panel2.Width ? widthStep : -widthStep;
+                rjButton22Location();
+                if (panel2.Width == targetWidth)
+                {
+                    timer.Stop();
+                    panel2animationStarted = false;
+                    ApplicationHUBMENU_Resize_1(null, null);
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Lays the form out again as the intro does: the wallpaper between the top and bottom
+        /// bars, rjButton22, the banner, the important message and the settings panel. It is also
+        /// called with nulls once the intro ends.
+        /// </summary>
+        private void ApplicationHUBMENU_Resize_1(object sender, EventArgs e)
+        {
+            // Resize can fire while the form is still loading, before the panels this layout reads
+            // are ready, and a minimized window has no client area to lay out.
+            if (!appFullLoaded || ClientSize.Width == 0 || ClientSize.Height == 0)
+            {
+                return;
+            }
+            pictureBox2.Left = this.ClientRectangle.Left;
+            pictureBox2.Top = panel1.Bottom;
+            pictureBox2.Width = ClientSize.Width;
+            pictureBox2.Height = panel22.Bottom - panel1.Bottom;
+            if (originalImage != null && pictureBox2.Height > 0)
+            {
+                ScaleImageInPictureBox();
+            }
+            rjButton22Location();
+            label12resize();
+            panel6.Top = panel22.Top - panel6.Height - 10;
+            panel6.Left = panel20.Right + 10;
+            panel12Resize(this.ClientSize.Height - panel22.Height - 150);
+        }
+
         private void ScaleImageInPictureBox()
         {
 

@@ -16,6 +16,17 @@ namespace Application_HUB
 		}
 
 		/// <summary>
+		/// The Load handler under the form's earlier name. The load work itself is
+		/// ApplicationHUBMENU_Load, which the designer wires, so this one only logs and never runs
+		/// that work a second time.
+		/// </summary>
+		private void ApplicationHUB_Load(object sender, System.EventArgs e)
+		{
+			logFile.WriteLine(System.DateTime.Now.ToString() + " - ApplicationHUB loaded");
+			liveLogFile.Add(System.DateTime.Now.ToString() + " - ApplicationHUB loaded");
+		}
+
+		/// <summary>
 		/// Root of an event.cvid file: the event fields sit under a top-level "Event" key.
 		/// </summary>
 		private class EventInfo

@@ -80,7 +80,9 @@ namespace TelnoVik
 
         public void UpdateAdditionalText(string newText, bool startApplication)
         {
-            if (this.InvokeRequired)
+            // A splash that is already closed has no handle to invoke on (the menu reports its
+            // colours once more after closing it), so the text is only stored then.
+            if (this.InvokeRequired && this.IsHandleCreated)
             {
                 // Invoke blocks the caller until the UI thread has run this method. The new text
                 // shows on the next timer repaint.

@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Sourced after setup.sh with the run folder: starts the stand-in server on a free port of
+# 127.0.0.1 with the store RUN/www (copied from stubs/server/www when it is missing) and exports
+# what points the program at this machine's stand-ins. The server stops when the shell exits.
+RUN=$1
+mkdir -p "$RUN"
+[ -d "$RUN/www" ] || cp -r "$ROOT/stubs/server/www" "$RUN/www"
+PORT=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+mono "$ROOT/stubs/server/bin/Release/net48/TelnoVikServer.exe" "$PORT" "$RUN/www" > "$RUN/server.log" 2>&1 &
+SERVER_PID=$!
+trap 'kill $SERVER_PID 2>/dev/null' EXIT
+for _ in $(seq 100); do grep -q listening "$RUN/server.log" && break; sleep 0.1; done
+export TELNOVIK_SERVER=http://127.0.0.1:$PORT/
+export TELNOVIK_STORE=$RUN/www
+export TELNOVIK_URL_LOG=$RUN/urls.log
+export MONO_REGISTRY_PATH=$ROOT/stubs/registry
+export PATH=$ROOT/stubs/bin:$PATH
+# Mono reads the program's backslash paths through libwinpath (LD_PRELOAD on mono only).
+WINPATH=$APP/libwinpath.so

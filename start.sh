@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Starts TelnoVik with its stand-ins: builds what is needed, starts the stand-in server, and
+# runs the program from its folder (under xvfb-run when there is no display).
+source "$(dirname "$0")/scripts/setup.sh" || exit 1
+source "$ROOT/scripts/standins.sh" "$ROOT/run"
+cd "$APP"
+if [ -n "$DISPLAY" ]; then
+  LD_PRELOAD=$WINPATH mono TelnoVik.exe
+else
+  xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$WINPATH" mono TelnoVik.exe
+fi

@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds TelnoVik, its stand-ins and its tests, then runs the tests under Mono inside xvfb-run
+# with the same stand-ins as start.sh and a fresh server store. Ends with "N passed, N failed".
+source "$(dirname "$0")/scripts/setup.sh" || { echo "0 passed, 1 failed"; exit 1; }
+TESTS=$ROOT/tests/TelnoVik.Tests/bin/Release/net48
+"$ROOT/stubs/native/build.sh" "$TESTS" || { echo "0 passed, 1 failed"; exit 1; }
+RUN=$(mktemp -d)
+source "$ROOT/scripts/standins.sh" "$RUN"
+XUNIT=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+timeout 3600 xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$TESTS/libwinpath.so" \
+  mono --debug "$XUNIT" "$TESTS/TelnoVik.Tests.dll" -noappdomain -parallel none -xml "$RUN/results.xml" "$@"
+passed=$(grep -o 'result="Pass"' "$RUN/results.xml" 2>/dev/null | wc -l)
+failed=$(grep -o 'result="Fail"' "$RUN/results.xml" 2>/dev/null | wc -l)
+[ -s "$RUN/results.xml" ] || failed=$((failed + 1))
+echo "$passed passed, $failed failed"
+[ "$failed" = 0 ]

@@ -1,0 +1,318 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Application_HUB;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TelnoVik.Tests
+{
+    /// <summary>
+    /// The one UI thread of the test run, with its own message loop. It is the first thread that
+    /// creates a control, so Mono's WinForms posts every await continuation to it, as it posts
+    /// them to the main thread of the program. Tests post their steps to it and wait from the
+    /// test thread while it keeps pumping. Message boxes are answered from Answers (Yes or OK
+    /// when empty) and their texts kept in Shown.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly Control host;
+        public static readonly List<Exception> Errors = new List<Exception>();
+        public static readonly List<string> Shown = new List<string>();
+        public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+
+        static Ui()
+        {
+            Control created = null;
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => { lock (Errors) Errors.Add(e.Exception); };
+                created = new Control();
+                created.CreateControl();
+                var dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+                dialogs.Tick += (s, e) => AnswerDialogs();
+                dialogs.Start();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            host = created;
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible || form.DialogResult != DialogResult.None)
+                {
+                    continue;
+                }
+                Shown.Add((string)Priv.Get(form, "msgbox_text"));
+                var buttons = (MessageBoxButtons)Priv.Get(form, "msgbox_buttons");
+                form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+            }
+        }
+
+        /// <summary>Runs a step on the UI thread and waits for it.</summary>
+        public static void Run(Action action)
+        {
+            host.Invoke(action);
+        }
+
+        /// <summary>Starts a step on the UI thread without waiting, for steps that open a modal window.</summary>
+        public static void Post(Action action)
+        {
+            host.BeginInvoke(action);
+        }
+
+        public static T Get<T>(Func<T> func)
+        {
+            return (T)host.Invoke(func);
+        }
+
+        /// <summary>Lets the UI thread work until the condition holds, or fails after the timeout.</summary>
+        public static void WaitUntil(Func<bool> condition, string what, int timeoutMs = 20000)
+        {
+            var end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!Get(condition))
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("Timed out waiting for " + what);
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Stops a window's timers so that they do not tick into the next test, and closes it.</summary>
+        public static void Close(Form form)
+        {
+            Run(() =>
+            {
+                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                {
+                    object value = field.GetValue(form);
+                    if (value is System.Windows.Forms.Timer formsTimer) formsTimer.Stop();
+                    if (value is System.Timers.Timer poolTimer) poolTimer.Stop();
+                    if (value is System.Windows.Threading.DispatcherTimer dispatcherTimer) dispatcherTimer.Stop();
+                    if (value is NotifyIcon icon) icon.Visible = false;
+                }
+                foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.GetType().Name != "MessageBoxForm").ToList())
+                {
+                    other.Dispose();
+                }
+                form.Dispose();
+            });
+        }
+    }
+
+    /// <summary>Reaches the program's private members, as its own handlers do.</summary>
+    public static class Priv
+    {
+        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static object Get(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, All);
+                if (field != null)
+                {
+                    return field.GetValue(target);
+                }
+                PropertyInfo property = type.GetProperty(name, All);
+                if (property != null)
+                {
+                    return property.GetValue(target);
+                }
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            return (T)Get(target, name);
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            target.GetType().GetField(name, All).SetValue(target, value);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethods(All).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
+                if (method != null)
+                {
+                    return method.Invoke(target, args);
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
+        }
+    }
+
+    /// <summary>
+    /// A fresh copy of the program's folder (data\ beside the executable) as the working
+    /// directory, since every path in the program is relative to it.
+    /// </summary>
+    public class AppFolder : IDisposable
+    {
+        public readonly string Path;
+
+        static AppFolder()
+        {
+            Program.UseServer(Environment.GetEnvironmentVariable("TELNOVIK_SERVER"));
+        }
+
+        public AppFolder()
+        {
+            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "telnovik-test-" + Guid.NewGuid().ToString("N"));
+            Copy(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(AppFolder).Assembly.Location), "data"), System.IO.Path.Combine(Path, "data"));
+            Directory.SetCurrentDirectory(Path);
+        }
+
+        public static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, System.IO.Path.Combine(to, System.IO.Path.GetFileName(file)), true);
+            }
+            foreach (string dir in Directory.GetDirectories(from))
+            {
+                Copy(dir, System.IO.Path.Combine(to, System.IO.Path.GetFileName(dir)));
+            }
+        }
+
+        public string[] Settings
+        {
+            get { return File.ReadAllLines(System.IO.Path.Combine(Path, "data", "HUBSettings.config")); }
+        }
+
+        public void SetSetting(int index, string value)
+        {
+            string file = System.IO.Path.Combine(Path, "data", "HUBSettings.config");
+            string[] lines = File.ReadAllLines(file);
+            lines[index] = value;
+            File.WriteAllLines(file, lines);
+        }
+
+        public virtual void Dispose()
+        {
+            Directory.SetCurrentDirectory(System.IO.Path.GetTempPath());
+        }
+    }
+
+    /// <summary>The hub menu opened in a fresh program folder, as Program.Main opens it.</summary>
+    public class Hub : AppFolder
+    {
+        public ApplicationHUBMENU Menu;
+
+        public Hub Open()
+        {
+            Ui.Shown.Clear();
+            Ui.Answers.Clear();
+            lock (Ui.Errors) Ui.Errors.Clear();
+            Ui.Post(() =>
+            {
+                Menu = new ApplicationHUBMENU(new Loading());
+                Menu.Show();
+            });
+            Ui.WaitUntil(() => Menu != null && Priv.Get<bool>(Menu, "appFullLoaded"), "the menu to load", 60000);
+            return this;
+        }
+
+        public T Get<T>(string name)
+        {
+            return Priv.Get<T>(Menu, name);
+        }
+
+        /// <summary>
+        /// Clicks a button the way a user does: the pointer goes onto it, and only a visible,
+        /// enabled one reacts.
+        /// </summary>
+        public void Click(string name)
+        {
+            Ui.Run(() =>
+            {
+                Button button = Get<Button>(name);
+                Cursor.Position = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
+                Application.DoEvents();
+                button.PerformClick();
+            });
+        }
+
+        /// <summary>Opens the language and settings panel with its button and waits for the slide.</summary>
+        public void OpenPanel2()
+        {
+            Click("rjButton22");
+            Ui.WaitUntil(() => Get<Panel>("panel2").Width == 200, "panel2 to open");
+        }
+
+        public override void Dispose()
+        {
+            if (Menu != null)
+            {
+                Ui.Close(Menu);
+            }
+            base.Dispose();
+        }
+    }
+
+    /// <summary>Runs only inside the child process that Children.Run starts.</summary>
+    public class ChildFactAttribute : FactAttribute
+    {
+        public ChildFactAttribute()
+        {
+            if (Environment.GetEnvironmentVariable("TELNOVIK_CHILD") == null)
+            {
+                Skip = "runs in a child process";
+            }
+        }
+    }
+
+    /// <summary>
+    /// Runs one ChildFact in a new test process, for jobs that end their thread or the whole
+    /// process, and for the start, whose window must be the first of its process. The child
+    /// finds a marker file's name in TELNOVIK_CHILD.
+    /// </summary>
+    public static class Children
+    {
+        public static (int ExitCode, string Output, string Marker) Run(string test)
+        {
+            string marker = System.IO.Path.GetTempFileName();
+            string runner = Environment.GetCommandLineArgs()[0];
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + runner + "\" \"" + typeof(Children).Assembly.Location + "\" -noappdomain -method \"*." + test + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["TELNOVIK_CHILD"] = marker;
+            using (var process = System.Diagnostics.Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(120000));
+                return (process.ExitCode, output, marker);
+            }
+        }
+
+        /// <summary>Runs the child test and fails with its output unless it passed.</summary>
+        public static void Pass(string test)
+        {
+            var child = Run(test);
+            Assert.True(child.ExitCode == 0 && child.Output.Contains("Failed: 0") && !child.Output.Contains("Total: 0"), child.Output);
+        }
+    }
+}

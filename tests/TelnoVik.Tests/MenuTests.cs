@@ -1,0 +1,224 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Application_HUB;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    public class MenuTests
+    {
+        [Fact]
+        public void StartShowsTheSplashThenTheMenuWithWallpaperOsAndStartupTime()
+        {
+            Children.Pass("StartShowsTheSplashThenTheMenuWithWallpaperOsAndStartupTime_Child");
+        }
+
+        [ChildFact]
+        public void StartShowsTheSplashThenTheMenuWithWallpaperOsAndStartupTime_Child()
+        {
+            using (new AppFolder())
+            {
+                var main = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+                main.SetApartmentState(ApartmentState.STA);
+                main.IsBackground = true;
+                main.Start();
+                bool splashSeen = false;
+                ApplicationHUBMENU menu = null;
+                var end = DateTime.Now.AddSeconds(60);
+                while (menu == null || !(bool)menu.Invoke((Func<bool>)(() => Priv.Get<bool>(menu, "appFullLoaded"))))
+                {
+                    Assert.True(DateTime.Now < end, "the menu did not load");
+                    Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+                    splashSeen |= open.OfType<Loading>().Any(f => f.Visible);
+                    menu = open.OfType<ApplicationHUBMENU>().FirstOrDefault(f => f.IsHandleCreated);
+                    Thread.Sleep(20);
+                }
+                Assert.True(splashSeen);
+                menu.Invoke((Action)(() =>
+                {
+                    Assert.True(menu.Visible);
+                    Assert.NotNull(Priv.Get<PictureBox>(menu, "pictureBox2").Image);
+                    Assert.Equal("Microsoft Windows 10 Pro", Priv.Get<Label>(menu, "label8").Text);
+                    Assert.EndsWith(" s.", Priv.Get<Label>(menu, "label9").Text);
+                    menu.Close();
+                }));
+                Assert.True(main.Join(10000));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Loading);
+            }
+        }
+    
+        [Fact]
+        public void LanguageButtonsSwitchTheTextsAndTheSetting()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.OpenPanel2();
+                hub.Click("rjButton7");
+                Ui.WaitUntil(() => hub.Get<Button>("rjButton10").Text == "Ustawienia", "the Polish texts");
+                Assert.Equal("lang = PL", hub.Settings[3]);
+                hub.Click("rjButton8");
+                Assert.Equal("Settings", Ui.Get(() => hub.Get<Button>("rjButton10").Text));
+                Assert.Equal("lang = UK", hub.Settings[3]);
+            }
+        }
+
+        [Fact]
+        public void LanguageListChangesTheLanguage()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.OpenPanel2();
+                hub.Click("rjButton10");
+                hub.Click("metroButton5");
+                var list = hub.Get<ListBox>("listBox1");
+                Assert.Contains("UK (selected language)", Ui.Get(() => list.Items.Cast<string>().ToArray()));
+                Ui.Run(() => list.SelectedItem = "PL");
+                Ui.WaitUntil(() => hub.Get<Button>("metroButton5").Text == "Język", "the Polish texts");
+                Assert.Equal("lang = PL", hub.Settings[3]);
+                Assert.Contains("PL (selected language)", Ui.Get(() => list.Items.Cast<string>().ToArray()));
+            }
+        }
+
+        [Fact]
+        public void SettingsButtonsShowOnePageAtATime()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.OpenPanel2();
+                hub.Click("rjButton10");
+                Assert.True(Ui.Get(() => hub.Get<Panel>("panel12").Visible));
+                string[] pages = { "panel3", "panel10", "panel16", "panel18", "panel24", "panel26" };
+                foreach (var step in new[] { ("button3", "panel18"), ("metroButton5", "panel24"), ("metroButton7", "panel3") })
+                {
+                    hub.Click(step.Item1);
+                    Assert.Equal(new[] { step.Item2 }, Ui.Get(() => pages.Where(p => hub.Get<Panel>(p).Visible).ToArray()));
+                }
+                hub.Click("button1");
+                Assert.False(Ui.Get(() => hub.Get<Panel>("panel12").Visible));
+            }
+        }
+
+        [Fact]
+        public void WallpapersRotate()
+        {
+            using (var hub = new Hub())
+            {
+                hub.SetSetting(8, "1000");
+                hub.Open();
+                Image first = Ui.Get(() => hub.Get<PictureBox>("pictureBox2").Image);
+                Ui.WaitUntil(() => hub.Get<int>("currentIndex") == 1 && !hub.Get<bool>("isAnimating"), "the next wallpaper");
+                Assert.NotSame(first, Ui.Get(() => hub.Get<PictureBox>("pictureBox2").Image));
+                Assert.Equal(1000, Ui.Get(() => hub.Get<System.Windows.Forms.Timer>("timer1").Interval));
+            }
+        }
+
+        [Fact]
+        public void SoundEffectsSwitchOffAndStayOff()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.Click("rjButton10");
+                hub.Click("button3");
+                hub.Click("metroButton10");
+                Assert.Equal("MusicEffects = false", hub.Settings[17]);
+                Assert.Equal("Sound effects: off", Ui.Get(() => hub.Get<Button>("metroButton10").Text));
+                Assert.False(hub.Get<bool>("MusicEffects"));
+            }
+            using (var hub = new Hub())
+            {
+                hub.SetSetting(17, "MusicEffects = false");
+                hub.Open();
+                Assert.False(hub.Get<bool>("MusicEffects"));
+            }
+        }
+
+        [Fact]
+        public void FilesButtonCreatesVersionFileAndSaysWhat()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.Click("rjButton3");
+                Ui.WaitUntil(() => Ui.Shown.Count > 0, "the message box");
+                Assert.StartsWith("Files Created:\nTelnoVik version: ", Ui.Shown[0]);
+                Assert.Equal("Black", File.ReadAllLines("version.txt")[1]);
+                hub.Click("rjButton3");
+                Ui.WaitUntil(() => Ui.Shown.Count > 1, "the second message box");
+                Assert.Equal("No files created.", Ui.Shown[1]);
+            }
+        }
+
+        [Fact]
+        public void TrayMenuOpensMinimizesAndShowsAbout()
+        {
+            using (var hub = new Hub().Open())
+            {
+                Menu.MenuItemCollection items = hub.Get<ContextMenu>("trayMenu").MenuItems;
+                Ui.Run(() => items[3].PerformClick());
+                Assert.False(Ui.Get(() => hub.Menu.Visible));
+                Ui.Run(() => items[0].PerformClick());
+                Assert.True(Ui.Get(() => hub.Menu.Visible));
+                Ui.Run(() => items[4].PerformClick());
+                Form[] open = Ui.Get(() => Application.OpenForms.Cast<Form>().ToArray());
+                Assert.Contains(open, f => f is Thanks && f.Visible);
+                Assert.Contains(open, f => f is Regulamin && f.Visible);
+                Ui.Run(() => { foreach (Form f in open.Where(f => f is Thanks || f is Regulamin)) f.Close(); });
+            }
+        }
+
+        [Fact]
+        public void TrayExitEndsTheProgram()
+        {
+            var child = Children.Run("TrayExitEndsTheProgram_Child");
+            Assert.Equal(0, child.ExitCode);
+            Assert.Equal("exit clicked", File.ReadAllText(child.Marker));
+            Assert.DoesNotContain("[FAIL]", child.Output);
+        }
+
+        [ChildFact]
+        public void TrayExitEndsTheProgram_Child()
+        {
+            using (var hub = new Hub().Open())
+            {
+                File.WriteAllText(Environment.GetEnvironmentVariable("TELNOVIK_CHILD"), "exit clicked");
+                Ui.Run(() => hub.Get<ContextMenu>("trayMenu").MenuItems[2].PerformClick());
+                Thread.Sleep(10000);
+            }
+        }
+
+        [Fact]
+        public void ExitButtonEndsTheMenu()
+        {
+            Children.Pass("ExitButtonEndsTheMenu_Child");
+        }
+
+        [ChildFact]
+        public void ExitButtonEndsTheMenu_Child()
+        {
+            using (new AppFolder())
+            {
+                ApplicationHUBMENU menu = null;
+                var main = new Thread(() => Application.Run(menu = new ApplicationHUBMENU(new Loading()))) { IsBackground = true };
+                main.Start();
+                var end = DateTime.Now.AddSeconds(60);
+                while (menu == null || !menu.IsHandleCreated || !(bool)menu.Invoke((Func<bool>)(() => Priv.Get<bool>(menu, "appFullLoaded"))))
+                {
+                    Assert.True(DateTime.Now < end, "the menu did not load");
+                    Thread.Sleep(20);
+                }
+                menu.Invoke((Action)(() =>
+                {
+                    Priv.Get<Button>(menu, "rjButton10").PerformClick();
+                    Priv.Get<Button>(menu, "metroButton6").PerformClick();
+                }));
+                Assert.True(main.Join(10000));
+                Assert.True(menu.IsDisposed);
+            }
+        }
+    }
+}
