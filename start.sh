@@ -5,7 +5,7 @@ source "$(dirname "$0")/scripts/setup.sh" || exit 1
 source "$ROOT/scripts/standins.sh" "$ROOT/run"
 cd "$APP"
 if [ -n "$DISPLAY" ]; then
-  LD_PRELOAD=$WINPATH mono TelnoVik.exe
+  LD_PRELOAD="$(preload "$APP")" mono TelnoVik.exe
 else
-  xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$WINPATH" mono TelnoVik.exe
+  xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$(preload "$APP")" mono TelnoVik.exe
 fi

@@ -7,7 +7,7 @@ TESTS=$ROOT/tests/TelnoVik.Tests/bin/Release/net48
 RUN=$(mktemp -d)
 source "$ROOT/scripts/standins.sh" "$RUN"
 XUNIT=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
-timeout 3600 xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$TESTS/libwinpath.so" \
+timeout 3600 xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$(preload "$TESTS")" \
   mono --debug "$XUNIT" "$TESTS/TelnoVik.Tests.dll" -noappdomain -parallel none -xml "$RUN/results.xml" "$@"
 passed=$(grep -o 'result="Pass"' "$RUN/results.xml" 2>/dev/null | wc -l)
 failed=$(grep -o 'result="Fail"' "$RUN/results.xml" 2>/dev/null | wc -l)

@@ -15,5 +15,6 @@ export TELNOVIK_STORE=$RUN/www
 export TELNOVIK_URL_LOG=$RUN/urls.log
 export MONO_REGISTRY_PATH=$ROOT/stubs/registry
 export PATH=$ROOT/stubs/bin:$PATH
-# Mono reads the program's backslash paths through libwinpath (LD_PRELOAD on mono only).
-WINPATH=$APP/libwinpath.so
+# Mono reads the program's backslash paths through libwinpath and opens URLs through liburlopen
+# (LD_PRELOAD on mono only; DIR is the folder they were built into).
+preload() { echo "$1/liburlopen.so $1/libwinpath.so"; }

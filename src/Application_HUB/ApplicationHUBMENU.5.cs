@@ -366,7 +366,7 @@ namespace Application_HUB
             // name is used as a file name.
             if (selectedLang.Contains("(selected language)"))
             {
-                selectedLang = selectedLang.Replace("(selected language)", "");
+                selectedLang = selectedLang.Replace("(selected language)", "").Trim();
             }
             // Line 3 of the settings file holds the language, so the file needs at least four
             // lines. It is written before the language data is checked or downloaded.

@@ -30,8 +30,6 @@ namespace Application_HUB
 
 		private void Ban_Load(object sender, EventArgs e)
 		{
-			ApplicationHUBMENU applicationHUBMENU = new ApplicationHUBMENU(null);
-			applicationHUBMENU.Enabled = false;
 			try
 			{
 				// Line two of ban.cvid is the reason and line three the admin; line one is
@@ -90,6 +88,7 @@ namespace Application_HUB
 			button1.Text = "Back";
 			button1.UseCustomBackColor = true;
 			button1.UseSelectable = true;
+			button1.Click += button1_Click;
 			AutoScaleDimensions = new SizeF(8f, 16f);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(326, 167);

@@ -2,6 +2,7 @@
 # Builds the native stand-ins into OUTDIR:
 #   libwinpath.so  - Windows path handling (LD_PRELOAD into mono)
 #   libwinmm.so    - winmm.dll sound output (found by Mono beside the .exe)
+#   liburlopen.so  - URL associations: Process.Start(url) runs xdg-open (LD_PRELOAD)
 #   libmsacm32.so  - msacm32.dll MP3 codec (found by Mono beside the .exe),
 #                    plus libMsacm32.so -> libmsacm32.so, because NAudio names
 #                    the library "Msacm32.dll" and Mono's lookup is case-sensitive.
@@ -61,6 +62,7 @@ build() {
 build winpath "-ldl"
 build winmm "-lpthread -ldl"
 build msacm32 "-lmpg123"
+build urlopen "-ldl"
 if [ "$(readlink "$out/libMsacm32.so" 2>/dev/null)" != libmsacm32.so ]; then
     ln -sfn libmsacm32.so "$out/libMsacm32.so"
 fi

@@ -66,7 +66,7 @@ namespace TelnoVik.Tests
         /// <summary>Runs a step on the UI thread and waits for it.</summary>
         public static void Run(Action action)
         {
-            host.Invoke(action);
+            Get(() => { action(); return true; });
         }
 
         /// <summary>Starts a step on the UI thread without waiting, for steps that open a modal window.</summary>
@@ -75,9 +75,29 @@ namespace TelnoVik.Tests
             host.BeginInvoke(action);
         }
 
+        /// <summary>Evaluates on the UI thread; fails instead of hanging when its loop has ended.</summary>
         public static T Get<T>(Func<T> func)
         {
-            return (T)host.Invoke(func);
+            IAsyncResult result = host.BeginInvoke(func);
+            if (!result.AsyncWaitHandle.WaitOne(60000))
+            {
+                throw new TimeoutException("The UI thread does not answer");
+            }
+            return (T)host.EndInvoke(result);
+        }
+
+        /// <summary>Waits on the test thread alone, for jobs that end the UI thread's loop.</summary>
+        public static void WaitHere(Func<bool> condition, string what)
+        {
+            var end = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("Timed out waiting for " + what);
+                }
+                Thread.Sleep(50);
+            }
         }
 
         /// <summary>Lets the UI thread work until the condition holds, or fails after the timeout.</summary>
@@ -94,9 +114,21 @@ namespace TelnoVik.Tests
             }
         }
 
+        /// <summary>Waits for a window of the type to be shown and gives it.</summary>
+        public static T Window<T>() where T : Form
+        {
+            T found = null;
+            WaitUntil(() => (found = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, typeof(T).Name);
+            return found;
+        }
+
         /// <summary>Stops a window's timers so that they do not tick into the next test, and closes it.</summary>
         public static void Close(Form form)
         {
+            if (form.IsDisposed)
+            {
+                return;
+            }
             Run(() =>
             {
                 foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
@@ -220,7 +252,8 @@ namespace TelnoVik.Tests
     {
         public ApplicationHUBMENU Menu;
 
-        public Hub Open()
+        /// <summary>Starts the menu without waiting, for loads that stop at a window.</summary>
+        public Hub Start()
         {
             Ui.Shown.Clear();
             Ui.Answers.Clear();
@@ -230,6 +263,17 @@ namespace TelnoVik.Tests
                 Menu = new ApplicationHUBMENU(new Loading());
                 Menu.Show();
             });
+            return this;
+        }
+
+        public Hub Open()
+        {
+            Start();
+            return Loaded();
+        }
+
+        public Hub Loaded()
+        {
             Ui.WaitUntil(() => Menu != null && Priv.Get<bool>(Menu, "appFullLoaded"), "the menu to load", 60000);
             return this;
         }
@@ -290,7 +334,7 @@ namespace TelnoVik.Tests
     /// </summary>
     public static class Children
     {
-        public static (int ExitCode, string Output, string Marker) Run(string test)
+        public static (int ExitCode, string Output, string Marker) Run(string test, string server = null)
         {
             string marker = System.IO.Path.GetTempFileName();
             string runner = Environment.GetCommandLineArgs()[0];
@@ -300,6 +344,10 @@ namespace TelnoVik.Tests
                 RedirectStandardOutput = true,
             };
             start.EnvironmentVariables["TELNOVIK_CHILD"] = marker;
+            if (server != null)
+            {
+                start.EnvironmentVariables["TELNOVIK_SERVER"] = server;
+            }
             using (var process = System.Diagnostics.Process.Start(start))
             {
                 string output = process.StandardOutput.ReadToEnd();
@@ -309,10 +357,40 @@ namespace TelnoVik.Tests
         }
 
         /// <summary>Runs the child test and fails with its output unless it passed.</summary>
-        public static void Pass(string test)
+        public static void Pass(string test, string server = null)
         {
-            var child = Run(test);
+            var child = Run(test, server);
             Assert.True(child.ExitCode == 0 && child.Output.Contains("Failed: 0") && !child.Output.Contains("Total: 0"), child.Output);
+        }
+    }
+
+    /// <summary>
+    /// A file in the stand-in server's store (TELNOVIK_STORE) for the length of a test, as if
+    /// the server side had published it.
+    /// </summary>
+    public sealed class StoreFile : IDisposable
+    {
+        private readonly string path;
+        private readonly byte[] before;
+
+        public StoreFile(string storePath, string content)
+        {
+            path = System.IO.Path.Combine(Environment.GetEnvironmentVariable("TELNOVIK_STORE"), storePath);
+            before = File.Exists(path) ? File.ReadAllBytes(path) : null;
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+            File.WriteAllText(path, content);
+        }
+
+        public void Dispose()
+        {
+            if (before == null)
+            {
+                File.Delete(path);
+            }
+            else
+            {
+                File.WriteAllBytes(path, before);
+            }
         }
     }
 }
