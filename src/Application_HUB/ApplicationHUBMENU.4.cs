@@ -744,6 +744,17 @@ namespace Application_HUB
             }
         }
 
+        private void rjButton1_Click(object sender, EventArgs e)
+        {
+            PlaySoundEffects("buttonClick", MusicEffects);
+            logFile.WriteLine(DateTime.Now.ToString() + " - RJButton1.Click TelnoVik");
+            liveLogFile.Add(DateTime.Now.ToString() + " - RJButton1.Click TelnoVik");
+
+            Application_HUB_Pl telnoVik = new Application_HUB_Pl(selectedLangFile, SelectedLanguage, userID, timerStop.ToString(), startTime);
+            telnoVik.Show();
+            this.Hide();
+        }
+
         private void rjButton1_MouseLeave_1(object sender, EventArgs e)
         {
             greenbutton1 = false;

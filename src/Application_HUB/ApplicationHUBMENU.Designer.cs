@@ -314,6 +314,7 @@ namespace Application_HUB
             this.rjButton1.Font = new System.Drawing.Font("Century Gothic", 11.25F, System.Drawing.FontStyle.Bold);
             this.rjButton1.UseVisualStyleBackColor = false;
             this.rjButton1.Name = "rjButton1";
+            this.rjButton1.Click += new System.EventHandler(this.rjButton1_Click);
             this.rjButton1.MouseEnter += new System.EventHandler(this.rjButton1_MouseEnter);
             this.rjButton1.MouseHover += new System.EventHandler(this.rjButton1_MouseHover_1);
             this.rjButton1.MouseLeave += new System.EventHandler(this.rjButton1_MouseLeave_1);

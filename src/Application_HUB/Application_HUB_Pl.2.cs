@@ -231,6 +231,7 @@ namespace Application_HUB
                 if (holder == "autochangelog = true")
                 {
                     metroButton20.Text = "ON";
+                    new Changelog().Show();
                 }
             }
 
@@ -366,8 +367,8 @@ namespace Application_HUB
 
             // 1073741824.0 is 2^30, so disk space and RAM are compared in GiB; MaxClockSpeed is in
             // MHz, so dividing by 1000 gives GHz (2500 MHz gives 2.5).
-            if (s.AvailableFreeSpace / 1073741824.0 >= 5.0 || FreeMemory / 1073741824.0 >= 5.0 ||
-                maxSpeed / 1000.0 >= 2.5 | Directory.Exists(@"data\Versions\Latest\filesData"))
+            if ((s.AvailableFreeSpace / 1073741824.0 >= 5.0 || FreeMemory / 1073741824.0 >= 5.0 ||
+                maxSpeed / 1000.0 >= 2.5) && Directory.Exists(@"data\Versions\Latest\filesData"))
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Your system is compatible with the app");
                 liveLogFile.Add(DateTime.Now.ToString() + " - Your system is compatible with the app");

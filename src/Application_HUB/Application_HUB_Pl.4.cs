@@ -15,7 +15,6 @@ using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Application_HUB.Properties;
 
 namespace Application_HUB
 {
@@ -548,11 +547,6 @@ namespace Application_HUB
             metroButton41.Visible = true;
             metroButton21.Visible = true;
             metroButton7.Visible = true;
-        }
-
-        private async void metroButton37_Click(object sender, EventArgs e)
-        {
-
         }
 
         private void rjButton3_Click_2(object sender, EventArgs e)

@@ -245,9 +245,14 @@ namespace TelnoVik.Tests
         /// </summary>
         public void Click(string name)
         {
+            Press(Menu, name);
+        }
+
+        protected static void Press(Form form, string name)
+        {
             Ui.Run(() =>
             {
-                Button button = Get<Button>(name);
+                Button button = Priv.Get<Button>(form, name);
                 Cursor.Position = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
                 Application.DoEvents();
                 button.PerformClick();
@@ -266,6 +271,39 @@ namespace TelnoVik.Tests
             if (Menu != null)
             {
                 Ui.Close(Menu);
+            }
+            base.Dispose();
+        }
+    }
+
+    /// <summary>The TelnoVik window, opened with the menu's TelnoVik button.</summary>
+    public class Pl : Hub
+    {
+        public Application_HUB_Pl Window;
+
+        public new Pl Open()
+        {
+            base.Open();
+            base.Click("rjButton1");
+            Window = Ui.Get(() => Application.OpenForms.OfType<Application_HUB_Pl>().Single());
+            return this;
+        }
+
+        public new T Get<T>(string name)
+        {
+            return Priv.Get<T>(Window, name);
+        }
+
+        public new void Click(string name)
+        {
+            Press(Window, name);
+        }
+
+        public override void Dispose()
+        {
+            if (Window != null)
+            {
+                Ui.Close(Window);
             }
             base.Dispose();
         }
@@ -306,6 +344,24 @@ namespace TelnoVik.Tests
                 Assert.True(process.WaitForExit(120000));
                 return (process.ExitCode, output, marker);
             }
+        }
+
+        /// <summary>
+        /// Runs the menu as the main window of its thread's message loop, as Program.Main does,
+        /// and returns it once it has loaded.
+        /// </summary>
+        public static ApplicationHUBMENU RunMenu(out Thread main)
+        {
+            ApplicationHUBMENU menu = null;
+            main = new Thread(() => Application.Run(menu = new ApplicationHUBMENU(new Loading()))) { IsBackground = true };
+            main.Start();
+            var end = DateTime.Now.AddSeconds(60);
+            while (menu == null || !menu.IsHandleCreated || !(bool)menu.Invoke((Func<bool>)(() => Priv.Get<bool>(menu, "appFullLoaded"))))
+            {
+                Assert.True(DateTime.Now < end, "the menu did not load");
+                Thread.Sleep(20);
+            }
+            return menu;
         }
 
         /// <summary>Runs the child test and fails with its output unless it passed.</summary>

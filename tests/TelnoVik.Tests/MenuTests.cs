@@ -202,15 +202,7 @@ namespace TelnoVik.Tests
         {
             using (new AppFolder())
             {
-                ApplicationHUBMENU menu = null;
-                var main = new Thread(() => Application.Run(menu = new ApplicationHUBMENU(new Loading()))) { IsBackground = true };
-                main.Start();
-                var end = DateTime.Now.AddSeconds(60);
-                while (menu == null || !menu.IsHandleCreated || !(bool)menu.Invoke((Func<bool>)(() => Priv.Get<bool>(menu, "appFullLoaded"))))
-                {
-                    Assert.True(DateTime.Now < end, "the menu did not load");
-                    Thread.Sleep(20);
-                }
+                ApplicationHUBMENU menu = Children.RunMenu(out Thread main);
                 menu.Invoke((Action)(() =>
                 {
                     Priv.Get<Button>(menu, "rjButton10").PerformClick();
