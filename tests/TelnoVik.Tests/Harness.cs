@@ -138,6 +138,8 @@ namespace TelnoVik.Tests
                     if (value is System.Timers.Timer poolTimer) poolTimer.Stop();
                     if (value is System.Windows.Threading.DispatcherTimer dispatcherTimer) dispatcherTimer.Stop();
                     if (value is NotifyIcon icon) icon.Visible = false;
+                    // A player left open keeps a thread that can stop Mono from exiting.
+                    if (value is NAudio.Wave.IWavePlayer player) player.Dispose();
                 }
                 foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.GetType().Name != "MessageBoxForm").ToList())
                 {
