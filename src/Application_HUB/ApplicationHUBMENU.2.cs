@@ -740,9 +740,10 @@ namespace Application_HUB
         }
         private void MusicLoad()
         {
-            // Clears the track names and the grid selection before reloading.
+            // Clears the track names, the grid and its selection before reloading.
             eventMusic.Clear();
             metroGrid1.ClearSelection();
+            metroGrid1.Rows.Clear();
             try
             {
                 EventInfo eventInfo = JsonConvert.DeserializeObject<EventInfo>(File.ReadAllText($@"data\images\Background\{selectedEvent}\event.cvid"));

@@ -948,6 +948,7 @@ namespace Application_HUB
             panel16.Visible = false;
             panel26.Visible = false;
             panel3.Visible = false;
+            panel10.Visible = false;
         }
 
         private void panel18_MouseLeave(object sender, EventArgs e)

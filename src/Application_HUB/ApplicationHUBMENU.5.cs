@@ -357,7 +357,91 @@ namespace Application_HUB
             panel16.Visible = false;
             panel18.Visible = false;
             panel26.Visible = false;
+            panel10.Visible = false;
             panel3.Visible = false;
+        }
+        private void button4_Click(object sender, EventArgs e)
+        {
+            logFile.WriteLine(DateTime.Now.ToString() + " - Button4.Click Live log");
+            liveLogFile.Add(DateTime.Now.ToString() + " - Button4.Click Live log");
+            LastSetPanel = 2;
+            panel16.Visible = true;
+            panel24.Visible = false;
+            panel18.Visible = false;
+            panel26.Visible = false;
+            panel3.Visible = false;
+            panel10.Visible = false;
+        }
+        private void button8_Click(object sender, EventArgs e)
+        {
+            logFile.WriteLine(DateTime.Now.ToString() + " - Button8.Click Notes");
+            liveLogFile.Add(DateTime.Now.ToString() + " - Button8.Click Notes");
+            LastSetPanel = 5;
+            panel26.Visible = true;
+            panel24.Visible = false;
+            panel16.Visible = false;
+            panel18.Visible = false;
+            panel3.Visible = false;
+            panel10.Visible = false;
+        }
+        private void metroButton4_Click(object sender, EventArgs e)
+        {
+            logFile.WriteLine(DateTime.Now.ToString() + " - MetroButton4.Click Information");
+            liveLogFile.Add(DateTime.Now.ToString() + " - MetroButton4.Click Information");
+            LastSetPanel = 6;
+            panel10.Visible = true;
+            panel24.Visible = false;
+            panel16.Visible = false;
+            panel18.Visible = false;
+            panel26.Visible = false;
+            panel3.Visible = false;
+        }
+        private void metroButton3_Click(object sender, EventArgs e)
+        {
+            logFile.WriteLine(DateTime.Now.ToString() + " - MetroButton3.Click Wallpaper collections");
+            liveLogFile.Add(DateTime.Now.ToString() + " - MetroButton3.Click Wallpaper collections");
+            new TelnoVik.event_info(selectedLangFile).ShowDialog();
+        }
+        /// <summary>
+        /// The opacity slider: the inverse of the constructor's mapping, 2.5 % less opacity per
+        /// step, kept on line 9 in the current culture's format that the constructor parses.
+        /// </summary>
+        private void trackBar1_Scroll(object sender, EventArgs e)
+        {
+            double opacity = initialOpacity - trackBar1.Value * 2.5 / 100;
+            this.Opacity = opacity;
+            string[] lines = File.ReadAllLines("data/HUBSettings.config");
+            lines[9] = opacity.ToString();
+            File.WriteAllLines("data/HUBSettings.config", lines);
+        }
+        /// <summary>
+        /// Pins the wallpaper shown now: line 8 becomes "Static|n", which FirstBackground reads at
+        /// the next start.
+        /// </summary>
+        private void metroButton1_Click(object sender, EventArgs e)
+        {
+            SetWallpaperInterval("Static|" + currentIndex);
+        }
+        /// <summary>
+        /// Sets the rotation interval from textBox1, in seconds; line 8 keeps it in milliseconds,
+        /// which Timer_Tick reads after every change of wallpaper.
+        /// </summary>
+        private void metroButton2_Click(object sender, EventArgs e)
+        {
+            if (int.TryParse(textBox1.Text, out int seconds) && seconds > 0)
+            {
+                SetWallpaperInterval((seconds * 1000).ToString());
+            }
+        }
+        private void SetWallpaperInterval(string interval)
+        {
+            logFile.WriteLine(DateTime.Now.ToString() + " - Wallpaper interval: " + interval);
+            liveLogFile.Add(DateTime.Now.ToString() + " - Wallpaper interval: " + interval);
+            string[] lines = File.ReadAllLines("data/HUBSettings.config");
+            lines[8] = interval;
+            File.WriteAllLines("data/HUBSettings.config", lines);
+            animationStart = interval;
+            StopTimerLanguage(translationsExist);
         }
         private void SetListBoxLang()
         {
@@ -582,6 +666,7 @@ namespace Application_HUB
             panel16.Visible = false;
             panel18.Visible = false;
             panel26.Visible = false;
+            panel10.Visible = false;
         }
         private void metroButton9_Click(object sender, EventArgs e)
         {
@@ -622,8 +707,9 @@ namespace Application_HUB
             metroButton8.Enabled = true;
             label5.Text = metroGrid1.SelectedRows[0].Cells[0].Value.ToString();
             string mp3Path = "data\\images\\Background\\" + selectedEvent + "\\Music\\" + metroGrid1.SelectedRows[0].Cells[0].Value.ToString() + ".mp3";
-            PlayAudio(mp3Path);
+            // The caption says Stop while the track plays, as for a track already on disk.
             metroButton8.Text = translations.TelnoVikHub.metroButton8_2;
+            PlayAudio(mp3Path);
             MusicLoad();
         }
         private void EventMusicDownloading(object sender, DownloadProgressChangedEventArgs e)

@@ -718,6 +718,7 @@ namespace Application_HUB
             this.button4.Text = "Live log";
             this.button4.UseSelectable = true;
             this.button4.Name = "button4";
+            this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
             // button8
             // 
@@ -726,6 +727,7 @@ namespace Application_HUB
             this.button8.Text = "Notes";
             this.button8.UseSelectable = true;
             this.button8.Name = "button8";
+            this.button8.Click += new System.EventHandler(this.button8_Click);
             // 
             // metroButton4
             // 
@@ -734,6 +736,7 @@ namespace Application_HUB
             this.metroButton4.Text = "Information";
             this.metroButton4.UseSelectable = true;
             this.metroButton4.Name = "metroButton4";
+            this.metroButton4.Click += new System.EventHandler(this.metroButton4_Click);
             // 
             // metroButton6
             // 
@@ -776,6 +779,7 @@ namespace Application_HUB
             this.metroButton1.Text = "Static";
             this.metroButton1.UseSelectable = true;
             this.metroButton1.Name = "metroButton1";
+            this.metroButton1.Click += new System.EventHandler(this.metroButton1_Click);
             // 
             // textBox1
             // 
@@ -790,6 +794,7 @@ namespace Application_HUB
             this.metroButton2.Text = "Save";
             this.metroButton2.UseSelectable = true;
             this.metroButton2.Name = "metroButton2";
+            this.metroButton2.Click += new System.EventHandler(this.metroButton2_Click);
             // 
             // label22
             // 
@@ -807,6 +812,7 @@ namespace Application_HUB
             this.metroButton3.Text = "Change collection";
             this.metroButton3.UseSelectable = true;
             this.metroButton3.Name = "metroButton3";
+            this.metroButton3.Click += new System.EventHandler(this.metroButton3_Click);
             // 
             // label21
             // 
@@ -824,6 +830,7 @@ namespace Application_HUB
             this.trackBar1.Maximum = 40;
             this.trackBar1.TickFrequency = 4;
             this.trackBar1.Name = "trackBar1";
+            this.trackBar1.Scroll += new System.EventHandler(this.trackBar1_Scroll);
             // 
             // listBox1
             // 

@@ -435,10 +435,11 @@ namespace Application_HUB
                 // This local hides the field step (20) inside this block.
                 double step = 2.5; // Używamy ułamka, aby uzyskać dokładne wartości procentowe
                 // Worked numbers: opacity 0.75 gives (1.0 - 0.75) / 2.5 * 100 = 10, and 0 gives
-                // 40. A value above 1.0 gives a negative number. trackBar1.Value throws
+                // 40, rounded because 0.925 gives 2.9999... in binary floating point. A value above
+                // 1.0 gives a negative number. trackBar1.Value throws
                 // ArgumentOutOfRangeException when the result is outside the slider's
                 // Minimum..Maximum.
-                int oblicz_wynik_zaokraglony = (int)(((initialOpacity - opacity) / step) * 100);
+                int oblicz_wynik_zaokraglony = (int)Math.Round(((initialOpacity - opacity) / step) * 100);
                 trackBar1.Value = oblicz_wynik_zaokraglony;
             }
 

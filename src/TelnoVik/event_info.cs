@@ -83,10 +83,11 @@ namespace TelnoVik
         {
             // The file needs at least 11 lines, or the write to index 10 throws
             // IndexOutOfRangeException. That eleventh line is replaced whole, for example with
-            // "selected collection = Summer".
+            // "selected collection = summer".
             string[] contents = File.ReadAllLines("data/HUBSettings.config");
 
-            contents[10] = $"selected collection = {selectedEvent}";
+            // The menu reads the seasonal collections in lower case.
+            contents[10] = $"selected collection = {(selectedEvent == "Summer" || selectedEvent == "Winter" ? selectedEvent.ToLower() : selectedEvent)}";
             File.WriteAllLines("data/HUBSettings.config", contents);
 
             label9.Visible = true;

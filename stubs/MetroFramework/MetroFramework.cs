@@ -73,5 +73,18 @@ namespace MetroFramework.Controls
 
     public class MetroGrid : DataGridView
     {
+        /// <summary>
+        /// Mono's Rows.Add(values) selects the new row before it fills its cells, where the
+        /// framework fills them first; the change is reported once the values are in.
+        /// </summary>
+        protected override void OnSelectionChanged(System.EventArgs e)
+        {
+            if (IsHandleCreated && SelectedRows.Count > 0 && SelectedRows[0].Cells[0].Value == null)
+            {
+                BeginInvoke((System.Action)(() => base.OnSelectionChanged(e)));
+                return;
+            }
+            base.OnSelectionChanged(e);
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace TelnoVik.Tests
     /// The one UI thread of the test run, with its own message loop. It is the first thread that
     /// creates a control, so Mono's WinForms posts every await continuation to it, as it posts
     /// them to the main thread of the program. Tests post their steps to it and wait from the
-    /// test thread while it keeps pumping. Message boxes are answered from Answers (Yes or OK
+    /// test thread while it keeps pumping. Message boxes are answered from Answers (OK or Yes
     /// when empty) and their texts kept in Shown.
     /// </summary>
     public static class Ui
@@ -59,7 +59,7 @@ namespace TelnoVik.Tests
                 }
                 Shown.Add((string)Priv.Get(form, "msgbox_text"));
                 var buttons = (MessageBoxButtons)Priv.Get(form, "msgbox_buttons");
-                form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+                form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.OK || buttons == MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.Yes;
             }
         }
 
@@ -140,6 +140,8 @@ namespace TelnoVik.Tests
                     if (value is NotifyIcon icon) icon.Visible = false;
                     // A player left open keeps a thread that can stop Mono from exiting.
                     if (value is NAudio.Wave.IWavePlayer player) player.Dispose();
+                    // The next start in the same minute opens the same log file.
+                    if (value is StreamWriter log) log.Dispose();
                 }
                 foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.GetType().Name != "MessageBoxForm").ToList())
                 {
@@ -260,6 +262,7 @@ namespace TelnoVik.Tests
             Ui.Shown.Clear();
             Ui.Answers.Clear();
             lock (Ui.Errors) Ui.Errors.Clear();
+            Menu = null;
             Ui.Post(() =>
             {
                 Menu = new ApplicationHUBMENU(new Loading());

@@ -1,0 +1,218 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Application_HUB;
+using Xunit;
+
+namespace TelnoVik.Tests
+{
+    /// <summary>The menu's wallpaper collections, events, event music and settings pages.</summary>
+    public class CollectionTests
+    {
+        /// <summary>Installs the store's example event collection, as a user unpacks one.</summary>
+        private static void InstallAutumn()
+        {
+            AppFolder.Copy(Path.Combine(Environment.GetEnvironmentVariable("TELNOVIK_STORE"), "raw.githubusercontent.com/ElmeZo/Backgrounds/events/Autumn"), "data/images/Background/Autumn");
+        }
+
+        private static void InstallCollection(string name, int files)
+        {
+            Directory.CreateDirectory("data/images/Background/" + name);
+            for (int i = 1; i <= files; i++)
+            {
+                File.Copy("data/images/Background/" + i + ".jpg", "data/images/Background/" + name + "/" + i + ".jpg");
+            }
+        }
+
+        [Fact]
+        public void ChosenCollectionIsUsedOrFallsBackWhenAFileIsMissing()
+        {
+            using (var hub = new Hub())
+            {
+                InstallCollection("Nature", 8);
+                hub.SetSetting(10, "selected collection = nature");
+                hub.Open();
+                Assert.Equal("Selected Collection: Nature", Ui.Get(() => hub.Get<Label>("label22").Text));
+                Assert.Equal(@"data\images\Background\Nature\1.jpg", hub.Get<System.Collections.Generic.List<string>>("imagePaths")[0]);
+            }
+            using (var hub = new Hub())
+            {
+                InstallCollection("Cars", 7);
+                hub.SetSetting(10, "selected collection = cars");
+                hub.Open();
+                Assert.Equal("Selected Collection: Cars (File missing!)", Ui.Get(() => hub.Get<Label>("label22").Text));
+                Assert.Equal(@"data\images\Background\1.jpg", hub.Get<System.Collections.Generic.List<string>>("imagePaths")[0]);
+            }
+            using (var hub = new Hub())
+            {
+                InstallAutumn();
+                hub.SetSetting(10, "selected collection = Autumn");
+                hub.Open();
+                Assert.Equal("Selected Collection: Autumn", Ui.Get(() => hub.Get<Label>("label22").Text));
+                Assert.Equal(@"data\images\Background\Autumn\1.jpg", hub.Get<System.Collections.Generic.List<string>>("imagePaths")[0]);
+            }
+        }
+
+        private static event_info OpenCollections(Hub hub)
+        {
+            hub.Click("rjButton10");
+            hub.Click("metroButton7");
+            Ui.Post(() => hub.Get<Button>("metroButton3").PerformClick());
+            return Ui.Window<event_info>();
+        }
+
+        [Fact]
+        public void OfficialEventInformationAndDeletingAnEvent()
+        {
+            using (var hub = new Hub())
+            {
+                InstallAutumn();
+                hub.Open();
+                event_info collections = OpenCollections(hub);
+                Ui.Run(() => Priv.Call(collections, "PictureBox_Click", collections.Controls.OfType<PictureBox>().Single(p => p.Name == "Autumn"), EventArgs.Empty));
+                Ui.WaitUntil(() => Priv.Get<LinkLabel>(collections, "eventInfo").Visible, "the event information link");
+                Ui.Run(() => Priv.Call(collections, "eventInfo_Click", null, EventArgs.Empty));
+                Assert.Equal("Name: Autumn\nRarity: Rare\nStart: " + new DateTime(2026, 10, 1).ToString("dd, MMMM yyyy") + "\nEnd: " + new DateTime(2026, 11, 30).ToString("dd, MMMM yyyy") + "\n\nCreator: ElmeZo\nOfficial Event", Ui.Shown.Single());
+                Ui.Run(() => Priv.Get<Button>(collections, "metroButton1").PerformClick());
+                Assert.False(Directory.Exists("data/images/Background/Autumn"));
+                Assert.Equal("NONE", hub.Settings[10]);
+                Ui.Run(() => collections.Close());
+            }
+        }
+
+        [Fact]
+        public void ChoosingASeasonalCollectionSavesItAndEnds()
+        {
+            Children.Pass("ChoosingASeasonalCollectionSavesItAndEnds_Child");
+        }
+
+        [ChildFact]
+        public void ChoosingASeasonalCollectionSavesItAndEnds_Child()
+        {
+            using (var hub = new Hub())
+            {
+                InstallCollection("Summer", 8);
+                hub.Open();
+                event_info collections = OpenCollections(hub);
+                Ui.Run(() => Priv.Call(collections, "pictureBox5_Click", null, EventArgs.Empty));
+                Ui.Run(() => Priv.Get<Button>(collections, "button1").PerformClick());
+                Ui.WaitHere(() => hub.Menu.IsDisposed, "the program to end");
+                Assert.Equal("selected collection = summer", hub.Settings[10]);
+            }
+        }
+
+        [Fact]
+        public void ModeButtonSwitchesBetweenEventAndUserColours()
+        {
+            using (var hub = new Hub())
+            {
+                InstallAutumn();
+                hub.SetSetting(10, "selected collection = Autumn");
+                hub.SetSetting(5, "eventMode");
+                hub.Open();
+                Assert.Equal("#8D4004|#5C2A02|Orange", hub.Get<System.Collections.Generic.List<string>>("eventColors")[0]);
+                hub.Click("rjButton10");
+                hub.Click("button3");
+                hub.Click("metroButton9");
+                Assert.Equal("userMode", hub.Settings[5]);
+                Assert.Equal("Mode: user colours", Ui.Get(() => hub.Get<Button>("metroButton9").Text));
+                string user = hub.Get<System.Collections.Generic.List<string>>("eventColors")[0];
+                Assert.Equal(user.Split('|')[0], user.Split('|')[2]);
+                hub.Click("metroButton9");
+                Assert.Equal("eventMode", hub.Settings[5]);
+                Assert.Equal("#8D4004|#5C2A02|Orange", hub.Get<System.Collections.Generic.List<string>>("eventColors")[0]);
+            }
+        }
+
+        [Fact]
+        public void OpacitySliderIsKeptForTheNextStart()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.Click("rjButton10");
+                hub.Click("metroButton7");
+                Ui.Run(() =>
+                {
+                    hub.Get<TrackBar>("trackBar1").Value = 3;
+                    Priv.Call(hub.Get<TrackBar>("trackBar1"), "OnScroll", EventArgs.Empty);
+                });
+                Assert.Equal(0.925, Ui.Get(() => hub.Menu.Opacity), 3);
+                Assert.Equal(0.925, double.Parse(hub.Settings[9]), 3);
+                Ui.Close(hub.Menu);
+                hub.Open();
+                Assert.Equal(3, Ui.Get(() => hub.Get<TrackBar>("trackBar1").Value));
+                Assert.Equal(0.925, Ui.Get(() => hub.Menu.Opacity), 3);
+            }
+        }
+
+        [Fact]
+        public void IntervalAndStaticWallpaperAreSet()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.Click("rjButton10");
+                hub.Click("metroButton7");
+                Ui.Run(() => hub.Get<TextBox>("textBox1").Text = "12");
+                hub.Click("metroButton2");
+                Assert.Equal("12000", hub.Settings[8]);
+                Assert.Equal("The wallpaper changes every 12 seconds", Ui.Get(() => hub.Get<Label>("label23").Text));
+                Ui.Run(() => hub.Get<TextBox>("textBox1").Text = "soon");
+                hub.Click("metroButton2");
+                Assert.Equal("12000", hub.Settings[8]);
+                hub.Click("metroButton1");
+                int shown = hub.Get<int>("currentIndex");
+                Assert.Equal("Static|" + shown, hub.Settings[8]);
+                Assert.Equal("Static wallpaper no. " + shown, Ui.Get(() => hub.Get<Label>("label23").Text));
+                Ui.Close(hub.Menu);
+                hub.Open();
+                Assert.False(Ui.Get(() => hub.Get<System.Windows.Forms.Timer>("timer1").Enabled));
+                Assert.Equal(shown, hub.Get<int>("currentStaticIndex"));
+            }
+        }
+
+        [Fact]
+        public void EventTrackIsDownloadedPlayedAndStopped()
+        {
+            using (var hub = new Hub())
+            {
+                InstallAutumn();
+                hub.SetSetting(10, "selected collection = Autumn");
+                hub.SetSetting(17, "MusicEffects = false");
+                hub.Open();
+                var grid = hub.Get<DataGridView>("metroGrid1");
+                Ui.WaitUntil(() => grid.Rows.Count == 2, "the track list");
+                hub.Click("rjButton10");
+                hub.Click("button3");
+                Ui.Run(() => grid.Rows[0].Selected = true);
+                Assert.Equal("Download and play", Ui.Get(() => hub.Get<Button>("metroButton8").Text));
+                hub.Click("metroButton8");
+                var player = hub.Get<NAudio.Wave.WaveOutEvent>("waveOut");
+                Ui.WaitUntil(() => player.PlaybackState == NAudio.Wave.PlaybackState.Playing, "the track to play");
+                Assert.True(File.Exists(@"data/images/Background/Autumn/Music/Track1.mp3"));
+                Assert.Equal("Stop", Ui.Get(() => hub.Get<Button>("metroButton8").Text));
+                Ui.WaitUntil(() => hub.Get<NAudio.Wave.AudioFileReader>("audioFile").CurrentTime > TimeSpan.Zero, "the track to be decoded");
+                Assert.StartsWith("Title:Autumn Leaves Theme", Ui.Get(() => hub.Get<Label>("label5").Text));
+                hub.Click("metroButton8");
+                Ui.WaitUntil(() => player.PlaybackState == NAudio.Wave.PlaybackState.Stopped && hub.Get<Button>("metroButton8").Text == "Play", "the track to stop");
+                Assert.Equal(new[] { "Track1", "Autumn Leaves Theme", "TelnoVik Music" }, Ui.Get(() => grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value).ToArray()));
+                Assert.Equal(2, Ui.Get(() => grid.Rows.Count));
+            }
+        }
+
+        [Fact]
+        public void LiveLogPageShowsTheLog()
+        {
+            using (var hub = new Hub().Open())
+            {
+                hub.Click("rjButton10");
+                hub.Click("button4");
+                Assert.True(Ui.Get(() => hub.Get<Panel>("panel16").Visible && !hub.Get<Panel>("panel3").Visible));
+                Assert.Contains("Button4.Click Live log", Ui.Get(() => hub.Get<RichTextBox>("richTextBox2").Text));
+                hub.Click("button8");
+                hub.Click("metroButton4");
+                Assert.True(Ui.Get(() => hub.Get<Panel>("panel10").Visible && !hub.Get<Panel>("panel26").Visible && !hub.Get<Panel>("panel16").Visible));
+            }
+        }
+    }
+}
