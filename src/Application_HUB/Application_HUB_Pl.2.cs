@@ -37,7 +37,7 @@ namespace Application_HUB
             string holderDS = File.ReadLines(@"data\HUBSettings.config").Skip(7).Take(1).First();
             string holder = File.ReadLines(@"data\HUBSettings.config").Skip(4).Take(1).First();
             string holderAUC = File.ReadLines(@"data\HUBSettings.config").Skip(11).Take(1).First();
-            string holderMulti = File.ReadLines(@"data\HUBSettings.config").Skip(16).Take(1).First();
+            string holderMulti = File.ReadLines(@"data\HUBSettings.config").Skip(18).Take(1).First();
             string holderMusicMod = File.ReadLines(@"data\HUBSettings.config").Skip(17).Take(1).First();
 
             // Any value other than the two exact strings leaves MusicEffects at its previous
@@ -54,7 +54,8 @@ namespace Application_HUB
                 }
             }
 
-            // The stored level and the shown factor differ: 1 shows 1.5x, 2 shows 2x, 3 shows 2.5x
+            // Line 18 holds the multiplier the rank buttons chose (line 16 is HUBLanguage). The
+            // stored level and the shown factor differ: 1 shows 1.5x, 2 shows 2x, 3 shows 2.5x
             // and 4 shows 3x. Any other line leaves both label172 and vipMultiplier unchanged.
             if (holderMulti == "multiplier = 1")
             {

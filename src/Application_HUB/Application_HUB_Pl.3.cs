@@ -122,6 +122,7 @@ namespace Application_HUB
                     }
 
                     Label labelaItem = new Label();
+                    rankLabel = labelaItem;
                     // Parsed with the current culture's number format. A value it cannot read
                     // throws and lands in the catch.
                     playerLvl = float.Parse(linePlayerLvl.Split(':')[1].Split('|')[0].TrimStart().TrimEnd());
@@ -263,6 +264,9 @@ namespace Application_HUB
         {
             Label labelaItem = new Label();
             labelaItem.Visible = true;
+            // The rank label of the last call goes; a branch below may add this one.
+            panel68.Controls.Remove(rankLabel);
+            rankLabel = labelaItem;
 
             // Load the translation file
             var dataf = JsonConvert.DeserializeObject<TranslationData>(File.ReadAllText(selectedLangF));

@@ -153,20 +153,5 @@ namespace Application_HUB
         {
             Application.Exit();
         }
-
-        private void SendInfos(string startAppSeconds, DateTime startAppTime, string nick, float lvl, string lastGame, bool createPlayer, bool autoUpdatePlayer, bool playerExists)
-        {
-            // Completed with its issue.
-        }
-
-        private void FriendsData()
-        {
-            // Completed with its issue.
-        }
-
-        private void GamesStatsL(object sender, AsyncCompletedEventArgs e)
-        {
-            // Completed with its issue.
-        }
     }
 }
