@@ -244,6 +244,7 @@ namespace TelnoVik.Tests
             {
                 Environment.SetEnvironmentVariable("LD_PRELOAD", preload);
                 Environment.SetEnvironmentVariable("FAKETIME_TIMESTAMP_FILE", null);
+                File.Delete(clock);
             }
         }
 
