@@ -4,6 +4,7 @@
 source "$(dirname "$0")/scripts/setup.sh" || { echo "0 passed, 1 failed"; exit 1; }
 TESTS=$ROOT/tests/TelnoVik.Tests/bin/Release/net48
 "$ROOT/stubs/native/build.sh" "$TESTS" || { echo "0 passed, 1 failed"; exit 1; }
+cp "$ROOT/stubs/uninst/bin/Release/net48/uninst.exe" "$TESTS/"
 RUN=$(mktemp -d)
 source "$ROOT/scripts/standins.sh" "$RUN"
 XUNIT=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe

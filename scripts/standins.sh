@@ -13,6 +13,7 @@ for _ in $(seq 100); do grep -q listening "$RUN/server.log" && break; sleep 0.1;
 export TELNOVIK_SERVER=http://127.0.0.1:$PORT/
 export TELNOVIK_STORE=$RUN/www
 export TELNOVIK_URL_LOG=$RUN/urls.log
+export TELNOVIK_RUN_LOG=$RUN/runs.log
 export MONO_REGISTRY_PATH=$ROOT/stubs/registry
 export PATH=$ROOT/stubs/bin:$PATH
 # Mono reads the program's backslash paths through libwinpath and opens URLs through liburlopen

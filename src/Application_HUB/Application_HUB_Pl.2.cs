@@ -431,14 +431,14 @@ namespace Application_HUB
             if (BGColor == "DarkMode")
             {
                 BackColor = Color.Gray;
-                panel6.BackColor = ColorTranslator.FromHtml("32;32;32");
+                panel6.BackColor = ColorTranslator.FromHtml("#202020");
             }
             else
             {
                 if (BGColor == "LightMode")
                 {
                     BackColor = Color.AliceBlue;
-                    panel6.BackColor = ColorTranslator.FromHtml("32;32;32");
+                    panel6.BackColor = ColorTranslator.FromHtml("#202020");
                 }
                 else
                 {

@@ -79,18 +79,18 @@ namespace Application_HUB
             var lines9 = File.ReadAllLines("data/HUBSettings.config");
             lines9[29] = "Default";
             File.WriteAllLines("data/HUBSettings.config", lines9);
-            rjButton10.BackColor = ColorTranslator.FromHtml("32;32;32");
-            rjButton1.BackColor = ColorTranslator.FromHtml("32;32;32");
-            rjButton7.BackColor = ColorTranslator.FromHtml("32;32;32");
-            rjButton8.BackColor = ColorTranslator.FromHtml("32;32;32");
-            rjButton9.BackColor = ColorTranslator.FromHtml("32;32;32");
+            rjButton10.BackColor = ColorTranslator.FromHtml("#202020");
+            rjButton1.BackColor = ColorTranslator.FromHtml("#202020");
+            rjButton7.BackColor = ColorTranslator.FromHtml("#202020");
+            rjButton8.BackColor = ColorTranslator.FromHtml("#202020");
+            rjButton9.BackColor = ColorTranslator.FromHtml("#202020");
             gradient3.Visible = false;
             fioletGradient.Visible = false;
             var lines = File.ReadAllLines("data/HUBSettings.config");
             lines[28] = "DarkMode";
             File.WriteAllLines("data/HUBSettings.config", lines);
             BackColor = Color.Gray;
-            panel6.BackColor = ColorTranslator.FromHtml("32;32;32");
+            panel6.BackColor = ColorTranslator.FromHtml("#202020");
             var lines111 = File.ReadAllLines("data/HUBSettings.config");
             lines111[30] = "Default";
             File.WriteAllLines("data/HUBSettings.config", lines111);
@@ -386,7 +386,7 @@ namespace Application_HUB
             panel9.Visible = false;
             panel52.Visible = false;
         }
-        private void metroButton17_Click(object sender, EventArgs e)
+        private async void metroButton17_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - metroButton17.Click Launch the game");
             liveLogFile.Add(DateTime.Now.ToString() + " - metroButton17.Click Launch the game");
@@ -397,7 +397,9 @@ namespace Application_HUB
                 File.Move(@"data\Versions\Latest\filesData\boot.cvid", @"data\Versions\Latest\start_Data\boot.config");
                 File.Move(@"data\Versions\Latest\filesData\Init.cvid", @"data\Versions\Latest\start_Data\RuntimeInitializeOnLoads.json");
                 File.Move(@"data\Versions\Latest\filesData\data.cvid", @"data\Versions\Latest\UnityPlayer.dll");
-                Process.Start(@"data\Versions\Latest\start.exe");
+                metroButton17.Enabled = false;
+                await System.Threading.Tasks.Task.Run(() => Process.Start(@"data\Versions\Latest\start.exe").WaitForExit());
+                metroButton17.Enabled = true;
                 File.Move(@"data\Versions\Latest\start.exe", @"data\Versions\Latest\filesData\start.cvid");
                 File.Move(@"data\Versions\Latest\UnityCrashHandler64.exe", @"data\Versions\Latest\filesData\cll.cvid");
                 File.Move(@"data\Versions\Latest\start_Data\boot.config", @"data\Versions\Latest\filesData\boot.cvid");
@@ -581,7 +583,7 @@ namespace Application_HUB
         {
             try
             {
-                Directory.Delete(@"data\Versions");
+                Directory.Delete(@"data\Versions", true);
             }
             catch
             {

@@ -708,10 +708,8 @@ private void button15_Click(object sender, EventArgs e)
                 string[] arrayHUBSettings = File.ReadAllLines("data/HUBSettings.config");
                 arrayHUBSettings[28] = "DarkMode";
                 File.WriteAllLines("data/HUBSettings.config", arrayHUBSettings);
-                // The file is saved before the colors are set, so an exception from the color
-                // lines still leaves DarkMode stored and only logs the error.
                 this.BackColor = Color.Gray;
-                panel6.BackColor = System.Drawing.ColorTranslator.FromHtml("32;32;32");
+                panel6.BackColor = System.Drawing.ColorTranslator.FromHtml("#202020");
             }
             catch (Exception message)
             {

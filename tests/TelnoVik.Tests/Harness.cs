@@ -131,23 +131,22 @@ namespace TelnoVik.Tests
             }
             Run(() =>
             {
-                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                foreach (Form each in Application.OpenForms.Cast<Form>().Where(f => f != form && f.GetType().Name != "MessageBoxForm").Append(form).ToList())
                 {
-                    object value = field.GetValue(form);
-                    if (value is System.Windows.Forms.Timer formsTimer) formsTimer.Stop();
-                    if (value is System.Timers.Timer poolTimer) poolTimer.Stop();
-                    if (value is System.Windows.Threading.DispatcherTimer dispatcherTimer) dispatcherTimer.Stop();
-                    if (value is NotifyIcon icon) icon.Visible = false;
-                    // A player left open keeps a thread that can stop Mono from exiting.
-                    if (value is NAudio.Wave.IWavePlayer player) player.Dispose();
-                    // The next start in the same minute opens the same log file.
-                    if (value is StreamWriter log) log.Dispose();
+                    foreach (FieldInfo field in each.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                    {
+                        object value = field.GetValue(each);
+                        if (value is System.Windows.Forms.Timer formsTimer) formsTimer.Stop();
+                        if (value is System.Timers.Timer poolTimer) poolTimer.Stop();
+                        if (value is System.Windows.Threading.DispatcherTimer dispatcherTimer) dispatcherTimer.Stop();
+                        if (value is NotifyIcon icon) icon.Visible = false;
+                        // A player left open keeps a thread that can stop Mono from exiting.
+                        if (value is NAudio.Wave.IWavePlayer player) player.Dispose();
+                        // A log left open keeps the next start in the folder from opening it.
+                        if (value is StreamWriter log) log.Dispose();
+                    }
+                    each.Dispose();
                 }
-                foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.GetType().Name != "MessageBoxForm").ToList())
-                {
-                    other.Dispose();
-                }
-                form.Dispose();
             });
         }
     }
@@ -215,7 +214,10 @@ namespace TelnoVik.Tests
         public AppFolder()
         {
             Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "telnovik-test-" + Guid.NewGuid().ToString("N"));
-            Copy(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(AppFolder).Assembly.Location), "data"), System.IO.Path.Combine(Path, "data"));
+            string bin = System.IO.Path.GetDirectoryName(typeof(AppFolder).Assembly.Location);
+            Copy(System.IO.Path.Combine(bin, "data"), System.IO.Path.Combine(Path, "data"));
+            // The uninstaller stand-in, which lies beside the executable (test.sh puts it here).
+            File.Copy(System.IO.Path.Combine(bin, "uninst.exe"), System.IO.Path.Combine(Path, "uninst.exe"));
             Directory.SetCurrentDirectory(Path);
         }
 
@@ -336,6 +338,13 @@ namespace TelnoVik.Tests
             base.Click("rjButton1");
             Window = Ui.Get(() => Application.OpenForms.OfType<Application_HUB_Pl>().Single());
             return this;
+        }
+
+        /// <summary>Closes the menu and the window and opens them again in the same folder: the next start.</summary>
+        public Pl Reopen()
+        {
+            Ui.Close(Window);
+            return Open();
         }
 
         public new T Get<T>(string name)
