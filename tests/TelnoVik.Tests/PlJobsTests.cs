@@ -284,7 +284,7 @@ namespace TelnoVik.Tests
         }
 
         [Fact]
-        public void VersionCheckComparesWithTheServerAndAnUpdateCanBeCancelledOrFail()
+        public void VersionCheckComparesWithTheServerAndAFailedUpdateStartsNothing()
         {
             using (var pl = new Pl().Open())
             {
@@ -297,13 +297,7 @@ namespace TelnoVik.Tests
                 Assert.Equal("1.0.0.0", Ui.Get(() => pl.Get<Label>("label101").Text));
                 Assert.Equal(Color.Green, Ui.Get(() => pl.Get<Label>("label102").ForeColor));
 
-                Withheld(Package, true, () =>
-                {
-                    pl.Click("button7");
-                    pl.Click("button2");
-                    Ui.WaitUntil(() => Ui.Shown.Contains("Pobieranie Anulowane!") && !File.Exists("data/TelnoVik.tmp"), "the cancel");
-                });
-                // A download that fails leaves no package either, and nothing is started.
+                // A download that fails leaves no package, and nothing is started.
                 Withheld(Package, false, () =>
                 {
                     pl.Click("button7");
@@ -315,19 +309,26 @@ namespace TelnoVik.Tests
         }
 
         [Fact]
-        public void UpdateDownloadsThePackageAndHandsOverToTheUninstaller()
+        public void UpdateCanBeCancelledThenDownloadsThePackageAndHandsOverToTheUninstaller()
         {
-            Children.Pass("UpdateDownloadsThePackageAndHandsOverToTheUninstaller_Child");
+            Children.Pass("UpdateCanBeCancelledThenDownloadsThePackageAndHandsOverToTheUninstaller_Child");
         }
 
         [ChildFact]
-        public void UpdateDownloadsThePackageAndHandsOverToTheUninstaller_Child()
+        public void UpdateCanBeCancelledThenDownloadsThePackageAndHandsOverToTheUninstaller_Child()
         {
             using (var pl = new Pl().Open())
             {
                 File.Delete(Runs);
                 pl.Click("rjButton7");
                 pl.Click("metroButton24");
+                Withheld(Package, true, () =>
+                {
+                    pl.Click("button7");
+                    pl.Click("button2");
+                    Ui.WaitUntil(() => Ui.Shown.Contains("Pobieranie Anulowane!") && !File.Exists("data/TelnoVik.tmp"), "the cancel");
+                });
+                // The next download hands over to the uninstaller.
                 pl.Click("button7");
                 Ui.WaitHere(() => pl.Window.IsDisposed && File.Exists(Runs), "the uninstaller and the end");
                 Assert.Equal("uninst.exe 1 HUBSettings.config 1.jpg 2.jpg 3.jpg 4.jpg 5.jpg 6.jpg 7.jpg 8.jpg FriendsData.cvid event.cvid event.png TelnoVik.tmp xenia_directory.txt game_properties.txt uninst.exe PlayedTime.cvid\n", File.ReadAllText(Runs));
