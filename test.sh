@@ -9,7 +9,18 @@ RUN=$(mktemp -d)
 source "$ROOT/scripts/standins.sh" "$RUN"
 XUNIT=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 timeout 3600 xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$(preload "$TESTS")" \
-  mono --debug "$XUNIT" "$TESTS/TelnoVik.Tests.dll" -noappdomain -parallel none -xml "$RUN/results.xml" "$@"
+  mono --debug "$XUNIT" "$TESTS/TelnoVik.Tests.dll" -noappdomain -parallel none -xml "$RUN/results.xml" "$@" &
+TESTS_PID=$!
+# Mono can hang at its exit after the last test (a thread left waiting in its web stack): once
+# the runner has written the results, it gets 60 s to end.
+while kill -0 $TESTS_PID 2>/dev/null; do
+  if [ -s "$RUN/results.xml" ]; then
+    for _ in $(seq 60); do kill -0 $TESTS_PID 2>/dev/null && sleep 1; done
+    pkill -f "$XUNIT $TESTS/TelnoVik.Tests.dll"
+  fi
+  sleep 1
+done
+wait $TESTS_PID
 passed=$(grep -o 'result="Pass"' "$RUN/results.xml" 2>/dev/null | wc -l)
 failed=$(grep -o 'result="Fail"' "$RUN/results.xml" 2>/dev/null | wc -l)
 [ -s "$RUN/results.xml" ] || failed=$((failed + 1))

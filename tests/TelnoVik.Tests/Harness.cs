@@ -402,9 +402,31 @@ namespace TelnoVik.Tests
             }
             using (var process = System.Diagnostics.Process.Start(start))
             {
-                string output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(120000));
-                return (process.ExitCode, output, marker);
+                var output = new System.Text.StringBuilder();
+                process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                process.BeginOutputReadLine();
+                // Mono can hang at its exit after the runner's summary (a thread left waiting in
+                // its web stack by a refused connection): 15 s after it, the summary stands for
+                // the runner's exit code.
+                DateTime end = DateTime.Now.AddSeconds(120);
+                DateTime? summary = null;
+                while (!process.WaitForExit(1000))
+                {
+                    Assert.True(DateTime.Now < end, "the child test did not end");
+                    string text;
+                    lock (output) text = output.ToString();
+                    if (summary == null && text.Contains("=== TEST EXECUTION SUMMARY ==="))
+                    {
+                        summary = DateTime.Now;
+                    }
+                    if (DateTime.Now > summary?.AddSeconds(15))
+                    {
+                        process.Kill();
+                        return (text.Contains("Errors: 0, Failed: 0") ? 0 : 1, text, marker);
+                    }
+                }
+                process.WaitForExit();
+                lock (output) return (process.ExitCode, output.ToString(), marker);
             }
         }
 
