@@ -98,7 +98,7 @@ namespace Application_HUB
                                                 // The Epic launcher is started once on its own and
                                                 // given 6 seconds before the second start passes the
                                                 // game executable to it.
-                                                Process.Start(new ProcessStartInfo() { FileName = epiclocation, WorkingDirectory = Path.GetFullPath(epiclocation) });
+                                                Process.Start(new ProcessStartInfo() { FileName = epiclocation, WorkingDirectory = Path.GetDirectoryName(epiclocation) });
                                                 await Task.Delay(6000);
                                                 ProcessStartInfo startInfo = new ProcessStartInfo
                                                 {
@@ -487,10 +487,65 @@ namespace Application_HUB
                     listBox1.Items.Clear();
                 }
                 List<string> UWPGames = new List<string>();
+                List<string> foundGames = new List<string>();
 
                 await Task.Run(() =>
                 {
+                    // Every .exe below the location by its name without the extension, the first
+                    // of each name; a folder that cannot be read is skipped.
+                    Dictionary<string, string> executables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    Stack<string> folders = new Stack<string>();
+                    folders.Push(directoryPath);
+                    while (folders.Count > 0)
+                    {
+                        string folder = folders.Pop();
+                        try
+                        {
+                            foreach (string file in Directory.GetFiles(folder, "*.exe"))
+                            {
+                                if (!executables.ContainsKey(Path.GetFileNameWithoutExtension(file)))
+                                {
+                                    executables.Add(Path.GetFileNameWithoutExtension(file), file);
+                                }
+                            }
+                            foreach (string subfolder in Directory.GetDirectories(folder))
+                            {
+                                folders.Push(subfolder);
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
+
+                    // One line per game: a name already listed is skipped, so keys sharing a
+                    // name and later scans add it once. A game not found on disk is looked up
+                    // among the installed Store apps, which have no folder the scan knows.
+                    string listed = File.Exists("game_properties.txt") ? File.ReadAllText("game_properties.txt") : string.Empty;
+                    for (int i = 0; i < fileGamePairs.Count; i++)
+                    {
+                        string[] pair = fileGamePairs[i].Split('|');
+                        if (!listed.Contains("|" + pair[1] + "|"))
+                        {
+                            if (executables.TryGetValue(pair[0], out string exe))
+                            {
+                                foundGames.Add(Path.GetFileNameWithoutExtension(exe) + "|" + pair[1] + "|" + Path.GetDirectoryName(exe));
+                                listed += foundGames.Last() + "\n";
+                            }
+                            else if (GetAppNameIfExists(fileGamePairs[i]) != null)
+                            {
+                                UWPGames.Add(pair[0] + "|" + pair[1] + "|");
+                                listed += UWPGames.Last() + "\n";
+                            }
+                        }
+                        int percent = (i + 1) * 100 / fileGamePairs.Count;
+                        progressBar4.Invoke(new Action(() => progressBar4.Value = percent));
+                    }
                 });
+                File.AppendAllLines("game_properties.txt", foundGames.Concat(UWPGames));
+                listBox1.Items.Clear();
+                listBox2.Items.Clear();
+                SetListBox1();
                 metroButton8.Enabled = true;
                 listBox3.Enabled = true;
                 listBox4.Enabled = true;
@@ -500,6 +555,7 @@ namespace Application_HUB
             else
             {
                 liveLogFile.Add(DateTime.Now.ToString() + " - Scan WARN Location not found");
+                scanning = false;
                 MessageBox.Show("Scan WARN - Location not found");
             }
             loadingCircle1.Visible = false;

@@ -273,22 +273,30 @@ namespace Application_HUB
 
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            if (listBox1.SelectedItem != null)
+            {
+                GetFileNames(fileGamePairs, listBox1.SelectedItem.ToString());
+                GetPlayedTime();
+            }
         }
 
         private void label95_Click(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            logFile.WriteLine(DateTime.Now.ToString() + " - label95.Click Game Folder: " + setText);
+            liveLogFile.Add(DateTime.Now.ToString() + " - label95.Click Game Folder: " + setText);
+            System.Diagnostics.Process.Start("explorer.exe", "\"" + setText + "\"");
         }
 
         private void label95_MouseHover(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            new ToolTip().Show(setText, label95, 2000);
         }
 
         private void metroButton36_Click(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            logFile.WriteLine(DateTime.Now.ToString() + " - metroButton36.Click Download Xenia");
+            liveLogFile.Add(DateTime.Now.ToString() + " - metroButton36.Click Download Xenia");
+            System.Diagnostics.Process.Start("https://xenia.jp/download/");
         }
 
         private void metroButton22_Click(object sender, EventArgs e)
@@ -301,32 +309,43 @@ namespace Application_HUB
 
         private void metroButton12_Click(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            logFile.WriteLine(DateTime.Now.ToString() + " - metroButton12.Click Xenia Game Save");
+            liveLogFile.Add(DateTime.Now.ToString() + " - metroButton12.Click Xenia Game Save");
+            File.AppendAllLines("game_properties.txt", new[] { "[Xenia]|" + textBox100.Text + "|" + gameFilePath });
+            listBox2.Items.Add(textBox100.Text);
+            listBox1.Items.Add("[Xenia]: " + textBox100.Text);
         }
 
         private void metroButton13_Click_1(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            panel49_Click(sender, e);
         }
 
         private void listBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            metroButton16.Enabled = listBox2.SelectedItem != null;
         }
 
         private void metroButton16_Click(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            string game = listBox2.SelectedItem.ToString();
+            logFile.WriteLine(DateTime.Now.ToString() + " - metroButton16.Click Xenia Game Delete: " + game);
+            liveLogFile.Add(DateTime.Now.ToString() + " - metroButton16.Click Xenia Game Delete: " + game);
+            File.WriteAllLines("game_properties.txt", Array.FindAll(File.ReadAllLines("game_properties.txt"), line => !line.StartsWith("[Xenia]|" + game + "|")));
+            listBox1.Items.Remove("[Xenia]: " + game);
+            listBox2.Items.Remove(game);
         }
 
         private void metroButton15_Click(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            panel35_Click(sender, e);
         }
 
         private void label97_Click(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            logFile.WriteLine(DateTime.Now.ToString() + " - label97.Click Copy Xenia Path");
+            liveLogFile.Add(DateTime.Now.ToString() + " - label97.Click Copy Xenia Path");
+            Clipboard.SetText(xeniaCopyPath);
         }
 
         private void label103_Click(object sender, EventArgs e)
@@ -339,12 +358,26 @@ namespace Application_HUB
 
         private void listBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Completed with its issue.
+            // A drive replaces a typed path, which the scan would take first; "None" disables the
+            // scan unless a path is typed.
+            if (listBox3.SelectedIndex > 0)
+            {
+                textBox3.Text = "";
+                scanLocalization = listBox3.SelectedItem.ToString();
+                label115.Visible = true;
+                label115.Text = "Next scan: " + scanLocalization;
+                metroButton4.Enabled = true;
+            }
+            else if (textBox3.Text == "")
+            {
+                scanLocalization = null;
+                label115.Visible = false;
+                metroButton4.Enabled = false;
+            }
         }
 
         private void listBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Completed with its issue.
         }
 
         private void panel70_Click(object sender, EventArgs e)
