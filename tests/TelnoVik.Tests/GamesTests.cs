@@ -101,12 +101,16 @@ namespace TelnoVik.Tests
             File.WriteAllLines(Path.Combine(pl.Path, "data", "PlayedTime.cvid"), new[] { "Borderlands|00:02:05" });
             pl.Open();
             pl.Click("rjButton2");
-            string folder = games;
+            Scan(pl, games);
+            Press(pl, "panel35");
+            return pl;
+        }
+
+        private static void Scan(Pl pl, string folder)
+        {
             Ui.Run(() => pl.Get<TextBox>("textBox3").Text = folder);
             pl.Click("metroButton4");
             Ui.WaitUntil(() => !Priv.Get<bool>(pl.Window, "scanning"), "the scan");
-            Press(pl, "panel35");
-            return pl;
         }
 
         /// <summary>Waits for the end of a monitored game, which shows the session's time.</summary>
@@ -130,6 +134,13 @@ namespace TelnoVik.Tests
                 Assert.Equal(100, Ui.Get(() => pl.Get<ProgressBar>("progressBar4").Value));
                 Assert.False(Ui.Get(() => pl.Get<Control>("loadingCircle1").Visible));
                 Assert.Equal(games, pl.Settings[6]);
+
+                // A second scan lists each game once.
+                Press(pl, "panel33");
+                Ui.Run(() => pl.Get<TextBox>("textBox3").Text = "");
+                Scan(pl, games);
+                Assert.Equal(3, File.ReadAllLines("game_properties.txt").Length);
+                Assert.Equal(3, Ui.Get(() => pl.Get<ListBox>("listBox1").Items.Count));
             }
         }
 
