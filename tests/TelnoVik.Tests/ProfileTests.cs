@@ -258,6 +258,7 @@ namespace TelnoVik.Tests
                 {
                     string played = Path.Combine(pl.Path, "data", "PlayedTime.cvid");
                     File.WriteAllText(played, "Tetris|00:02:30\n");
+                    File.WriteAllText(Path.Combine(pl.Path, "game_properties.txt"), "");
                     OpenProfile(pl, "Player data sent");
                     ClickControl(pl, "panel78");
                     pl.Click("metroButton71");
