@@ -41,7 +41,7 @@ namespace Application_HUB
             richTextBox2.SelectionColor = richTextBox2.ForeColor;
 
 
-            string pattern = @"\\bin\\b";
+            string pattern = @"\bin\b";
             MatchCollection matches = Regex.Matches(text, pattern);
 
             foreach (Match match in matches)

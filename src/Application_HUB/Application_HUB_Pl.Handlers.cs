@@ -55,21 +55,6 @@ namespace Application_HUB
             panel64.Visible = false;
         }
 
-        private void rjButton4_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void metroButton61_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void metroButton58_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
         /// <summary>
         /// Line 4 decides whether the Changelog opens with the window.
         /// </summary>
@@ -202,58 +187,8 @@ namespace Application_HUB
         {
         }
 
-        private void metroButton42_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void metroButton60_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
-        }
-
-        private void panel58_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void panel57_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void panel56_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void panel39_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void panel24_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void textBox2_TextChanged(object sender, EventArgs e)
-        {
-            label122.Text = "Limit: " + textBox2.Text.Length + "/300";
-        }
-
-        private void metroButton26_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
-        }
-
-        private void metroButton27_Click(object sender, EventArgs e)
-        {
-            // Completed with its issue.
         }
 
         /// <summary>
