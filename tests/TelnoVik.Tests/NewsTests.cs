@@ -184,6 +184,15 @@ namespace TelnoVik.Tests
                 File.WriteAllLines(file, status);
                 OpenDeveloperPage(pl);
                 Ui.WaitUntil(() => !pl.Get<Panel>("panel63").Visible, "the acceptance");
+
+                // The code viewer colours the keyword "in" of the sample's foreach.
+                pl.Click("metroButton43");
+                Assert.Equal(Color.DarkViolet, Ui.Get(() =>
+                {
+                    RichTextBox viewer = pl.Get<RichTextBox>("richTextBox2");
+                    viewer.Select(viewer.Text.IndexOf(" in ") + 1, 2);
+                    return viewer.SelectionColor;
+                }));
             }
         }
 
