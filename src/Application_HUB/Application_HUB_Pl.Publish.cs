@@ -20,7 +20,7 @@ namespace Application_HUB
         /// <summary>
         /// Creates the file or replaces its content. Failures are thrown to the caller.
         /// </summary>
-        private static async Task PublishFile(string owner, string repo, string branch, string path, string content)
+        internal static async Task PublishFile(string owner, string repo, string branch, string path, string content)
         {
             GitHubClient client = PublishClient();
             try
