@@ -216,8 +216,9 @@ namespace TelnoVik.Tests
             Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "telnovik-test-" + Guid.NewGuid().ToString("N"));
             string bin = System.IO.Path.GetDirectoryName(typeof(AppFolder).Assembly.Location);
             Copy(System.IO.Path.Combine(bin, "data"), System.IO.Path.Combine(Path, "data"));
-            // The uninstaller stand-in, which lies beside the executable (test.sh puts it here).
-            File.Copy(System.IO.Path.Combine(bin, "uninst.exe"), System.IO.Path.Combine(Path, "uninst.exe"));
+            // The uninstaller stand-in, which lies beside the executable (test.sh puts it here),
+            // read and written whole as in Copy.
+            File.WriteAllBytes(System.IO.Path.Combine(Path, "uninst.exe"), File.ReadAllBytes(System.IO.Path.Combine(bin, "uninst.exe")));
             Directory.SetCurrentDirectory(Path);
         }
 
@@ -226,7 +227,8 @@ namespace TelnoVik.Tests
             Directory.CreateDirectory(to);
             foreach (string file in Directory.GetFiles(from))
             {
-                File.Copy(file, System.IO.Path.Combine(to, System.IO.Path.GetFileName(file)), true);
+                // Read and written whole: Mono's File.Copy (sendfile) once spun forever here.
+                File.WriteAllBytes(System.IO.Path.Combine(to, System.IO.Path.GetFileName(file)), File.ReadAllBytes(file));
             }
             foreach (string dir in Directory.GetDirectories(from))
             {
