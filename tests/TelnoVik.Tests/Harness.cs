@@ -140,6 +140,8 @@ namespace TelnoVik.Tests
                         if (value is System.Timers.Timer poolTimer) poolTimer.Stop();
                         if (value is System.Windows.Threading.DispatcherTimer dispatcherTimer) dispatcherTimer.Stop();
                         if (value is NotifyIcon icon) icon.Visible = false;
+                        // A running stopwatch keeps the menu's WaitUntilTimerStops spinning on a pool thread.
+                        if (value is System.Diagnostics.Stopwatch watch) watch.Stop();
                         // A player left open keeps a thread that can stop Mono from exiting.
                         if (value is NAudio.Wave.IWavePlayer player) player.Dispose();
                         // A log left open keeps the next start in the folder from opening it.
