@@ -90,9 +90,10 @@ namespace TelnoVik.Tests
         /// Opens the games page and scans a folder holding a local game, a Steam game in a Steam
         /// library, an Epic game and an executable no game has.
         /// </summary>
-        private static Pl Scanned(out string games, bool wait = false)
+        private static Pl Scanned(out string games, bool wait = false, string multiplier = "NONE")
         {
             var pl = new Pl();
+            pl.SetSetting(18, multiplier);
             games = Path.Combine(pl.Path, "Games");
             Game(games, "Borderlands/Borderlands.exe", "the game Borderlands", wait);
             Game(games, "SteamLibrary/steamapps/common/ACO/ACOdyssey.exe", "the Steam game Assassin's Creed Odyssey");
@@ -190,8 +191,10 @@ namespace TelnoVik.Tests
         {
             try
             {
-                using (var pl = Scanned(out string games, wait: true))
+                using (new StoreFile(ProfileTests.Store(ProfileTests.Me), ProfileTests.Profile("Bob", "MVP+")))
+                using (var pl = Scanned(out string games, wait: true, multiplier: "multiplier = 4"))
                 {
+                    Ui.WaitUntil(() => Priv.Get<float>(pl.Window, "playerLvl") == 2.5f, "the player's profile");
                     Select(pl, "listBox1", "Borderlands");
                     pl.Click("metroButton9");
                     Ui.WaitUntil(() => Priv.Get<bool>(pl.Window, "played"), "the game to start");
@@ -203,7 +206,11 @@ namespace TelnoVik.Tests
                     Assert.Equal(new[] { "Borderlands.exe|" + games + "/Borderlands" }, Runs(games));
                     Assert.Equal(new[] { "Borderlands|00:03:05" }, File.ReadAllLines("data/PlayedTime.cvid"));
                     Assert.Equal("Playing Time: 1 hours 0 minutes", Text(pl, "label6"));
-                    Assert.InRange(Priv.Get<float>(pl.Window, "playerLvl"), 1f, 1.1f);
+                    // 2.5 and an hour times 3 (MVP+ with its multiplier), sent to the server.
+                    Assert.InRange(Priv.Get<float>(pl.Window, "playerLvl"), 5.5f, 5.6f);
+                    string sent = ProfileTests.StorePath(ProfileTests.Me);
+                    Ui.WaitUntil(() => File.ReadAllText(sent).Contains("Last Played: Borderlands|true"), "the profile to be sent");
+                    Assert.InRange(float.Parse(File.ReadAllLines(sent)[4].Split(':')[1].Split('|')[0]), 5.5f, 5.6f);
                 }
             }
             finally

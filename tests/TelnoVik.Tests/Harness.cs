@@ -416,7 +416,11 @@ namespace TelnoVik.Tests
                 DateTime? summary = null;
                 while (!process.WaitForExit(1000))
                 {
-                    Assert.True(DateTime.Now < end, "the child test did not end");
+                    if (DateTime.Now > end)
+                    {
+                        process.Kill();
+                        Assert.True(false, "the child test did not end");
+                    }
                     string text;
                     lock (output) text = output.ToString();
                     if (summary == null && text.Contains("=== TEST EXECUTION SUMMARY ==="))

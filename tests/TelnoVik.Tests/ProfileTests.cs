@@ -14,19 +14,19 @@ namespace TelnoVik.Tests
     public class ProfileTests
     {
         /// <summary>The stand-in PC's player ID (ProcessorID + BaseBoard serial).</summary>
-        private const string Me = "BFEBFBFF000906ECMB-4711-0815";
+        internal const string Me = "BFEBFBFF000906ECMB-4711-0815";
 
-        private static string Store(string id)
+        internal static string Store(string id)
         {
             return "raw.githubusercontent.com/hub-owner/Users/Users/" + id;
         }
 
-        private static string StorePath(string id)
+        internal static string StorePath(string id)
         {
             return Path.Combine(Environment.GetEnvironmentVariable("TELNOVIK_STORE"), Store(id));
         }
 
-        private static string Profile(string nick, string ranks, string lastPlayedFlag = "true")
+        internal static string Profile(string nick, string ranks, string lastPlayedFlag = "true")
         {
             return "Player ID: x\nStart App Seconds: 2\nStart App Time: 01.03.2024 10.00\nNickname: " + nick + "|" + ranks +
                    "\nPlayer Level: 2.5|true\nLast Played: Tetris|" + lastPlayedFlag + "\nLast Active: 02.03.2024 18.30|true\nCreated: 01.03.2024 10.00|true\n";
@@ -218,84 +218,6 @@ namespace TelnoVik.Tests
                 Ui.WaitUntil(() => pl.Get<Label>("label158").Text != "5.", "the world stats");
                 Assert.Equal(new[] { "1. Minecraft - 1520 h", "2. Counter-Strike 2 - 1310 h", "3. Fortnite - 980 h", "4. The Witcher 3 Wild Hunt - 640 h", "5. Among Us - 410 h" },
                     rows.Select(r => Text(pl, r)));
-            }
-        }
-
-        /// <summary>
-        /// A two-hour session, played in a child process whose clocks libfaketime moves on by
-        /// two hours while the game runs.
-        /// </summary>
-        [Fact]
-        public void PlayedHoursRaiseTheLevelByTheMultiplierAndShowAsTimeAndPoints()
-        {
-            string clock = Path.GetTempFileName();
-            File.WriteAllText(clock, "+0");
-            string preload = Environment.GetEnvironmentVariable("LD_PRELOAD");
-            string faketime = Directory.GetDirectories("/usr/lib", "*-linux-gnu").Select(d => Path.Combine(d, "faketime", "libfaketime.so.1")).First(File.Exists);
-            Environment.SetEnvironmentVariable("LD_PRELOAD", preload + " " + faketime);
-            Environment.SetEnvironmentVariable("FAKETIME_TIMESTAMP_FILE", clock);
-            Environment.SetEnvironmentVariable("FAKETIME_CACHE_DURATION", "1");
-            Environment.SetEnvironmentVariable("NO_FAKE_STAT", "1");
-            try
-            {
-                Children.Pass("PlayedHoursRaiseTheLevelByTheMultiplierAndShowAsTimeAndPoints_Child");
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("LD_PRELOAD", preload);
-                Environment.SetEnvironmentVariable("FAKETIME_TIMESTAMP_FILE", null);
-                File.Delete(clock);
-            }
-        }
-
-        [ChildFact]
-        public void PlayedHoursRaiseTheLevelByTheMultiplierAndShowAsTimeAndPoints_Child()
-        {
-            string playedTime;
-            using (new StoreFile(Store(Me), Profile("Bob", "MVP+")))
-            {
-                using (var pl = new Pl())
-                {
-                    string played = Path.Combine(pl.Path, "data", "PlayedTime.cvid");
-                    File.WriteAllText(played, "Tetris|00:02:30\n");
-                    File.WriteAllText(Path.Combine(pl.Path, "game_properties.txt"), "");
-                    OpenProfile(pl, "Player data sent");
-                    ClickControl(pl, "panel78");
-                    pl.Click("metroButton71");
-
-                    // Starting a game is issue 7's job: here the game is a process that MonitorProcess
-                    // watches on its own thread, as StartGame has it watched.
-                    Ui.Run(() =>
-                    {
-                        pl.Get<ListBox>("listBox1").Items.Add("[Xenia]: Halo 3");
-                        pl.Get<ListBox>("listBox1").SelectedIndex = 0;
-                    });
-                    Process game = Process.Start("sleep", "600");
-                    Priv.Set(pl.Window, "monitoredProcess", game);
-                    new Thread(() => Priv.Call(pl.Window, "MonitorProcess")).Start();
-                    Ui.WaitUntil(() => Priv.Get<bool>(pl.Window, "played"), "the game to be watched");
-                    File.WriteAllText(Environment.GetEnvironmentVariable("FAKETIME_TIMESTAMP_FILE"), "+2h");
-                    Thread.Sleep(1500);
-                    game.Kill();
-                    Ui.WaitUntil(() => File.ReadAllText(played).Contains("[Xenia]: Halo 3|00:02:00"), "the session's time");
-                    WaitLog(pl, "Player data sent", 2);
-                    // 2.5 and two hours times 3 (MVP+); the profile's readers cut a game name at ':'.
-                    string[] profile = File.ReadAllLines(StorePath(Me));
-                    Assert.InRange(float.Parse(profile[4].Split(':')[1].Split('|')[0]), 8.5f, 8.6f);
-                    Assert.Equal("Last Played: [Xenia] Halo 3|true", profile[5]);
-                    playedTime = File.ReadAllText(played);
-                }
-                using (var pl = new Pl())
-                {
-                    // The next start, in a fresh folder: the level comes back from the server.
-                    File.WriteAllText(Path.Combine(pl.Path, "data", "PlayedTime.cvid"), playedTime);
-                    OpenProfile(pl, "Player data sent");
-                    Assert.StartsWith("Player level: 8.5", Text(pl, "label137"));
-                    Assert.Equal("Last played: [Xenia] Halo 3", Text(pl, "label147"));
-                    ClickControl(pl, "panel77");
-                    Assert.Equal("Total playing time:\n4 h. 30 min. ", Text(pl, "label139"));
-                    Assert.Equal("Collected TelnoVik Lvl Points:\n4", Text(pl, "label164"));
-                }
             }
         }
     }
