@@ -330,7 +330,7 @@ namespace TelnoVik.Tests
                 });
                 // The next download hands over to the uninstaller.
                 pl.Click("button7");
-                Ui.WaitHere(() => pl.Window.IsDisposed && File.Exists(Runs), "the uninstaller and the end");
+                Ui.WaitHere(() => pl.Window.IsDisposed && File.Exists(Runs) && File.ReadAllText(Runs).EndsWith("\n"), "the uninstaller and the end");
                 Assert.Equal("uninst.exe 1 HUBSettings.config 1.jpg 2.jpg 3.jpg 4.jpg 5.jpg 6.jpg 7.jpg 8.jpg FriendsData.cvid event.cvid event.png TelnoVik.tmp xenia_directory.txt game_properties.txt uninst.exe PlayedTime.cvid\n", File.ReadAllText(Runs));
                 Assert.Equal(Served(Package), File.ReadAllBytes("data/TelnoVik.tmp"));
             }
