@@ -55,6 +55,10 @@ namespace TelnoVik
                 return;
             }
             Server = server.EndsWith("/") ? server : server + "/";
+            // Every host now shares the server's one connection pool. Under Mono an asynchronous
+            // download holds its connection until the UI thread runs its continuation, so with
+            // the default two connections a synchronous download in Load waited for them forever.
+            ServicePointManager.DefaultConnectionLimit = int.MaxValue;
             WebRequest.RegisterPrefix("http://", new ServerRequestCreator());
             WebRequest.RegisterPrefix("https://", new ServerRequestCreator());
         }
