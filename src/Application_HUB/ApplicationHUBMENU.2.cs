@@ -82,6 +82,8 @@ namespace Application_HUB
                             // set.
                             int index = Convert.ToInt32(panel.Split('|')[1].ToString());
                             currentStaticIndex = index;
+                            // The wallpaper shown, which Static and a later Save go on from.
+                            currentIndex = index;
                             SetBackgroundImage(imagePaths[currentStaticIndex]);
                             EventLoadColors();
                             // Each eventColors entry holds three HTML colours separated by '|',
@@ -150,6 +152,11 @@ namespace Application_HUB
             if (firstOpen == 0)
             {
                 await Task.Delay(delay);
+                // Static (metroButton1) ended this wait, and the wallpaper stays.
+                if (firstOpen == 1)
+                {
+                    return;
+                }
                 firstOpen = 1;
             }
             // Twenty-one frames from 100 down to 0 in steps of 5, about 25 ms apart, so a fade out
@@ -181,7 +188,11 @@ namespace Application_HUB
                 }
             }
             isAnimating = false;
-
+            // Static (metroButton1) was chosen during the fade: the rotation stays stopped.
+            if (!timer1.Enabled)
+            {
+                return;
+            }
             try
             {
                 int chosedInt = Convert.ToInt32(File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First());

@@ -224,6 +224,9 @@ namespace Application_HUB
             {
                 int widthStep = Math.Min(20, Math.Abs(targetWidth - panel2.Width));
                 panel2.Width += targetWidth > panel2.Width ? widthStep : -widthStep;
+                // Under Mono, panel2, which Load made 0 px wide, came back beneath the wallpaper;
+                // it is raised once it has a width.
+                panel2.BringToFront();
                 rjButton22Location();
                 if (panel2.Width == targetWidth)
                 {
@@ -415,22 +418,40 @@ namespace Application_HUB
             File.WriteAllLines("data/HUBSettings.config", lines);
         }
         /// <summary>
-        /// Pins the wallpaper shown now: line 8 becomes "Static|n", which FirstBackground reads at
-        /// the next start.
+        /// Pins the wallpaper shown now: the rotation stops, and line 8 becomes "Static|n", which
+        /// FirstBackground reads at the next start.
         /// </summary>
         private void metroButton1_Click(object sender, EventArgs e)
         {
+            timer1.Stop();
+            // During the wait before the first change, Timer_Tick has already moved currentIndex
+            // on to the wallpaper that is not shown yet; the wait ends here (AnimateFadeOut).
+            if (isAnimating && firstOpen == 0)
+            {
+                currentIndex = (currentIndex + imagePaths.Count - 1) % imagePaths.Count;
+                firstOpen = 1;
+                isAnimating = false;
+            }
             SetWallpaperInterval("Static|" + currentIndex);
         }
         /// <summary>
         /// Sets the rotation interval from textBox1, in seconds; line 8 keeps it in milliseconds,
-        /// which Timer_Tick reads after every change of wallpaper.
+        /// which Timer_Tick reads after every change of wallpaper. After Static it starts the
+        /// rotation again, one interval from now.
         /// </summary>
         private void metroButton2_Click(object sender, EventArgs e)
         {
             if (int.TryParse(textBox1.Text, out int seconds) && seconds > 0)
             {
                 SetWallpaperInterval((seconds * 1000).ToString());
+                if (!timer1.Enabled)
+                {
+                    firstOpen = 1;
+                    timer1.Tick -= Timer_Tick;
+                    timer1.Tick += Timer_Tick;
+                    timer1.Interval = seconds * 1000;
+                    timer1.Start();
+                }
             }
         }
         private void SetWallpaperInterval(string interval)

@@ -688,7 +688,7 @@ namespace Application_HUB {
             // 
             // panel24
             // 
-            this.panel24.BackColor = System.Drawing.Color.White;
+            this.panel24.BackColor = System.Drawing.Color.Silver;
             this.panel24.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel24.BackgroundImage")));
             this.panel24.Location = new System.Drawing.Point(232, 129);
             this.panel24.Name = "panel24";
@@ -707,7 +707,7 @@ namespace Application_HUB {
             // 
             // panel39
             // 
-            this.panel39.BackColor = System.Drawing.Color.White;
+            this.panel39.BackColor = System.Drawing.Color.Silver;
             this.panel39.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel39.BackgroundImage")));
             this.panel39.Location = new System.Drawing.Point(196, 129);
             this.panel39.Name = "panel39";
@@ -726,7 +726,7 @@ namespace Application_HUB {
             // 
             // panel56
             // 
-            this.panel56.BackColor = System.Drawing.Color.White;
+            this.panel56.BackColor = System.Drawing.Color.Silver;
             this.panel56.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel56.BackgroundImage")));
             this.panel56.Location = new System.Drawing.Point(160, 129);
             this.panel56.Name = "panel56";
@@ -736,7 +736,7 @@ namespace Application_HUB {
             // 
             // panel57
             // 
-            this.panel57.BackColor = System.Drawing.Color.White;
+            this.panel57.BackColor = System.Drawing.Color.Silver;
             this.panel57.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel57.BackgroundImage")));
             this.panel57.Location = new System.Drawing.Point(124, 129);
             this.panel57.Name = "panel57";
@@ -746,7 +746,7 @@ namespace Application_HUB {
             // 
             // panel58
             // 
-            this.panel58.BackColor = System.Drawing.Color.White;
+            this.panel58.BackColor = System.Drawing.Color.Silver;
             this.panel58.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel58.BackgroundImage")));
             this.panel58.Location = new System.Drawing.Point(88, 129);
             this.panel58.Name = "panel58";

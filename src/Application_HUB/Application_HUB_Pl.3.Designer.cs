@@ -1147,7 +1147,9 @@ namespace Application_HUB
             gradient3.Visible = false;
             
             AutoScaleDimensions = new SizeF(8F, 19F);
-            AutoScaleMode = AutoScaleMode.Font;
+            // The code places controls at these designer pixels (metroButton17, linkLabel1, the
+            // drivers page), so the window is not scaled to its font.
+            AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.Gray;
             ClientSize = new Size(800, 547);
             Controls.Add(this.panel7);

@@ -45,7 +45,8 @@ namespace Application_HUB
         }
 
         /// <summary>
-        /// The chosen star and those left of it turn gold.
+        /// The chosen star and those left of it turn gold; the others are silver, as their
+        /// placeholder images do not show on the white panel.
         /// </summary>
         private void SetRating(int stars)
         {
@@ -55,7 +56,7 @@ namespace Application_HUB
             Panel[] panels = { panel58, panel57, panel56, panel39, panel24 };
             for (int i = 0; i < panels.Length; i++)
             {
-                panels[i].BackColor = i < stars ? Color.Gold : Color.White;
+                panels[i].BackColor = i < stars ? Color.Gold : Color.Silver;
             }
         }
 
@@ -63,7 +64,10 @@ namespace Application_HUB
         {
             if (textBox2.Text.Length > 300)
             {
+                // Setting Text moves the caret to the start; it is put back so typing goes on in order.
+                int caret = textBox2.SelectionStart;
                 textBox2.Text = textBox2.Text.Substring(0, 300);
+                textBox2.SelectionStart = Math.Min(caret, 300);
             }
             label122.Text = "Limit: " + textBox2.Text.Length + "/300";
         }

@@ -51,7 +51,7 @@ namespace Application_HUB
                     "Start App Time: " + startAppTime.ToString("dd.MM.yyyy HH.mm"),
                     "Nickname: " + string.Join("|", new[] { nick }.Concat(playerRanks)),
                     "Player Level: " + lvl + "|" + playerLvlVisible.ToString().ToLower(),
-                    "Last Played: " + lastGame.Replace(":", "").Replace("|", "") + "|" + lastPlayerGameVisible.ToString().ToLower(),
+                    "Last Played: " + lastGame.Trim().Replace(":", "").Replace("|", "") + "|" + lastPlayerGameVisible.ToString().ToLower(),
                     "Last Active: " + DateTime.Now.ToString("dd.MM.yyyy HH.mm") + "|" + lastOnLinePlayerVisible.ToString().ToLower(),
                     "Created: " + created.ToString("dd.MM.yyyy HH.mm") + "|" + createAccountPlayerVisible.ToString().ToLower()
                 };

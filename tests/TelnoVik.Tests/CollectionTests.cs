@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Application_HUB;
 using Xunit;
@@ -56,7 +57,7 @@ namespace TelnoVik.Tests
 
         private static event_info OpenCollections(Hub hub)
         {
-            hub.Click("rjButton10");
+            hub.OpenSettings();
             hub.Click("metroButton7");
             Ui.Post(() => hub.Get<Button>("metroButton3").PerformClick());
             return Ui.Window<event_info>();
@@ -112,7 +113,7 @@ namespace TelnoVik.Tests
                 hub.SetSetting(5, "eventMode");
                 hub.Open();
                 Assert.Equal("#8D4004|#5C2A02|Orange", hub.Get<System.Collections.Generic.List<string>>("eventColors")[0]);
-                hub.Click("rjButton10");
+                hub.OpenSettings();
                 hub.Click("button3");
                 hub.Click("metroButton9");
                 Assert.Equal("userMode", hub.Settings[5]);
@@ -130,7 +131,7 @@ namespace TelnoVik.Tests
         {
             using (var hub = new Hub().Open())
             {
-                hub.Click("rjButton10");
+                hub.OpenSettings();
                 hub.Click("metroButton7");
                 Ui.Run(() =>
                 {
@@ -147,27 +148,38 @@ namespace TelnoVik.Tests
         }
 
         [Fact]
-        public void IntervalAndStaticWallpaperAreSet()
+        public void StaticStopsTheRotationAndSaveStartsItAgain()
         {
-            using (var hub = new Hub().Open())
+            using (var hub = new Hub())
             {
-                hub.Click("rjButton10");
+                hub.SetSetting(8, "60000");
+                hub.Open();
+                hub.OpenSettings();
                 hub.Click("metroButton7");
-                Ui.Run(() => hub.Get<TextBox>("textBox1").Text = "12");
-                hub.Click("metroButton2");
-                Assert.Equal("12000", hub.Settings[8]);
-                Assert.Equal("The wallpaper changes every 12 seconds", Ui.Get(() => hub.Get<Label>("label23").Text));
+                // Still in the wait before the first change: the wallpaper shown is the first.
+                hub.Click("metroButton1");
+                Assert.Equal("Static|0", hub.Settings[8]);
+                Assert.Equal("Static wallpaper no. 0", Ui.Get(() => hub.Get<Label>("label23").Text));
+                Assert.False(Ui.Get(() => hub.Get<System.Windows.Forms.Timer>("timer1").Enabled));
                 Ui.Run(() => hub.Get<TextBox>("textBox1").Text = "soon");
                 hub.Click("metroButton2");
-                Assert.Equal("12000", hub.Settings[8]);
+                Assert.Equal("Static|0", hub.Settings[8]);
+                Ui.Run(() => hub.Get<TextBox>("textBox1").Text = "1");
+                hub.Click("metroButton2");
+                Assert.Equal("1000", hub.Settings[8]);
+                Assert.Equal("The wallpaper changes every 1 second", Ui.Get(() => hub.Get<Label>("label23").Text));
+                Ui.WaitUntil(() => hub.Get<int>("currentIndex") == 1 && hub.Get<bool>("isAnimating"), "the next wallpaper to fade in");
+                // Pinned during the fade: the fade ends on wallpaper 1 and nothing changes after it.
                 hub.Click("metroButton1");
-                int shown = hub.Get<int>("currentIndex");
-                Assert.Equal("Static|" + shown, hub.Settings[8]);
-                Assert.Equal("Static wallpaper no. " + shown, Ui.Get(() => hub.Get<Label>("label23").Text));
+                Ui.WaitUntil(() => !hub.Get<bool>("isAnimating"), "the fade to end");
+                Thread.Sleep(2500);
+                Assert.Equal(1, hub.Get<int>("currentIndex"));
+                Assert.Equal("Static|1", hub.Settings[8]);
+                Assert.Empty(Ui.Errors);
                 Ui.Close(hub.Menu);
                 hub.Open();
                 Assert.False(Ui.Get(() => hub.Get<System.Windows.Forms.Timer>("timer1").Enabled));
-                Assert.Equal(shown, hub.Get<int>("currentStaticIndex"));
+                Assert.Equal(1, hub.Get<int>("currentStaticIndex"));
             }
         }
 
@@ -182,7 +194,7 @@ namespace TelnoVik.Tests
                 hub.Open();
                 var grid = hub.Get<DataGridView>("metroGrid1");
                 Ui.WaitUntil(() => grid.Rows.Count == 2, "the track list");
-                hub.Click("rjButton10");
+                hub.OpenSettings();
                 hub.Click("button3");
                 Ui.Run(() => grid.Rows[0].Selected = true);
                 Assert.Equal("Download and play", Ui.Get(() => hub.Get<Button>("metroButton8").Text));
@@ -205,7 +217,7 @@ namespace TelnoVik.Tests
         {
             using (var hub = new Hub().Open())
             {
-                hub.Click("rjButton10");
+                hub.OpenSettings();
                 hub.Click("button4");
                 Assert.True(Ui.Get(() => hub.Get<Panel>("panel16").Visible && !hub.Get<Panel>("panel3").Visible));
                 Assert.Contains("Button4.Click Live log", Ui.Get(() => hub.Get<RichTextBox>("richTextBox2").Text));

@@ -75,15 +75,61 @@ namespace TelnoVik.Tests
             host.BeginInvoke(action);
         }
 
-        /// <summary>Evaluates on the UI thread; fails instead of hanging when its loop has ended.</summary>
-        public static T Get<T>(Func<T> func)
+        /// <summary>
+        /// Evaluates on the UI thread, or on the thread of the control given; fails instead of
+        /// hanging when its loop has ended.
+        /// </summary>
+        public static T Get<T>(Func<T> func, Control on = null)
         {
-            IAsyncResult result = host.BeginInvoke(func);
+            on = on ?? host;
+            IAsyncResult result = on.BeginInvoke(func);
             if (!result.AsyncWaitHandle.WaitOne(60000))
             {
                 throw new TimeoutException("The UI thread does not answer");
             }
-            return (T)host.EndInvoke(result);
+            return (T)on.EndInvoke(result);
+        }
+
+        /// <summary>
+        /// Moves the pointer onto the control, as a user does, and waits until the screen shows
+        /// it there: not covered by another control, not outside its window or page.
+        /// </summary>
+        public static void Reach(Form form, Control control)
+        {
+            // A control below the fold of a scrolling page is scrolled to, as a user scrolls.
+            Run(() =>
+            {
+                for (Control child = control; child.Parent != null; child = child.Parent)
+                {
+                    if (child.Parent is ScrollableControl page && page.AutoScroll)
+                    {
+                        page.ScrollControlIntoView(child);
+                    }
+                }
+            });
+            // Waits out the slides and fades of the windows, as a user waits for what he sees.
+            Control under = null;
+            try
+            {
+                WaitHere(() => (under = Get(() => Screen.ControlAt(control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2))), form)) == control, control.Name + " under the pointer on the screen");
+            }
+            catch (TimeoutException e)
+            {
+                throw new TimeoutException(e.Message + ", where " + (under == null ? "no control" : under.Name + " (" + under.GetType().Name + ")") + " lies");
+            }
+        }
+
+        /// <summary>Clicks a button the way a user does (Reach), on the thread of its window.</summary>
+        public static void Press(Form form, string name)
+        {
+            Button button = Get(() => Priv.Get<Button>(form, name), form);
+            Reach(form, button);
+            Get(() =>
+            {
+                Application.DoEvents();
+                button.PerformClick();
+                return true;
+            }, form);
         }
 
         /// <summary>Waits on the test thread alone, for jobs that end the UI thread's loop.</summary>
@@ -153,6 +199,33 @@ namespace TelnoVik.Tests
         }
     }
 
+    /// <summary>What the X server shows: the control a real pointer reaches at a point of the screen.</summary>
+    public static class Screen
+    {
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern int XWarpPointer(IntPtr display, IntPtr from, IntPtr to, int fromX, int fromY, uint width, uint height, int x, int y);
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        private static extern bool XQueryPointer(IntPtr display, IntPtr window, out IntPtr root, out IntPtr child, out int rootX, out int rootY, out int x, out int y, out uint mask);
+
+        private static readonly IntPtr display = XOpenDisplay(IntPtr.Zero);
+
+        /// <summary>Moves the pointer to the point and gives the deepest window there, in the stacking order of the screen.</summary>
+        public static Control ControlAt(System.Drawing.Point point)
+        {
+            IntPtr window = XDefaultRootWindow(display);
+            XWarpPointer(display, IntPtr.Zero, window, 0, 0, 0, 0, point.X, point.Y);
+            while (XQueryPointer(display, window, out _, out IntPtr child, out _, out _, out _, out _, out _) && child != IntPtr.Zero)
+            {
+                window = child;
+            }
+            return Control.FromChildHandle(window);
+        }
+    }
+
     /// <summary>Reaches the program's private members, as its own handlers do.</summary>
     public static class Priv
     {
@@ -218,6 +291,7 @@ namespace TelnoVik.Tests
             Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "telnovik-test-" + Guid.NewGuid().ToString("N"));
             string bin = System.IO.Path.GetDirectoryName(typeof(AppFolder).Assembly.Location);
             Copy(System.IO.Path.Combine(bin, "data"), System.IO.Path.Combine(Path, "data"));
+            File.WriteAllBytes(System.IO.Path.Combine(Path, "version.txt"), File.ReadAllBytes(System.IO.Path.Combine(bin, "version.txt")));
             // The uninstaller stand-in, which lies beside the executable (test.sh puts it here),
             // read and written whole as in Copy.
             File.WriteAllBytes(System.IO.Path.Combine(Path, "uninst.exe"), File.ReadAllBytes(System.IO.Path.Combine(bin, "uninst.exe")));
@@ -294,24 +368,10 @@ namespace TelnoVik.Tests
             return Priv.Get<T>(Menu, name);
         }
 
-        /// <summary>
-        /// Clicks a button the way a user does: the pointer goes onto it, and only a visible,
-        /// enabled one reacts.
-        /// </summary>
+        /// <summary>Clicks a button the way a user does (Ui.Press).</summary>
         public void Click(string name)
         {
-            Press(Menu, name);
-        }
-
-        protected static void Press(Form form, string name)
-        {
-            Ui.Run(() =>
-            {
-                Button button = Priv.Get<Button>(form, name);
-                Cursor.Position = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
-                Application.DoEvents();
-                button.PerformClick();
-            });
+            Ui.Press(Menu, name);
         }
 
         /// <summary>Opens the language and settings panel with its button and waits for the slide.</summary>
@@ -319,6 +379,13 @@ namespace TelnoVik.Tests
         {
             Click("rjButton22");
             Ui.WaitUntil(() => Get<Panel>("panel2").Width == 200, "panel2 to open");
+        }
+
+        /// <summary>Opens the settings (panel12) from the language and settings panel.</summary>
+        public void OpenSettings()
+        {
+            OpenPanel2();
+            Click("rjButton10");
         }
 
         public override void Dispose()
@@ -336,11 +403,16 @@ namespace TelnoVik.Tests
     {
         public Application_HUB_Pl Window;
 
-        public new Pl Open()
+        /// <summary>Opens the window; the Changelog that opens over it (settings line 4) is closed with its button, as a user does, unless asked for.</summary>
+        public new Pl Open(bool changelog = false)
         {
             base.Open();
             base.Click("rjButton1");
             Window = Ui.Get(() => Application.OpenForms.OfType<Application_HUB_Pl>().Single());
+            if (!changelog && Settings[4] == "autochangelog = true")
+            {
+                Ui.Press(Ui.Window<Changelog>(), "button1");
+            }
             return this;
         }
 
@@ -358,7 +430,7 @@ namespace TelnoVik.Tests
 
         public new void Click(string name)
         {
-            Press(Window, name);
+            Ui.Press(Window, name);
         }
 
         public override void Dispose()

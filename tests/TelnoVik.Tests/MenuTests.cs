@@ -73,8 +73,7 @@ namespace TelnoVik.Tests
         {
             using (var hub = new Hub().Open())
             {
-                hub.OpenPanel2();
-                hub.Click("rjButton10");
+                hub.OpenSettings();
                 hub.Click("metroButton5");
                 var list = hub.Get<ListBox>("listBox1");
                 Assert.Contains("UK (selected language)", Ui.Get(() => list.Items.Cast<string>().ToArray()));
@@ -90,8 +89,7 @@ namespace TelnoVik.Tests
         {
             using (var hub = new Hub().Open())
             {
-                hub.OpenPanel2();
-                hub.Click("rjButton10");
+                hub.OpenSettings();
                 Assert.True(Ui.Get(() => hub.Get<Panel>("panel12").Visible));
                 string[] pages = { "panel3", "panel10", "panel16", "panel18", "panel24", "panel26" };
                 foreach (var step in new[] { ("button3", "panel18"), ("metroButton5", "panel24"), ("metroButton7", "panel3") })
@@ -123,7 +121,7 @@ namespace TelnoVik.Tests
         {
             using (var hub = new Hub().Open())
             {
-                hub.Click("rjButton10");
+                hub.OpenSettings();
                 hub.Click("button3");
                 hub.Click("metroButton10");
                 Assert.Equal("MusicEffects = false", hub.Settings[17]);
@@ -143,13 +141,15 @@ namespace TelnoVik.Tests
         {
             using (var hub = new Hub().Open())
             {
+                // version.txt is shipped beside the executable.
                 hub.Click("rjButton3");
                 Ui.WaitUntil(() => Ui.Shown.Count > 0, "the message box");
-                Assert.StartsWith("Files Created:\nTelnoVik version: ", Ui.Shown[0]);
-                Assert.Equal("Black", File.ReadAllLines("version.txt")[1]);
+                Assert.Equal("No files created.", Ui.Shown[0]);
+                File.Delete("version.txt");
                 hub.Click("rjButton3");
                 Ui.WaitUntil(() => Ui.Shown.Count > 1, "the second message box");
-                Assert.Equal("No files created.", Ui.Shown[1]);
+                Assert.StartsWith("Files Created:\nTelnoVik version: ", Ui.Shown[1]);
+                Assert.Equal("Black", File.ReadAllLines("version.txt")[1]);
             }
         }
 
@@ -203,11 +203,10 @@ namespace TelnoVik.Tests
             using (new AppFolder())
             {
                 ApplicationHUBMENU menu = Children.RunMenu(out Thread main);
-                menu.Invoke((Action)(() =>
-                {
-                    Priv.Get<Button>(menu, "rjButton10").PerformClick();
-                    Priv.Get<Button>(menu, "metroButton6").PerformClick();
-                }));
+                Ui.Press(menu, "rjButton22");
+                Ui.WaitHere(() => Ui.Get(() => Priv.Get<Panel>(menu, "panel2").Width == 200, menu), "panel2 to open");
+                Ui.Press(menu, "rjButton10");
+                Ui.Press(menu, "metroButton6");
                 Assert.True(main.Join(10000));
                 Assert.True(menu.IsDisposed);
             }

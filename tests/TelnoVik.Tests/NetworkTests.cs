@@ -142,6 +142,9 @@ namespace TelnoVik.Tests
             using (var hub = new Hub().Open())
             {
                 File.Delete(log);
+                // The pointer rests on the 12 px edge of the social bar, which opens.
+                Ui.Reach(hub.Menu, hub.Get<Panel>("panel20"));
+                Ui.WaitUntil(() => hub.Get<Panel>("panel20").Width >= 100, "the social bar to open");
                 hub.Click("button2");
                 foreach (string button in new[] { "rjButton13", "rjButton12", "rjButton11", "rjButton4" })
                 {

@@ -82,9 +82,21 @@ namespace TelnoVik.Tests
                 pl.Click("metroButton32");
                 pl.Click("metroButton69");
                 Ui.Run(() => Priv.Call(pl.Get<Panel>("panel56"), "OnClick", EventArgs.Empty));
-                Assert.Equal(new[] { Color.Gold, Color.Gold, Color.Gold, Color.White, Color.White },
+                // Unchosen stars stand out from the white panel59.
+                Assert.Equal(new[] { Color.Gold, Color.Gold, Color.Gold, Color.Silver, Color.Silver },
                     Ui.Get(() => new[] { "panel58", "panel57", "panel56", "panel39", "panel24" }.Select(p => pl.Get<Panel>(p).BackColor).ToArray()));
-                Ui.Run(() => pl.Get<TextBox>("textBox2").Text = new string('a', 310));
+                // Typed at the end of 299 characters, as the keyboard inserts at the caret: the text is cut at 300, in order.
+                Ui.Run(() =>
+                {
+                    TextBox text = pl.Get<TextBox>("textBox2");
+                    text.Text = new string('a', 299);
+                    text.SelectionStart = 299;
+                    foreach (char typed in "XYZ")
+                    {
+                        text.SelectedText = typed.ToString();
+                    }
+                });
+                Assert.Equal(new string('a', 299) + "X", Ui.Get(() => pl.Get<TextBox>("textBox2").Text));
                 Assert.Equal("Limit: 300/300", Ui.Get(() => pl.Get<Label>("label122").Text));
                 Ui.Run(() => pl.Get<TextBox>("textBox2").Text = "A good hub");
                 pl.Click("metroButton26");
@@ -97,7 +109,7 @@ namespace TelnoVik.Tests
                 pl.Click("metroButton27");
                 Ui.WaitUntil(() => !File.Exists(rating), "the rating to be deleted");
                 Assert.Equal("", Ui.Get(() => pl.Get<TextBox>("textBox2").Text));
-                Assert.Equal(Color.White, Ui.Get(() => pl.Get<Panel>("panel58").BackColor));
+                Assert.Equal(Color.Silver, Ui.Get(() => pl.Get<Panel>("panel58").BackColor));
                 Assert.False(Ui.Get(() => pl.Get<Label>("label108").Visible));
             }
         }

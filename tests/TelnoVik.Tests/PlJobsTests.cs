@@ -28,6 +28,13 @@ namespace TelnoVik.Tests
             Priv.Call(pl.Get<LinkLabel>(link), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(pl.Get<LinkLabel>(link).Links[0]));
         }
 
+        /// <summary>ClickLink once the link is seen on the screen; started without waiting, as a link may open a modal window.</summary>
+        private static void PostLink(Pl pl, string link)
+        {
+            Ui.Reach(pl.Window, pl.Get<LinkLabel>(link));
+            Ui.Post(() => ClickLink(pl, link));
+        }
+
         private static byte[] Served(string storePath)
         {
             return File.ReadAllBytes(Path.Combine(Environment.GetEnvironmentVariable("TELNOVIK_STORE"), storePath));
@@ -108,9 +115,8 @@ namespace TelnoVik.Tests
         [Fact]
         public void SettingsMenuOpensItsPagesAndTheChangelogItsCheckbox()
         {
-            using (var pl = new Pl().Open())
+            using (var pl = new Pl().Open(changelog: true))
             {
-                File.WriteAllText("version.txt", "1.0.0.0\nBlack");
                 Changelog changelog = Ui.Window<Changelog>();
                 Ui.Run(() => Priv.Get<CheckBox>(changelog, "checkBox1").Checked = true);
                 Assert.Equal("autochangelog = false", pl.Settings[4]);
@@ -127,7 +133,7 @@ namespace TelnoVik.Tests
                 }
                 Assert.Contains("metroButton34.Click Actions", Ui.Get(() => pl.Get<RichTextBox>("richTextBox1").Text));
                 Assert.Equal("User ID: BFEBFBFF000906ECMB-4711-0815", Ui.Get(() => pl.Get<Label>("label106").Text));
-                Assert.Equal("App Version: " + File.ReadLines("version.txt").First(), Ui.Get(() => pl.Get<Label>("label105").Text));
+                Assert.Equal("App Version: " + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(Program).Assembly.Location).FileVersion, Ui.Get(() => pl.Get<Label>("label105").Text));
                 pl.Click("metroButton28");
                 Assert.True(Shown(pl, "panel15"));
                 pl.Click("button16");
@@ -245,8 +251,13 @@ namespace TelnoVik.Tests
                 Assert.Equal("Games Ready Drivers for GTX, Win 10", Ui.Get(() => pl.Get<LinkLabel>("linkLabel4").Text));
                 Ui.Run(() => pl.Get<CheckBox>("checkBox2").Checked = true);
                 Assert.True(new[] { "linkLabel7", "linkLabel8", "linkLabel9" }.All(link => Shown(pl, link)));
+                foreach (string link in new[] { "linkLabel4", "linkLabel5", "linkLabel7", "linkLabel8", "linkLabel9", "linkLabel10" })
+                {
+                    Ui.Reach(pl.Window, pl.Get<LinkLabel>(link));
+                    Assert.True(Ui.Get(() => pl.Get<LinkLabel>(link).Right <= pl.Get<LinkLabel>(link).Parent.ClientSize.Width), link + " is cut off by its page");
+                }
 
-                Ui.Run(() => ClickLink(pl, "linkLabel4"));
+                PostLink(pl, "linkLabel4");
                 Ui.WaitUntil(() => pl.Get<Button>("metroButton5").Visible, "the installer");
                 Assert.Equal("100%", Ui.Get(() => pl.Get<Label>("label20").Text));
                 Assert.Equal(Served("pl.download.nvidia.com/Windows/471.11/471.11-desktop-win10-64bit-international-dch-whql.exe"), File.ReadAllBytes("data/Install.exe"));
@@ -254,6 +265,7 @@ namespace TelnoVik.Tests
                 Ui.WaitUntil(() => File.Exists(Runs), "the installer to run");
                 Assert.Equal("Install.exe \n", File.ReadAllText(Runs));
 
+                Ui.Reach(pl.Window, pl.Get<LinkLabel>("linkLabel9"));
                 Ui.Run(() =>
                 {
                     ClickLink(pl, "linkLabel9");
@@ -276,7 +288,7 @@ namespace TelnoVik.Tests
                     }
                 });
 
-                Ui.Post(() => ClickLink(pl, "linkLabel10"));
+                PostLink(pl, "linkLabel10");
                 Supported_Graphic cards = Ui.Window<Supported_Graphic>();
                 Assert.Contains("AMD and Intel cards are not yet supported.", Ui.Get(() => Priv.Get<TextBox>(cards, "textBox1").Text));
                 Ui.Run(() => cards.Close());
@@ -288,7 +300,6 @@ namespace TelnoVik.Tests
         {
             using (var pl = new Pl().Open())
             {
-                File.WriteAllText("version.txt", "1.0.0.0\nBlack");
                 File.Delete(Runs);
                 pl.Click("rjButton7");
                 pl.Click("metroButton24");
@@ -364,6 +375,9 @@ namespace TelnoVik.Tests
                 File.Delete(Runs);
                 pl.Click("rjButton2");
                 pl.Click("rjButton10");
+                PostLink(pl, "linkLabel1");
+                Ui.WaitUntil(() => Ui.Shown.Count == 1, "the game's information");
+                Assert.StartsWith("Remark!", Ui.Shown[0]);
                 pl.Click("metroButton17");
                 Ui.WaitUntil(() => pl.Get<Button>("metroButton17").Text == "Graj!", "the game to install");
                 Assert.Equal("100%", Ui.Get(() => pl.Get<Label>("label61").Text));
@@ -389,8 +403,13 @@ namespace TelnoVik.Tests
         {
             using (var pl = new Pl().Open())
             {
-                // The developers' page opens with metroButton42, which comes with the tester page.
-                Ui.Run(() => pl.Get<Panel>("panel61").Visible = true);
+                // The developers' page opens with metroButton42, which comes with the tester page;
+                // an accepted tester's page has no application form (panel63) over the viewer.
+                Ui.Run(() =>
+                {
+                    pl.Get<Panel>("panel61").Visible = true;
+                    pl.Get<Panel>("panel63").Visible = false;
+                });
                 pl.Click("metroButton50");
                 Assert.Equal("Code not copied!", Ui.Get(() => pl.Get<Label>("label125").Text));
                 foreach ((string button, string start) in new[] { ("metroButton43", "public Log()"), ("metroButton44", "        private void Application_HUB_Pl_Load"), ("metroButton59", "using TelnoVik;") })

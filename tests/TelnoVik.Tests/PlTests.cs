@@ -12,7 +12,7 @@ namespace TelnoVik.Tests
         [Fact]
         public void MenuOpensTheTelnoVikWindowWithItsTextsAndTheChangelog()
         {
-            using (var pl = new Pl().Open())
+            using (var pl = new Pl().Open(changelog: true))
             {
                 Assert.True(Ui.Get(() => pl.Window.Visible));
                 Assert.False(Ui.Get(() => pl.Menu.Visible));

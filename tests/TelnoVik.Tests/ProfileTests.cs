@@ -98,6 +98,8 @@ namespace TelnoVik.Tests
                 using (var pl = OpenProfile(new Pl(), "Player data sent"))
                 {
                     Assert.Equal(new[] { "Bob (Default)" }, RankLabels(pl));
+                    // Sent again at this start, the same as before.
+                    Assert.Contains("Last Played: Online|false", File.ReadAllText(StorePath(Me)));
                     Assert.False(Ui.Get(() => pl.Get<CheckBox>("checkBox6").Checked));
 
                     ClickControl(pl, "panel71");
