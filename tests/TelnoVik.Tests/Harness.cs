@@ -17,16 +17,17 @@ namespace TelnoVik.Tests
     /// creates a control, so Mono's WinForms posts every await continuation to it, as it posts
     /// them to the main thread of the program. Tests post their steps to it and wait from the
     /// test thread while it keeps pumping. Message boxes are answered from Answers (OK or Yes
-    /// when empty) and their texts kept in Shown.
+    /// when empty) and their texts kept in Shown. It starts at its first use: a child test whose
+    /// program runs its own loop only presses on that loop, as two loops corrupt Mono's WinForms.
     /// </summary>
     public static class Ui
     {
-        private static readonly Control host;
+        private static readonly Lazy<Control> host = new Lazy<Control>(StartHost);
         public static readonly List<Exception> Errors = new List<Exception>();
         public static readonly List<string> Shown = new List<string>();
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
 
-        static Ui()
+        private static Control StartHost()
         {
             Control created = null;
             var ready = new ManualResetEvent(false);
@@ -46,7 +47,7 @@ namespace TelnoVik.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
-            host = created;
+            return created;
         }
 
         private static void AnswerDialogs()
@@ -72,7 +73,7 @@ namespace TelnoVik.Tests
         /// <summary>Starts a step on the UI thread without waiting, for steps that open a modal window.</summary>
         public static void Post(Action action)
         {
-            host.BeginInvoke(action);
+            host.Value.BeginInvoke(action);
         }
 
         /// <summary>
@@ -81,7 +82,7 @@ namespace TelnoVik.Tests
         /// </summary>
         public static T Get<T>(Func<T> func, Control on = null)
         {
-            on = on ?? host;
+            on = on ?? host.Value;
             IAsyncResult result = on.BeginInvoke(func);
             if (!result.AsyncWaitHandle.WaitOne(60000))
             {
