@@ -451,15 +451,35 @@ uint32_t waveOutPrepareHeader(void *h, WAVEHDR *hdr, uint32_t size)
     return MMSYSERR_NOERROR;
 }
 
+/* A buffer still queued leaves the queue unplayed: NAudio's WaveOutEvent,
+ * initialised again while its playback thread still writes, unpins such a
+ * buffer and unprepares it, and the device thread would read freed memory. */
 uint32_t waveOutUnprepareHeader(void *h, WAVEHDR *hdr, uint32_t size)
 {
-    if (!dev_of(h))
+    Dev *d = dev_of(h);
+    WAVEHDR **pp, *prev = NULL;
+    if (!d)
         return MMSYSERR_INVALHANDLE;
     if (!hdr || size < sizeof *hdr)
         return MMSYSERR_INVALPARAM;
-    if (hdr->dwFlags & WHDR_INQUEUE)
-        return WAVERR_STILLPLAYING;
+    pthread_mutex_lock(&d->mu);
+    if (hdr->dwFlags & WHDR_INQUEUE) {
+        for (pp = &d->head; *pp && *pp != hdr; pp = &(*pp)->lpNext)
+            prev = *pp;
+        if (*pp) {
+            *pp = hdr->lpNext;
+            if (d->tail == hdr)
+                d->tail = prev;
+            if (!prev) {
+                d->seg_start = now_ns();
+                d->head_elapsed = 0;
+            }
+        }
+        hdr->lpNext = NULL;
+        hdr->dwFlags &= ~WHDR_INQUEUE;
+    }
     hdr->dwFlags &= ~WHDR_PREPARED;
+    pthread_mutex_unlock(&d->mu);
     return MMSYSERR_NOERROR;
 }
 
