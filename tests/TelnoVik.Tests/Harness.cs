@@ -292,10 +292,10 @@ namespace TelnoVik.Tests
             Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "telnovik-test-" + Guid.NewGuid().ToString("N"));
             string bin = System.IO.Path.GetDirectoryName(typeof(AppFolder).Assembly.Location);
             Copy(System.IO.Path.Combine(bin, "data"), System.IO.Path.Combine(Path, "data"));
-            File.WriteAllBytes(System.IO.Path.Combine(Path, "version.txt"), File.ReadAllBytes(System.IO.Path.Combine(bin, "version.txt")));
+            File.WriteAllBytes(System.IO.Path.Combine(Path, "version.txt"), ReadWhole(System.IO.Path.Combine(bin, "version.txt")));
             // The uninstaller stand-in, which lies beside the executable (test.sh puts it here),
             // read and written whole as in Copy.
-            File.WriteAllBytes(System.IO.Path.Combine(Path, "uninst.exe"), File.ReadAllBytes(System.IO.Path.Combine(bin, "uninst.exe")));
+            File.WriteAllBytes(System.IO.Path.Combine(Path, "uninst.exe"), ReadWhole(System.IO.Path.Combine(bin, "uninst.exe")));
             Directory.SetCurrentDirectory(Path);
         }
 
@@ -305,11 +305,30 @@ namespace TelnoVik.Tests
             foreach (string file in Directory.GetFiles(from))
             {
                 // Read and written whole: Mono's File.Copy (sendfile) once spun forever here.
-                File.WriteAllBytes(System.IO.Path.Combine(to, System.IO.Path.GetFileName(file)), File.ReadAllBytes(file));
+                File.WriteAllBytes(System.IO.Path.Combine(to, System.IO.Path.GetFileName(file)), ReadWhole(file));
             }
             foreach (string dir in Directory.GetDirectories(from))
             {
                 Copy(dir, System.IO.Path.Combine(to, System.IO.Path.GetFileName(dir)));
+            }
+        }
+
+        /// <summary>
+        /// A file's bytes, read again when a read comes up short: in a clean-clone run a read of
+        /// the program's folder once ended early (EndOfStreamException), as File.Copy once did.
+        /// </summary>
+        private static byte[] ReadWhole(string file)
+        {
+            for (int attempt = 1; ; attempt++)
+            {
+                try
+                {
+                    return File.ReadAllBytes(file);
+                }
+                catch (EndOfStreamException) when (attempt < 5)
+                {
+                    Thread.Sleep(100);
+                }
             }
         }
 
