@@ -98,7 +98,7 @@ namespace TelnoVik.Tests
         public static void Reach(Form form, Control control)
         {
             // A control below the fold of a scrolling page is scrolled to, as a user scrolls.
-            Run(() =>
+            Get(() =>
             {
                 for (Control child = control; child.Parent != null; child = child.Parent)
                 {
@@ -107,7 +107,8 @@ namespace TelnoVik.Tests
                         page.ScrollControlIntoView(child);
                     }
                 }
-            });
+                return true;
+            }, form);
             // Waits out the slides and fades of the windows, as a user waits for what he sees.
             Control under = null;
             try
