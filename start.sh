@@ -8,5 +8,5 @@ cd "$APP"
 if [ -n "$DISPLAY" ]; then
   LD_PRELOAD="$(preload "$APP")" mono TelnoVik.exe
 else
-  xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$(preload "$APP")" mono TelnoVik.exe
+  xvfb env LD_PRELOAD="$(preload "$APP")" mono TelnoVik.exe
 fi

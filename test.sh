@@ -8,7 +8,7 @@ cp "$ROOT/stubs/uninst/bin/Release/net48/uninst.exe" "$TESTS/"
 RUN=$(mktemp -d)
 source "$ROOT/scripts/standins.sh" "$RUN"
 XUNIT=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
-timeout 3600 xvfb-run -a -s "-screen 0 1400x900x24" env LD_PRELOAD="$(preload "$TESTS")" \
+xvfb timeout 3600 env LD_PRELOAD="$(preload "$TESTS")" \
   mono --debug "$XUNIT" "$TESTS/TelnoVik.Tests.dll" -noappdomain -parallel none -xml "$RUN/results.xml" "$@" &
 TESTS_PID=$!
 # Mono can hang at its exit after the last test (a thread left waiting in its web stack): once

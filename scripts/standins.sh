@@ -19,3 +19,12 @@ export PATH=$ROOT/stubs/bin:$PATH
 # Mono reads the program's backslash paths through libwinpath and opens URLs through liburlopen
 # (LD_PRELOAD on mono only; DIR is the folder they were built into).
 preload() { echo "$1/liburlopen.so $1/libwinpath.so"; }
+# xvfb-run on a display that no X server of this machine holds. xvfb-run -a only sees the lock
+# files of this /tmp; servers of other containers on the same network hold abstract sockets
+# that it does not see, and after ten such numbers it runs the command on a display of theirs,
+# which refuses it ("Could not open display"). The search starts at a random number.
+xvfb() {
+  local n=$((1000 + RANDOM % 5000))
+  while [ -e /tmp/.X$n-lock ] || grep -q "@/tmp/.X11-unix/X$n\$" /proc/net/unix; do n=$((n + 1)); done
+  xvfb-run -n $n -a -s "-screen 0 1400x900x24" "$@"
+}
