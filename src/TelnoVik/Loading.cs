@@ -30,7 +30,9 @@ namespace TelnoVik
             animationTimer = new System.Timers.Timer(16); // ~60fps
             animationTimer.Elapsed += AnimateLogo;
             animationTimer.AutoReset = true;
+            animationTimer.SynchronizingObject = this;
             animationTimer.Enabled = true;
+            this.FormClosed += (sender, e) => animationTimer.Dispose();
             // With a 270 px height and an 11-character logo: 135 - 5 + 70 = 200. The logo slides
             // from y 270 up to y 200.
             targetY = (this.Height / 2) - (logoText.Length / 2) + 70;
@@ -58,8 +60,8 @@ namespace TelnoVik
         }
 
         /// <summary>
-        /// Elapsed runs on a thread-pool thread. This method only updates fields and calls
-        /// Invalidate; painting happens on the UI thread.
+        /// Once the window exists, Elapsed runs on the form's UI thread (SynchronizingObject), so
+        /// the fields it updates are not read by a paint at the same time.
         /// </summary>
         private void AnimateLogo(object source, ElapsedEventArgs e)
         {
@@ -107,14 +109,14 @@ namespace TelnoVik
             string version = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
 
             // Set up drawing environment for text
-            SolidBrush brush = new SolidBrush(Color.FromArgb((int)(255 * opacity), Color.White)); // Logo color
-            Font font = new Font("Arial", 14, FontStyle.Bold);
+            using SolidBrush brush = new SolidBrush(Color.FromArgb((int)(255 * opacity), Color.White)); // Logo color
+            using Font font = new Font("Arial", 14, FontStyle.Bold);
 
             // Draw the text with fade effect and sliding movement
-            SolidBrush additionalBrush = new SolidBrush(Color.FromArgb((int)(255 * opacity), Color.White)); // Additional text color
-            Font additionalFont = new Font("Arial", 8, FontStyle.Bold);
+            using SolidBrush additionalBrush = new SolidBrush(Color.FromArgb((int)(255 * opacity), Color.White)); // Additional text color
+            using Font additionalFont = new Font("Arial", 8, FontStyle.Bold);
 
-            StringFormat stringFormat = new StringFormat();
+            using StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Center;
 
             // Draw logo text
@@ -124,13 +126,13 @@ namespace TelnoVik
             e.Graphics.DrawString(additionalText, additionalFont, additionalBrush, this.Width / 2, (this.Height / 2) - 100 + 70, stringFormat);
 
             // Draw version number
-            StringFormat versionFormat = new StringFormat();
+            using StringFormat versionFormat = new StringFormat();
             versionFormat.Alignment = StringAlignment.Far;
             e.Graphics.DrawString(version, additionalFont, additionalBrush, this.Width - 10, this.Height - 20, versionFormat);
 
             // Set up drawing environment for animation
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            Pen arcPen = new Pen(Color.FromArgb((int)(255 * opacity), Color.White), 3); // White arc
+            using Pen arcPen = new Pen(Color.FromArgb((int)(255 * opacity), Color.White), 3); // White arc
             // The 280-degree arc leaves an 80-degree gap that rotates. For a 550 px width the box
             // starts at x 247, y 35.
             e.Graphics.DrawArc(arcPen, (this.Width / 2) - 28, (this.Height / 2) - 100, 50, 50, angle, 280);

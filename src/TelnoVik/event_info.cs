@@ -274,9 +274,9 @@ namespace TelnoVik
                             var newPictureBox = new PictureBox();
                             newPictureBox.Location = new System.Drawing.Point(Y, 177);
                             newPictureBox.Size = new System.Drawing.Size(70, 70);
-                            // Image.FromFile keeps the file locked for as long as the image
-                            // exists.
-                            newPictureBox.Image = Image.FromFile(backgroundsFolder + directoryInfo + @"\event.png");
+                            // Read into memory: Image.FromFile would keep the file locked for as
+                            // long as the image exists, and the delete button removes the folder.
+                            newPictureBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(backgroundsFolder + directoryInfo + @"\event.png")));
                             newPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
                             newPictureBox.Name = directoryInfo;
                             newPictureBox.Click += PictureBox_Click;
@@ -301,6 +301,7 @@ namespace TelnoVik
         /// </summary>
         private void OfficialEventLoadInfo(object sender, AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
             SetOfficialEvent();
         }
 
@@ -354,6 +355,10 @@ namespace TelnoVik
             button1.Enabled = true;
             metroButton1.Enabled = true;
 
+            if (selectedPanel != null)
+            {
+                selectedPanel.BackColor = System.Drawing.ColorTranslator.FromHtml("#113F40");
+            }
             foreach (Control control in Controls)
             {
                 if (control is Panel && control.Name == pictureBox.Name)
@@ -370,7 +375,7 @@ namespace TelnoVik
         }
 
         /// <summary>
-        /// Acts on the tile controls recorded by PictureBox_Click and on selectedEvent.
+        /// Acts on the tile controls recorded by the tile clicks and on selectedEvent.
         /// </summary>
         private void metroButton1_Click(object sender, EventArgs e)
         {
@@ -389,12 +394,14 @@ namespace TelnoVik
                     contents[10] = "NONE";
                     File.WriteAllLines("data/HUBSettings.config", contents);
 
-                    var json = File.ReadAllText(@"data\images\Background\" + selectedEvent + @"\event.cvid");
-                    var setting = JsonConvert.DeserializeObject<TranslationData>(json);
-
-                    // The folder deleted is named by eventName inside event.cvid, not by the
-                    // selected folder name. The recursive delete removes every file in it.
-                    Directory.Delete(@"data\images\Background\" + setting.Event.eventName, true);
+                    // The folder deleted is the selected one, a subfolder of the backgrounds
+                    // folder, whatever its event.cvid names. The recursive delete removes every
+                    // file in it.
+                    Directory.Delete(@"data\images\Background\" + selectedEvent, true);
+                    // The deleted collection can no longer be saved, deleted again or described.
+                    button1.Enabled = false;
+                    metroButton1.Enabled = false;
+                    eventInfo.Visible = false;
                     break;
                 default:
                     break;
@@ -457,20 +464,28 @@ namespace TelnoVik
         }
 
         /// <summary>
-        /// Seasonal tiles select by a fixed name. They change no highlight and start no download.
+        /// Seasonal tiles select by a fixed name and record their own tile for the delete button.
+        /// They change no highlight and start no download. As in Load, only a complete folder of
+        /// 8 files can be saved.
         /// </summary>
         private void pictureBox6_Click(object sender, EventArgs e)
         {
-            button1.Enabled = true;
+            button1.Enabled = Directory.GetFiles(@"data\images\Background\Winter").Length == 8;
             metroButton1.Enabled = true;
             selectedEvent = "Winter";
+            selectedBox = pictureBox6;
+            selectedPanel = panel6;
+            selectedLabel = label11;
         }
 
         private void pictureBox5_Click(object sender, EventArgs e)
         {
-            button1.Enabled = true;
+            button1.Enabled = Directory.GetFiles(@"data\images\Background\Summer").Length == 8;
             metroButton1.Enabled = true;
             selectedEvent = "Summer";
+            selectedBox = pictureBox5;
+            selectedPanel = panel5;
+            selectedLabel = label10;
         }
     }
 }

@@ -69,15 +69,29 @@ namespace TelnoVik.Tests
             using (var hub = new Hub())
             {
                 InstallAutumn();
+                // A copy under another folder name: its event.cvid still names Autumn.
+                AppFolder.Copy("data/images/Background/Autumn", "data/images/Background/Harvest");
+                InstallCollection("Summer", 8);
                 hub.Open();
                 event_info collections = OpenCollections(hub);
                 Ui.Run(() => Priv.Call(collections, "PictureBox_Click", collections.Controls.OfType<PictureBox>().Single(p => p.Name == "Autumn"), EventArgs.Empty));
                 Ui.WaitUntil(() => Priv.Get<LinkLabel>(collections, "eventInfo").Visible, "the event information link");
                 Ui.Run(() => Priv.Call(collections, "eventInfo_Click", null, EventArgs.Empty));
                 Assert.Equal("Name: Autumn\nRarity: Rare\nStart: " + new DateTime(2026, 10, 1).ToString("dd, MMMM yyyy") + "\nEnd: " + new DateTime(2026, 11, 30).ToString("dd, MMMM yyyy") + "\n\nCreator: ElmeZo\nOfficial Event", Ui.Shown.Single());
+                Ui.Run(() => Priv.Call(collections, "PictureBox_Click", collections.Controls.OfType<PictureBox>().Single(p => p.Name == "Harvest"), EventArgs.Empty));
+                Ui.Run(() => Priv.Get<Button>(collections, "metroButton1").PerformClick());
+                Assert.False(Directory.Exists("data/images/Background/Harvest"));
+                Assert.True(Directory.Exists("data/images/Background/Autumn"));
+                Ui.Run(() => Priv.Call(collections, "pictureBox5_Click", null, EventArgs.Empty));
+                Ui.Run(() => Priv.Get<Button>(collections, "metroButton1").PerformClick());
+                Assert.False(Directory.Exists("data/images/Background/Summer"));
+                Assert.False(Ui.Get(() => Priv.Get<PictureBox>(collections, "pictureBox5").Visible));
+                Ui.Run(() => Priv.Call(collections, "PictureBox_Click", collections.Controls.OfType<PictureBox>().Single(p => p.Name == "Autumn"), EventArgs.Empty));
                 Ui.Run(() => Priv.Get<Button>(collections, "metroButton1").PerformClick());
                 Assert.False(Directory.Exists("data/images/Background/Autumn"));
                 Assert.Equal("NONE", hub.Settings[10]);
+                // Nothing is left to save or delete.
+                Assert.False(Ui.Get(() => Priv.Get<Button>(collections, "metroButton1").Enabled || Priv.Get<Button>(collections, "button1").Enabled));
                 Ui.Run(() => collections.Close());
             }
         }
@@ -94,8 +108,12 @@ namespace TelnoVik.Tests
             using (var hub = new Hub())
             {
                 InstallCollection("Summer", 8);
+                InstallCollection("Winter", 5);
                 hub.Open();
                 event_info collections = OpenCollections(hub);
+                // Winter is missing files: its tile does not allow saving it.
+                Ui.Run(() => Priv.Call(collections, "pictureBox6_Click", null, EventArgs.Empty));
+                Assert.False(Ui.Get(() => Priv.Get<Button>(collections, "button1").Enabled));
                 Ui.Run(() => Priv.Call(collections, "pictureBox5_Click", null, EventArgs.Empty));
                 Ui.Run(() => Priv.Get<Button>(collections, "button1").PerformClick());
                 Ui.WaitHere(() => hub.Menu.IsDisposed, "the program to end");
