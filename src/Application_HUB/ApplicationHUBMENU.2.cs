@@ -163,7 +163,10 @@ namespace Application_HUB
             // takes roughly half a second before the image is swapped.
             for (int opacity = 100; opacity >= 0; opacity -= 5)
             {
+                // The frame replaced is released; the faded source stays.
+                System.Drawing.Image shownFrame = pictureBox2.Image;
                 pictureBox2.Image = AdjustOpacity(originalFormatedImage, opacity);
+                if (shownFrame != originalFormatedImage) shownFrame?.Dispose();
                 await Task.Delay(25);
                 // The swap and the fade in happen only on the last frame. isAnimating therefore
                 // stays true through both halves, and Timer_Tick ignores ticks until AnimateFadeIn
@@ -180,7 +183,9 @@ namespace Application_HUB
         {
             for (int opacity = 0; opacity <= 100; opacity += 5)
             {
+                System.Drawing.Image shownFrame = pictureBox2.Image;
                 pictureBox2.Image = AdjustOpacity(originalFormatedImage, opacity);
+                if (shownFrame != originalFormatedImage) shownFrame?.Dispose();
                 await Task.Delay(25);
                 if (opacity == 100)
                 {
@@ -240,12 +245,15 @@ namespace Application_HUB
                 attributes.SetColorMatrix(colorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
 
                 g.DrawImage(image, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                attributes.Dispose();
             }
 
             return bmp;
         }
         private void SetBackgroundImage(string imagePath)
         {
+            // The images this call replaces are released at its end, once the new ones are shown.
+            System.Drawing.Image previousImage = originalImage, previousShown = pictureBox2.Image, previousFormated = originalFormatedImage, previousBox3 = pictureBox3.Image;
             originalImage = (Bitmap)Bitmap.FromFile(imagePath);
             System.Drawing.Image resizedImage = System.Drawing.Image.FromFile(imagePath);
             Bitmap bitmap = new Bitmap(pictureBox2.Width, pictureBox2.Height);
@@ -303,6 +311,7 @@ namespace Application_HUB
                 pictureBox2.Image = Stretchedimage;
                 originalFormatedImage = Stretchedimage;
             }
+            resizedImage.Dispose();
                 // The second box always uses the fill-and-crop scaling, whatever formatStyle is.
                 System.Drawing.Image originalImage1 = System.Drawing.Image.FromFile(imagePath);
                 Bitmap bitmap1 = new Bitmap(pictureBox3.Width, pictureBox3.Height);
@@ -323,7 +332,12 @@ namespace Application_HUB
                 {
                     g.DrawImage(originalImage1, x1, y1, scaledWidth1, scaledHeight1);
                 }
+                originalImage1.Dispose();
             pictureBox3.Image = bitmap1;
+            previousImage?.Dispose();
+            previousShown?.Dispose();
+            if (previousFormated != previousShown) previousFormated?.Dispose();
+            previousBox3?.Dispose();
             EventLoadColors();
         }
         /// <summary>
@@ -647,6 +661,8 @@ namespace Application_HUB
             var translationData = JsonConvert.DeserializeObject<TranslationData>(File.ReadAllText(selectedLangFile));
             if (File.Exists(audioFilePath))
             {
+                // The previous track's reader, stopped or ended, is closed first.
+                audioFile?.Dispose();
                 audioFile = new AudioFileReader(audioFilePath);
                 waveOut.Init(audioFile);
                 waveOut.Play();
@@ -683,14 +699,14 @@ namespace Application_HUB
             if (waveOut.PlaybackState == PlaybackState.Playing)
             {
                 waveOut.Stop();
-                // The reader is disposed only while playing; a paused or stopped track keeps it
-                // open.
+                // The reader is disposed here only while playing; an ended track's reader is
+                // closed when the next track is played.
                 audioFile.Dispose();
             }
         }
 
         /// <summary>
-        /// Has the AsyncCompletedEventHandler signature. Any failure is swallowed, and colours are
+        /// Has the AsyncCompletedEventHandler signature. Any failure is logged, and colours are
         /// still reloaded.
         /// </summary>
         private void EventLoadInfo(object sender, AsyncCompletedEventArgs e)
@@ -743,9 +759,10 @@ namespace Application_HUB
                     metroGrid1.Rows.Add("");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                logFile.WriteLine(DateTime.Now.ToString() + " - WARN Failed to load the event music! " + ex.Message);
+                liveLogFile.Add(DateTime.Now.ToString() + " - WARN Failed to load the event music! " + ex.Message);
             }
             EventLoadColors();
         }
@@ -798,8 +815,10 @@ namespace Application_HUB
                     metroGrid1.Rows.Add("");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                logFile.WriteLine(DateTime.Now.ToString() + " - WARN Failed to load the event music! " + ex.Message);
+                liveLogFile.Add(DateTime.Now.ToString() + " - WARN Failed to load the event music! " + ex.Message);
             }
         }
     }

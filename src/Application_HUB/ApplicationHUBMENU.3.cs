@@ -62,6 +62,7 @@ namespace Application_HUB
                 eventColors.Clear();
                 Bitmap bitmap = new Bitmap(pictureBox3.Image);
                 string color = GetDominantColor(bitmap);
+                bitmap.Dispose();
                 eventColors.Add(color + "|" + color + "|" + color);
                 eventColors.Add(color + "|" + color + "|" + color);
                 eventColors.Add(color + "|" + color + "|" + color);
@@ -92,6 +93,7 @@ namespace Application_HUB
                             eventColors.Clear();
                             Bitmap bitmap = new Bitmap(pictureBox3.Image);
                             string color = GetDominantColor(bitmap);
+                            bitmap.Dispose();
                             eventColors.Add(color + "|" + color + "|" + color);
                             eventColors.Add(color + "|" + color + "|" + color);
                             eventColors.Add(color + "|" + color + "|" + color);
@@ -107,6 +109,7 @@ namespace Application_HUB
                         eventColors.Clear();
                         Bitmap bitmap = new Bitmap(pictureBox3.Image);
                         string color = GetDominantColor(bitmap);
+                        bitmap.Dispose();
                         eventColors.Add(color + "|" + color + "|" + color);
                         eventColors.Add(color + "|" + color + "|" + color);
                         eventColors.Add(color + "|" + color + "|" + color);
@@ -122,6 +125,7 @@ namespace Application_HUB
                     eventColors.Clear();
                     Bitmap bitmap = new Bitmap(pictureBox3.Image);
                     string color = GetDominantColor(bitmap);
+                    bitmap.Dispose();
                     eventColors.Add(color + "|" + color + "|" + color);
                     eventColors.Add(color + "|" + color + "|" + color);
                     eventColors.Add(color + "|" + color + "|" + color);
@@ -335,6 +339,7 @@ namespace Application_HUB
                 MessageBox.Show("The first launch failed! You need to turn on the internet!");
                 File.Delete("data\\images\\Background\\BackgroundsTMP.zip");
                 System.Windows.Forms.Application.Exit();
+                return;
             }
             loadingForm.UpdateAdditionalText("Information Collection", false);
             label14.Visible = true;

@@ -209,6 +209,21 @@ namespace TelnoVik.Tests
                 Ui.WaitUntil(() => player.PlaybackState == NAudio.Wave.PlaybackState.Stopped && hub.Get<Button>("metroButton8").Text == "Play", "the track to stop");
                 Assert.Equal(new[] { "Track1", "Autumn Leaves Theme", "TelnoVik Music" }, Ui.Get(() => grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value).ToArray()));
                 Assert.Equal(2, Ui.Get(() => grid.Rows.Count));
+                // Played to its end and played again: the ended track's reader is closed.
+                Ui.Run(() => grid.Rows[0].Selected = true);
+                hub.Click("metroButton8");
+                var ended = hub.Get<NAudio.Wave.AudioFileReader>("audioFile");
+                Ui.WaitUntil(() => player.PlaybackState == NAudio.Wave.PlaybackState.Stopped, "the track to end");
+                hub.Click("metroButton8");
+                Assert.Null(Priv.Get(ended, "readerStream"));
+            }
+            using (var hub = new Hub())
+            {
+                InstallAutumn();
+                File.WriteAllText("data/images/Background/Autumn/event.cvid", "{");
+                hub.SetSetting(10, "selected collection = Autumn");
+                hub.Open();
+                Ui.WaitUntil(() => hub.Get<System.Collections.ObjectModel.ObservableCollection<string>>("liveLogFile").Any(line => line.Contains(" - WARN Failed to load the event music! ")), "the failed track list in the log");
             }
         }
 

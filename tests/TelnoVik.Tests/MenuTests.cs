@@ -109,10 +109,18 @@ namespace TelnoVik.Tests
             {
                 hub.SetSetting(8, "1000");
                 hub.Open();
+                DateTime loaded = DateTime.Now;
                 Image first = Ui.Get(() => hub.Get<PictureBox>("pictureBox2").Image);
                 Ui.WaitUntil(() => hub.Get<int>("currentIndex") == 1 && !hub.Get<bool>("isAnimating"), "the next wallpaper");
                 Assert.NotSame(first, Ui.Get(() => hub.Get<PictureBox>("pictureBox2").Image));
                 Assert.Equal(1000, Ui.Get(() => hub.Get<System.Windows.Forms.Timer>("timer1").Interval));
+                // Once the start's panel slides (5 s at most) no longer lay the wallpaper out, a change
+                // releases what it replaces: the image shown, its file image and the fade's frames.
+                Ui.WaitUntil(() => DateTime.Now > loaded.AddSeconds(5.5) && !hub.Get<bool>("isAnimating"), "the slides to end");
+                Image shown = Ui.Get(() => hub.Get<PictureBox>("pictureBox2").Image), shownFile = hub.Get<Image>("originalImage"), frame = null;
+                Ui.WaitUntil(() => hub.Get<Image>("originalImage") == shownFile && (frame = hub.Get<PictureBox>("pictureBox2").Image) != shown, "a fade out frame");
+                Ui.WaitUntil(() => hub.Get<Image>("originalImage") != shownFile && !hub.Get<bool>("isAnimating"), "the wallpaper after");
+                Assert.All(new[] { shown, shownFile, frame }, image => Assert.Throws<ArgumentException>(() => image.Width));
             }
         }
 

@@ -42,6 +42,8 @@ namespace TelnoVik.Tests
                 Ui.WaitHere(() => Ui.Shown.Count > 0, "the message");
                 Assert.Equal("The first launch failed! You need to turn on the internet!", Ui.Shown[0]);
                 Ui.WaitHere(() => hub.Menu.IsDisposed, "the menu to close");
+                // The load ends there: no system information is gathered for a closed menu.
+                Assert.DoesNotContain(hub.Get<System.Collections.ObjectModel.ObservableCollection<string>>("liveLogFile").ToList(), line => line.EndsWith(" - Check your graphics card"));
             }
         }
 
