@@ -57,17 +57,17 @@ namespace Application_HUB
 
             timer1.Tick += (s, e) =>
             {
-                 // The step is (int)(1 + lerp * 60), and lerp is negative while the panel is below
-                 // target, so subtracting the step grows the panel. Example: height 0 in a 600 px
-                 // form gives lerp -0.223 and a step of -12, so the height becomes 12.
+                 // As for the buttons below, lerp is positive while the panel is below target and
+                 // the step is at least 1 px, so the panel reaches 134. Example: height 0 in a
+                 // 600 px form gives lerp 0.223 and a step of 14, so the height becomes 14.
                  if ((DateTime.Now - startTime).TotalSeconds >= 5 || currentHeight1 >= targetHeight1)
                 {
                     timer1.Stop();
                 }
                 else
                 {
-                    float lerp = (float)(currentHeight1 - targetHeight1) / this.Height;
-                    currentHeight1 -= (int)(1 + lerp * 60);
+                    float lerp = (float)(targetHeight1 - currentHeight1) / this.Height;
+                    currentHeight1 += (int)(1 + lerp * 60);
                     panel1.Height = (int)currentHeight1;
 
                     // timer2 starts once panel1 is at least half its target, 67 px, so the buttons
@@ -457,8 +457,7 @@ namespace Application_HUB
             label9.Text = ProcessTranslation(translationData.TelnoVikHub.label9) + Environment.NewLine + timerStop.ToString() + " s.";
 
             // Bands: below 2 uses label15_1, from 2 to below 4 uses label15_2, above 8 uses
-            // label15_4, and above 4 up to 8 uses label15_3. Exactly 4 matches none, so label15
-            // keeps its previous text.
+            // label15_4, and from 4 up to 8 uses label15_3.
             if (timerStop < 2)
             {
                 label15.Text = ProcessTranslation(translationData.TelnoVikHub.label15_1);
@@ -471,7 +470,7 @@ namespace Application_HUB
             {
                 label15.Text = ProcessTranslation(translationData.TelnoVikHub.label15_4);
             }
-            else if (timerStop > 4)
+            else if (timerStop >= 4)
             {
                 label15.Text = ProcessTranslation(translationData.TelnoVikHub.label15_3);
             }

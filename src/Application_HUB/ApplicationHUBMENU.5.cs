@@ -132,7 +132,7 @@ namespace Application_HUB
             progressBar3.Top = label5.Bottom + 5;
             metroButton10.Top = progressBar3.Bottom + 5;
             metroButton10.Width = panelsExactWidth - 40;
-            metroButton10.Left = (panelsExactWidth - metroButton8.Width - 5) / 2;
+            metroButton10.Left = (panelsExactWidth - metroButton10.Width - 5) / 2;
             metroButton8.Top = metroButton10.Bottom + 5;
             metroButton8.Width = metroButton10.Width;
             metroButton8.Left = metroButton10.Left;
@@ -270,7 +270,8 @@ namespace Application_HUB
         {
 
             // originalImage must be set before this runs, and pictureBox2 must have a positive
-            // size, because Bitmap rejects zero dimensions.
+            // size, because Bitmap rejects zero dimensions. The picture it replaces is released.
+            Image oldImage = pictureBox2.Image;
             Bitmap canvas = new Bitmap(pictureBox2.Width, pictureBox2.Height);
             using (Graphics g = Graphics.FromImage(canvas))
             {
@@ -294,8 +295,10 @@ namespace Application_HUB
                 }
                 pictureBox2.Image = canvas;
                 originalFormatedImage = canvas;
+                oldImage?.Dispose();
                 return;
             }
+            canvas.Dispose();
 
             int availableWidth = pictureBox2.Width;
             int availableHeight = pictureBox2.Height;
@@ -324,6 +327,7 @@ namespace Application_HUB
             pictureBox2.SizeMode = PictureBoxSizeMode.CenterImage;
             pictureBox2.Image = finalImage;
             originalFormatedImage = finalImage;
+            oldImage?.Dispose();
         }
         private void ScaleImageInPictureBox3()
         {
@@ -348,7 +352,10 @@ namespace Application_HUB
                 {
                     g.DrawImage(image, offsetX, offsetY, scaledWidth, scaledHeight);
                 }
+                // The previous picture is released once replaced; a resize builds a new one.
+                Image oldImage = pictureBox3.Image;
                 pictureBox3.Image = canvas;
+                oldImage?.Dispose();
             }
         }
         private void metroButton5_Click(object sender, EventArgs e)
@@ -498,7 +505,7 @@ namespace Application_HUB
         }
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (listBox1.SelectedItems != null)
+            if (listBox1.SelectedItem != null)
             {
                 SetListBoxLang();
             }
@@ -716,18 +723,26 @@ namespace Application_HUB
             ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
         }
         /// <summary>
-        /// Runs when the download completes. The track name and path come from the row that is
-        /// selected at that moment.
+        /// Runs when the download completes. The track name comes with the download (UserState),
+        /// so the track that was saved is played even when another row is selected meanwhile.
         /// </summary>
         private void EventMusic(object sender, AsyncCompletedEventArgs e)
         {
             string jsonContent = File.ReadAllText(selectedLangFile);
 
             TranslationData translations = JsonConvert.DeserializeObject<TranslationData>(jsonContent);
+            ((WebClient)sender).Dispose();
             progressBar3.Visible = false;
             metroButton8.Enabled = true;
-            label5.Text = metroGrid1.SelectedRows[0].Cells[0].Value.ToString();
-            string mp3Path = "data\\images\\Background\\" + selectedEvent + "\\Music\\" + metroGrid1.SelectedRows[0].Cells[0].Value.ToString() + ".mp3";
+            label5.Text = (string)e.UserState;
+            string mp3Path = "data\\images\\Background\\" + selectedEvent + "\\Music\\" + (string)e.UserState + ".mp3";
+            // A failed or cancelled download plays nothing, and its empty or partial file is
+            // removed, so that the track is not taken as downloaded.
+            if (e.Error != null || e.Cancelled)
+            {
+                File.Delete(mp3Path);
+                return;
+            }
             // The caption says Stop while the track plays, as for a track already on disk.
             metroButton8.Text = translations.TelnoVikHub.metroButton8_2;
             PlayAudio(mp3Path);
@@ -788,7 +803,7 @@ namespace Application_HUB
                     WebClient wc = new WebClient();
                     wc.DownloadFileCompleted += new AsyncCompletedEventHandler(EventMusic);
                     wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(EventMusicDownloading);
-                    wc.DownloadFileAsync(new Uri(selectedEventMusic), "data\\images\\Background\\" + selectedEvent + "\\Music\\" + metroGrid1.SelectedRows[0].Cells[0].Value.ToString() + ".mp3");
+                    wc.DownloadFileAsync(new Uri(selectedEventMusic), "data\\images\\Background\\" + selectedEvent + "\\Music\\" + metroGrid1.SelectedRows[0].Cells[0].Value.ToString() + ".mp3", metroGrid1.SelectedRows[0].Cells[0].Value.ToString());
                 }
             }
         }
@@ -960,6 +975,8 @@ namespace Application_HUB
             if (disposing && components != null)
             {
                 components.Dispose();
+                // The log is closed with the window, so its buffered lines reach the disk.
+                logFile?.Dispose();
             }
             base.Dispose(disposing);
         }

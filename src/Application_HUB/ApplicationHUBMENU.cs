@@ -629,7 +629,7 @@ namespace Application_HUB
                     logFile.WriteLine(DateTime.Now.ToString() + " - ERROR, badly received wallpaper files: Selected collection: Default, Received: " + Directory.GetFiles("data\\images\\Background\\Winter").Length.ToString());
                     liveLogFile.Add(DateTime.Now.ToString() + " - ERROR, badly received wallpaper files: Selected collection: Default, Received: " + Directory.GetFiles("data\\images\\Background\\Winter").Length.ToString());
                 }
-                else if (collectionCheck == "NONE" && Directory.Exists("data\\images\\Background"))
+                else if ((collectionCheck == "NONE" || collectionCheck == "Default") && Directory.Exists("data\\images\\Background"))
                 {
                     imagePaths = new List<string>(DefaultImg);
                 }
@@ -671,7 +671,7 @@ namespace Application_HUB
                 {
                     label22.Text = "Selected Collection: Winter";
                 }
-                else if (collectionCheck == "NONE")
+                else if (collectionCheck == "NONE" || collectionCheck == "Default")
                 {
                     label22.Text = "Selected Collection: Default";
                 }
@@ -741,8 +741,10 @@ namespace Application_HUB
         private void OnExit(object sender, EventArgs e)
         {
             // Hiding the icon first keeps it from lingering in the tray after the process ends.
-            // Environment.Exit ends the process immediately, without running FormClosing handlers.
+            // Environment.Exit ends the process immediately, without running FormClosing handlers,
+            // so the log is closed first and its buffered lines reach the disk.
             trayIcon.Visible = false;
+            logFile.Dispose();
             Environment.Exit(0);
         }
 

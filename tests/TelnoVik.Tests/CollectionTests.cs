@@ -53,6 +53,13 @@ namespace TelnoVik.Tests
                 Assert.Equal("Selected Collection: Autumn", Ui.Get(() => hub.Get<Label>("label22").Text));
                 Assert.Equal(@"data\images\Background\Autumn\1.jpg", hub.Get<System.Collections.Generic.List<string>>("imagePaths")[0]);
             }
+            using (var hub = new Hub())
+            {
+                hub.SetSetting(10, "Default");
+                hub.Open();
+                Assert.Equal("Selected Collection: Default", Ui.Get(() => hub.Get<Label>("label22").Text));
+                Assert.Equal(@"data\images\Background\1.jpg", hub.Get<System.Collections.Generic.List<string>>("imagePaths")[0]);
+            }
         }
 
         private static event_info OpenCollections(Hub hub)
@@ -209,6 +216,20 @@ namespace TelnoVik.Tests
                 Ui.WaitUntil(() => player.PlaybackState == NAudio.Wave.PlaybackState.Stopped && hub.Get<Button>("metroButton8").Text == "Play", "the track to stop");
                 Assert.Equal(new[] { "Track1", "Autumn Leaves Theme", "TelnoVik Music" }, Ui.Get(() => grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value).ToArray()));
                 Assert.Equal(2, Ui.Get(() => grid.Rows.Count));
+                // A track the server does not have: nothing plays and no file is left behind.
+                string track2 = "data/images/Background/Autumn/Music/Track2.mp3", eventFile = "data/images/Background/Autumn/event.cvid", served = File.ReadAllText(eventFile);
+                File.WriteAllText(eventFile, served.Replace("/music/", "/gone/"));
+                Ui.Run(() => { grid.CurrentCell = grid.Rows[1].Cells[0]; hub.Get<Button>("metroButton8").PerformClick(); });
+                Ui.WaitUntil(() => !File.Exists(track2), "the failed download to end");
+                Assert.Equal("Download and play", Ui.Get(() => hub.Get<Button>("metroButton8").Text));
+                Assert.Equal(2, Ui.Get(() => grid.Rows.Count));
+                File.WriteAllText(eventFile, served);
+                // Another row chosen while a track downloads: the track downloaded is played.
+                Ui.Run(() => { grid.CurrentCell = grid.Rows[1].Cells[0]; hub.Get<Button>("metroButton8").PerformClick(); grid.CurrentCell = grid.Rows[0].Cells[0]; });
+                Ui.WaitUntil(() => player.PlaybackState == NAudio.Wave.PlaybackState.Playing, "the second track to play");
+                Assert.StartsWith("Title:Harvest Night", Ui.Get(() => hub.Get<Label>("label5").Text));
+                hub.Click("metroButton8");
+                Ui.WaitUntil(() => player.PlaybackState == NAudio.Wave.PlaybackState.Stopped, "the second track to stop");
             }
         }
 

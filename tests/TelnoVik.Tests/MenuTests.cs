@@ -40,12 +40,19 @@ namespace TelnoVik.Tests
                     Thread.Sleep(20);
                 }
                 Assert.True(splashSeen);
+                Ui.WaitHere(() => (bool)menu.Invoke((Func<bool>)(() => Priv.Get<Panel>(menu, "panel1").Height == 134)), "the top bar to open");
                 menu.Invoke((Action)(() =>
                 {
                     Assert.True(menu.Visible);
                     Assert.NotNull(Priv.Get<PictureBox>(menu, "pictureBox2").Image);
                     Assert.Equal("Microsoft Windows 10 Pro", Priv.Get<Label>(menu, "label8").Text);
                     Assert.EndsWith(" s.", Priv.Get<Label>(menu, "label9").Text);
+                    foreach (var band in new[] { (1.0, "Very fast"), (4.0, "Slow") })
+                    {
+                        Priv.Set(menu, "timerStop", band.Item1);
+                        Priv.Call(menu, "StopTimerLanguage", Priv.Get(menu, "translationsExist"));
+                        Assert.Equal(band.Item2, Priv.Get<Label>(menu, "label15").Text);
+                    }
                     menu.Close();
                 }));
                 Assert.True(main.Join(10000));
@@ -81,6 +88,10 @@ namespace TelnoVik.Tests
                 Ui.WaitUntil(() => hub.Get<Button>("metroButton5").Text == "Język", "the Polish texts");
                 Assert.Equal("lang = PL", hub.Settings[3]);
                 Assert.Contains("PL (selected language)", Ui.Get(() => list.Items.Cast<string>().ToArray()));
+                // The refill leaves nothing selected, and Windows raises SelectedIndexChanged for it.
+                Assert.Equal(-1, Ui.Get(() => list.SelectedIndex));
+                Ui.Run(() => Priv.Call(hub.Menu, "listBox1_SelectedIndexChanged", list, EventArgs.Empty));
+                Assert.Equal("lang = PL", hub.Settings[3]);
             }
         }
 
@@ -113,6 +124,25 @@ namespace TelnoVik.Tests
                 Ui.WaitUntil(() => hub.Get<int>("currentIndex") == 1 && !hub.Get<bool>("isAnimating"), "the next wallpaper");
                 Assert.NotSame(first, Ui.Get(() => hub.Get<PictureBox>("pictureBox2").Image));
                 Assert.Equal(1000, Ui.Get(() => hub.Get<System.Windows.Forms.Timer>("timer1").Interval));
+            }
+        }
+
+        [Fact]
+        public void ResizingLaysTheSettingsOutAgain()
+        {
+            using (var hub = new Hub().Open())
+            {
+                Image before = Ui.Get(() => hub.Get<PictureBox>("pictureBox3").Image);
+                // The effects button is centred on its page, as the track list above it, from the
+                // first layout at the new width on.
+                Assert.Equal(Ui.Get(() => hub.Get<DataGridView>("metroGrid1").Left), Ui.Get(() =>
+                {
+                    hub.Menu.Width = 960;
+                    return hub.Get<Button>("metroButton10").Left;
+                }));
+                // The settings picture is drawn again at the new size and the old one released.
+                Assert.NotSame(before, Ui.Get(() => hub.Get<PictureBox>("pictureBox3").Image));
+                Assert.Throws<ArgumentException>(() => before.Width);
             }
         }
 
@@ -176,8 +206,11 @@ namespace TelnoVik.Tests
         {
             var child = Children.Run("TrayExitEndsTheProgram_Child");
             Assert.Equal(0, child.ExitCode);
-            Assert.Equal("exit clicked", File.ReadAllText(child.Marker));
+            string[] marker = File.ReadAllLines(child.Marker);
+            Assert.Equal("exit clicked", marker[0]);
             Assert.DoesNotContain("[FAIL]", child.Output);
+            // The log is closed before the end, so its last lines are on disk.
+            Assert.Contains("RJButton10.Click", File.ReadAllText(Directory.GetFiles(Path.Combine(marker[1], "data", "Logs"), "*appMENU.log").Single()));
         }
 
         [ChildFact]
@@ -185,7 +218,8 @@ namespace TelnoVik.Tests
         {
             using (var hub = new Hub().Open())
             {
-                File.WriteAllText(Environment.GetEnvironmentVariable("TELNOVIK_CHILD"), "exit clicked");
+                hub.OpenSettings();
+                File.WriteAllText(Environment.GetEnvironmentVariable("TELNOVIK_CHILD"), "exit clicked\n" + hub.Path);
                 Ui.Run(() => hub.Get<ContextMenu>("trayMenu").MenuItems[2].PerformClick());
                 Thread.Sleep(10000);
             }
@@ -209,6 +243,7 @@ namespace TelnoVik.Tests
                 Ui.Press(menu, "metroButton6");
                 Assert.True(main.Join(10000));
                 Assert.True(menu.IsDisposed);
+                Assert.Contains("RJButton10.Click", File.ReadAllText(Directory.GetFiles("data/Logs", "*appMENU.log").Single()));
             }
         }
     }
