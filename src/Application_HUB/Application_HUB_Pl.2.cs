@@ -616,11 +616,11 @@ namespace Application_HUB
                 linkLabel4.Text = Ready11 = @"Games Ready Drivers for RTX, Win 11";
                 linkLabel5.Text = Studio11 = @"Studio Drivers for RTX, Win 11";
             }
-            else if (GrapCard.StartsWith("NVIDIA Quadro") & Win.StartsWith("Microsoft Windows 10"))
+            else if (GrapCard.StartsWith("NVIDIA Quadro") & !GrapCard.StartsWith("NVIDIA Quadro RTX") & Win.StartsWith("Microsoft Windows 10"))
             {
                 linkLabel4.Text = Studio10Qu = @"Studio Drivers for Quadro Graphic, Win 10";
             }
-            else if (GrapCard.StartsWith("NVIDIA Quadro") & Win.StartsWith("Microsoft Windows 11"))
+            else if (GrapCard.StartsWith("NVIDIA Quadro") & !GrapCard.StartsWith("NVIDIA Quadro RTX") & Win.StartsWith("Microsoft Windows 11"))
             {
                 linkLabel4.Text = Studio11Qu = @"Studio Drivers for Quadro Graphic, Win 11";
             }
@@ -641,7 +641,7 @@ namespace Application_HUB
             {
                 linkLabel5.Text = Studio11TI = @"Studio Drivers for NVIDIA RTX Graphic, Win 10";
             }
-            else if (GrapCard.StartsWith("NVIDIA GTX") & Win.StartsWith("Microsoft Windows 11"))
+            else if (GrapCard.StartsWith("NVIDIA RTX") & Win.StartsWith("Microsoft Windows 11"))
             {
                 linkLabel5.Text = Studio11TI = @"Studio Drivers for NVIDIA RTX Graphic, Win 11";
             }
@@ -804,7 +804,8 @@ namespace Application_HUB
             foreach (var czasGry in czasyGry)
             {
                 // Lines that do not have exactly one '|', or whose time part is not three integers
-                // split by ':', are skipped silently. An empty array returns TimeSpan.Zero.
+                // split by ':', are skipped silently. An empty array returns TimeSpan.Zero. The
+                // three parts are days, hours and minutes, as ZapiszCzasGryDoPliku writes them.
                 var parts = czasGry.Split('|');
                 if (parts.Length == 2)
                 {

@@ -419,8 +419,9 @@ namespace Application_HUB
             string OSString = string.Empty;
             // The loop keeps the Caption of the last instance returned. With no instance, OSString
             // stays empty and falls through to the red branch below.
-            ManagementObjectSearcher USCheck = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
-            foreach (ManagementObject instance in USCheck.Get())
+            using (ManagementObjectSearcher USCheck = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem"))
+            using (ManagementObjectCollection instances = USCheck.Get())
+            foreach (ManagementObject instance in instances)
             {
                 OSString = instance["Caption"].ToString();
                 logFile.WriteLine(DateTime.Now.ToString() + " - Check your operating system");
@@ -449,11 +450,14 @@ namespace Application_HUB
 
             // Only the first processor entry, index 0, is read, and "~MHz" holds its clock in
             // megahertz. No minimum is compared, so the speed is always coloured green.
-            string cpuVersion = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0", false).GetValue("ProcessorNameString").ToString();
-            label54.Text = cpuVersion;
-            string GHZ = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0", false).GetValue("~MHz").ToString();
-            label58.Text = GHZ + " MHz";
-            label58.ForeColor = System.Drawing.Color.Green;
+            using (RegistryKey processor = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0", false))
+            {
+                string cpuVersion = processor.GetValue("ProcessorNameString").ToString();
+                label54.Text = cpuVersion;
+                string GHZ = processor.GetValue("~MHz").ToString();
+                label58.Text = GHZ + " MHz";
+                label58.ForeColor = System.Drawing.Color.Green;
+            }
         }
 
         /// <summary>

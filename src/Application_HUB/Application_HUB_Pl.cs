@@ -553,6 +553,13 @@ namespace Application_HUB
 
         private void button7_Click(object sender, EventArgs e)
         {
+            // WebClient takes one download at a time, so a click while the package is still
+            // coming in does nothing.
+            if (downloadNewApp.IsBusy)
+            {
+                return;
+            }
+
             label34.Visible = false;
 
             button2.Visible = true;
@@ -563,6 +570,8 @@ namespace Application_HUB
             progressBar1.Style = ProgressBarStyle.Marquee;
             progressBar1.MarqueeAnimationSpeed = 30;
 
+            // Taken off first, so that a retry after a failure or a cancel runs it once.
+            downloadNewApp.DownloadFileCompleted -= MeldeniaActualization;
             downloadNewApp.DownloadFileCompleted += new AsyncCompletedEventHandler(MeldeniaActualization);
             // The target path is relative to the working directory, and the data folder must
             // already exist there for the file to be written.
@@ -616,11 +625,21 @@ namespace Application_HUB
                 Verb = "runas"
             };
 
-            // Declining the elevation prompt makes Process.Start throw a Win32Exception, so Exit
-            // below is not reached and the app stays open after a finished download. The runas
-            // verb works only with shell execute, which is the ProcessStartInfo default on .NET
-            // Framework.
-            Process.Start(startinfoGame);
+            // Declining the elevation prompt makes Process.Start throw a Win32Exception: it is
+            // logged, and the app stays open after the finished download. The runas verb works
+            // only with shell execute, which is the ProcessStartInfo default on .NET Framework.
+            try
+            {
+                Process.Start(startinfoGame);
+            }
+            catch (Win32Exception ex)
+            {
+                logFile.WriteLine(DateTime.Now.ToString() + " - button7.Click WARN error: " + ex.Message);
+
+                liveLogFile.Add(DateTime.Now.ToString() + " - button7.Click WARN error: " + ex.Message);
+
+                return;
+            }
 
             // The app exits right after starting the helper and does not wait for it to finish.
             System.Windows.Forms.Application.Exit();

@@ -14,8 +14,7 @@ namespace Application_HUB
                 "NVIDIA GeForce RTX: Game Ready and Studio drivers, Windows 10 and 11",
                 "NVIDIA Quadro: Studio drivers, Windows 10 and 11",
                 "NVIDIA TITAN: Game Ready and Studio drivers, Windows 10",
-                "NVIDIA RTX: Studio drivers, Windows 10",
-                "NVIDIA GTX: Studio drivers, Windows 11",
+                "NVIDIA RTX: Studio drivers, Windows 10 and 11",
                 "",
                 "AMD and Intel cards are not yet supported.",
             };

@@ -12,13 +12,18 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string query;
 
         public ManagementObjectSearcher(string queryString)
         {
             query = queryString;
+        }
+
+        /// <summary>Nothing to release here: the answers are read whole from their file.</summary>
+        public void Dispose()
+        {
         }
 
         public ManagementObjectCollection Get()
@@ -73,13 +78,17 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementBaseObject> objects;
 
         internal ManagementObjectCollection(List<ManagementBaseObject> objects)
         {
             this.objects = objects;
+        }
+
+        public void Dispose()
+        {
         }
 
         public List<ManagementBaseObject>.Enumerator GetEnumerator()

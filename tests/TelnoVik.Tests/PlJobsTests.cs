@@ -44,7 +44,8 @@ namespace TelnoVik.Tests
         private static void WithWmi(Pl pl, string wmiClass, string description, Action step)
         {
             string wmi = Path.Combine(pl.Path, "wmi");
-            Directory.CreateDirectory(wmi);
+            // The other classes as the stand-in PC has them, for a step that starts the program.
+            AppFolder.Copy(Path.Combine(Path.GetDirectoryName(typeof(Pl).Assembly.Location), "wmi"), wmi);
             File.WriteAllText(Path.Combine(wmi, wmiClass + ".txt"), description + "\n");
             Environment.SetEnvironmentVariable("TELNOVIK_WMI", wmi);
             try
@@ -292,6 +293,16 @@ namespace TelnoVik.Tests
                 Supported_Graphic cards = Ui.Window<Supported_Graphic>();
                 Assert.Contains("AMD and Intel cards are not yet supported.", Ui.Get(() => Priv.Get<TextBox>(cards, "textBox1").Text));
                 Ui.Run(() => cards.Close());
+
+                // A Quadro RTX card gets its own text; an NVIDIA RTX card on Windows 11 its Studio drivers.
+                WithWmi(pl, "Win32_DisplayConfiguration", "Description=NVIDIA Quadro RTX 4000", () => pl.Reopen());
+                Assert.Equal("Studio Drivers for Quadro RTX Graphic, Win 10", Ui.Get(() => pl.Get<LinkLabel>("linkLabel4").Text));
+                WithWmi(pl, "Win32_OperatingSystem", "Caption=Microsoft Windows 11 Pro", () =>
+                {
+                    File.WriteAllText(Path.Combine(pl.Path, "wmi", "Win32_DisplayConfiguration.txt"), "Description=NVIDIA RTX A4000\n");
+                    pl.Reopen();
+                });
+                Assert.Equal("Studio Drivers for NVIDIA RTX Graphic, Win 11", Ui.Get(() => pl.Get<LinkLabel>("linkLabel5").Text));
             }
         }
 
@@ -313,7 +324,12 @@ namespace TelnoVik.Tests
                 {
                     pl.Click("button7");
                     Ui.WaitUntil(() => Ui.Shown.Contains("Pobieranie nie powiodło się!") && !File.Exists("data/TelnoVik.tmp"), "the failure");
+                    // A retry fails once more, not once for each click so far.
+                    pl.Click("button7");
+                    Ui.WaitUntil(() => Ui.Shown.Count(m => m == "Pobieranie nie powiodło się!") >= 2, "the second failure");
+                    System.Threading.Thread.Sleep(1000);
                 });
+                Assert.Equal(2, Ui.Shown.Count(m => m == "Pobieranie nie powiodło się!"));
                 Assert.False(File.Exists(Runs));
                 Assert.True(Ui.Get(() => pl.Window.Visible));
             }
@@ -335,6 +351,8 @@ namespace TelnoVik.Tests
                 pl.Click("metroButton24");
                 Withheld(Package, true, () =>
                 {
+                    pl.Click("button7");
+                    // A second click while it downloads does nothing.
                     pl.Click("button7");
                     pl.Click("button2");
                     Ui.WaitUntil(() => Ui.Shown.Contains("Pobieranie Anulowane!") && !File.Exists("data/TelnoVik.tmp"), "the cancel");
@@ -417,6 +435,14 @@ namespace TelnoVik.Tests
                     pl.Click(button);
                     Assert.StartsWith(start, Ui.Get(() => pl.Get<RichTextBox>("richTextBox2").Text));
                 }
+                // The keyword "in" of the log sample's foreach loop is coloured.
+                pl.Click("metroButton43");
+                Assert.Equal(Color.DarkViolet, Ui.Get(() =>
+                {
+                    RichTextBox viewer = pl.Get<RichTextBox>("richTextBox2");
+                    viewer.Select(viewer.Text.IndexOf(" in ") + 1, 2);
+                    return viewer.SelectionColor;
+                }));
                 pl.Click("metroButton50");
                 Assert.Equal("Code copied!", Ui.Get(() => pl.Get<Label>("label125").Text));
                 Assert.Equal(Ui.Get(() => pl.Get<RichTextBox>("richTextBox2").Text), Ui.Get(() => Clipboard.GetText()));
