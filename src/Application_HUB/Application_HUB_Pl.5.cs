@@ -138,7 +138,10 @@ namespace Application_HUB
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - button23.Click Panels Color");
             liveLogFile.Add(DateTime.Now.ToString() + " - button23.Click Panels Color");
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             colorDialog1.AnyColor = false;
             Color selectedColorBar = colorDialog1.Color;
             string selectedColorBar2 = ColorTranslator.ToHtml(selectedColorBar);
@@ -157,9 +160,12 @@ namespace Application_HUB
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - button28.Click Background color");
             liveLogFile.Add(DateTime.Now.ToString() + " - button28.Click Background color");
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             gradient3.Visible = false;
             fioletGradient.Visible = false;
-            colorDialog1.ShowDialog();
             colorDialog1.AnyColor = false;
             Color selectedColor = colorDialog1.Color;
             BackColor = selectedColor;
@@ -410,10 +416,8 @@ namespace Application_HUB
             {
                 try
                 {
-                    using (webClient = new WebClient())
-                    {
-                        webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed150);
-                    }
+                    webClient = new WebClient();
+                    webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed150);
                     webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChanged2);
                     sw.Start();
                     webClient.DownloadFileAsync(new Uri("https://downloads.example/game/Game.zip"), @"data\Game.zip");
@@ -446,6 +450,14 @@ namespace Application_HUB
             label62.Visible = false;
             metroButton1.Visible = false;
             metroButton17.Visible = true;
+            // A cancelled or failed download installs nothing: its partial archive is removed and
+            // the button keeps offering the install.
+            if (e.Cancelled || e.Error != null)
+            {
+                sw.Reset();
+                File.Delete(@"data\Game.zip");
+                return;
+            }
             var line = File.ReadLines("data\\HUBSettings.config").Skip(16).Take(1).First();
             if (line == "HUBLanguage = pl")
             {
@@ -627,6 +639,10 @@ namespace Application_HUB
 
         private void metroButton77_Click(object sender, EventArgs e)
         {
+            if (webClient10.IsBusy)
+            {
+                return;
+            }
             ManagementObjectSearcher search = new ManagementObjectSearcher("SELECT * FROM Win32_DisplayConfiguration");
             string gpuName = "";
             foreach (ManagementObject mo in search.Get())

@@ -153,6 +153,12 @@ namespace Application_HUB
 
         private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            // webClient10 allows one pending operation: a link clicked while a download runs does
+            // nothing, as starting another would throw NotSupportedException.
+            if (webClient10.IsBusy)
+            {
+                return;
+            }
             liveLogFile.Add(DateTime.Now.ToString() + " - ");
             // The URL is chosen by exact equality between the label text and these fields. Text
             // that matches none of them downloads nothing, but still leaves the timestamp-only
@@ -160,8 +166,7 @@ namespace Application_HUB
             if (Ready10 == linkLabel4.Text)
             {
                 // webClient10 is shared by every download link, so all of them report through
-                // Completed45 and ProgressChanged45. WebClient allows one pending operation, and
-                // starting another while one runs throws NotSupportedException.
+                // Completed45 and ProgressChanged45, which Completed45 unsubscribes again.
                 webClient10.DownloadFileCompleted += Completed45;
                 webClient10.DownloadProgressChanged += ProgressChanged45;
                 // Every download goes to the same data\Install.exe, so a new download overwrites
@@ -210,6 +215,10 @@ namespace Application_HUB
 
         private void linkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (webClient10.IsBusy)
+            {
+                return;
+            }
             liveLogFile.Add(DateTime.Now.ToString() + " - ");
             if (Studio10 == linkLabel5.Text)
             {
@@ -262,6 +271,10 @@ namespace Application_HUB
 
         private void linkLabel9_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (webClient10.IsBusy)
+            {
+                return;
+            }
             string win_name = String.Empty;
             string win_namey = String.Empty;
             ManagementObjectSearcher info = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
@@ -275,18 +288,19 @@ namespace Application_HUB
             if (win_name.Contains(" "))
             {
                 // Drops the last word of the caption, so "Microsoft Windows 10 Pro" becomes
-                // "Microsoft Windows 10". A caption without a space leaves win_namey empty, and
-                // nothing is downloaded.
+                // "Microsoft Windows 10", and "Microsoft Windows 10 Pro for Workstations" still
+                // starts with it. A caption without a space leaves win_namey empty, and nothing
+                // is downloaded.
                 win_namey = win_name.Substring(0, win_name.LastIndexOf(' ')).TrimEnd();
             }
-            if (win_namey == "Microsoft Windows 10")
+            if (win_namey.StartsWith("Microsoft Windows 10"))
             {
                 webClient10.DownloadFileCompleted += Completed45;
                 webClient10.DownloadProgressChanged += ProgressChanged45;
                 webClient10.DownloadFileAsync(new Uri("https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
-            else if (win_namey == "Microsoft Windows 11")
+            else if (win_namey.StartsWith("Microsoft Windows 11"))
             {
                 webClient10.DownloadFileCompleted += Completed45;
                 webClient10.DownloadProgressChanged += ProgressChanged45;
@@ -297,6 +311,10 @@ namespace Application_HUB
 
         private void linkLabel8_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (webClient10.IsBusy)
+            {
+                return;
+            }
             string win_name = String.Empty;
             ManagementObjectSearcher info = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
             foreach (ManagementObject os in info.Get())
@@ -323,6 +341,10 @@ namespace Application_HUB
 
         private void linkLabel7_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (webClient10.IsBusy)
+            {
+                return;
+            }
             string win_name = String.Empty;
             ManagementObjectSearcher info = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
             foreach (ManagementObject os in info.Get())
@@ -347,10 +369,13 @@ namespace Application_HUB
 
         /// <summary>
         /// Raised for success, cancellation and failure alike, so the progress controls are always
-        /// hidden here.
+        /// hidden here. The handlers each download link added are removed, so that the next
+        /// download runs them once.
         /// </summary>
         private void Completed45(object sender, AsyncCompletedEventArgs e)
         {
+            webClient10.DownloadFileCompleted -= Completed45;
+            webClient10.DownloadProgressChanged -= ProgressChanged45;
             progressBar3.Visible = false;
             label20.Visible = false;
             label85.Visible = false;
@@ -362,6 +387,11 @@ namespace Application_HUB
             if (!e.Cancelled)
             {
                 metroButton5.Visible = true;
+            }
+            if (e.Cancelled || e.Error != null)
+            {
+                // The installer's stream is closed by now, so its partial file can be removed.
+                File.Delete(@"data\Install.exe");
             }
         }
 
@@ -572,10 +602,10 @@ namespace Application_HUB
                     // file wins.
                     if (detectGamesData.Split('|').Length == 2 && listBox1.SelectedItem != null && detectGamesData.Split('|')[0].Contains(listBox1.SelectedItem.ToString()))
                     {
-                        label6.Visible = true;
                         string[] playedData = detectGamesData.Split('|')[1].Split(':');
                         if(playedData.Length == 3)
                         {
+                            label6.Visible = true;
                             // Convert.ToInt32 throws FormatException on a non-numeric field, so a
                             // malformed entry stops the scan instead of being skipped.
                             int pd = Convert.ToInt32(playedData[0]);
@@ -618,7 +648,10 @@ namespace Application_HUB
                     }
                     catch
                     {
+                        // A line without its folder field shows neither folder nor version.
                         label107.Visible = false;
+                        label95.Visible = false;
+                        break;
                     }
                     label95.Text = "Game Folder: " + output.Split('|')[2];
                     label107.Text = "Game Version: ";

@@ -25,10 +25,14 @@ namespace Application_HUB
         /// </summary>
         private async void StartGame()
         {
+            // With no game selected there is nothing to start or to send.
+            if (listBox1.SelectedItem == null)
+            {
+                return;
+            }
             ReloadUserInfos(false, false);
             // Player data is sent before any launch attempt, so it is sent even when the launch
-            // fails. These calls sit outside the try, so an empty selection is not caught by the
-            // handler below.
+            // fails.
             SendInfos(startAppSeconds, startAppTime, playerNickName, playerLvl, listBox1.SelectedItem.ToString(), true, true, playerExists);
             try
             {
@@ -265,11 +269,14 @@ namespace Application_HUB
             }
         }
         /// <summary>
-        /// Waits for monitoredProcess to exit, then updates the level, sends and reloads player
-        /// data, and adds the session to the play time file, in that order.
+        /// Waits for the process that monitoredProcess holds at its start to exit, then updates the
+        /// level, sends and reloads player data, and adds the session to the play time file, in
+        /// that order.
         /// </summary>
         private async void MonitorProcess()
         {
+            // The process is taken at once, as the next game started replaces monitoredProcess.
+            Process process = monitoredProcess;
             string game = string.Empty;
             // This method runs on its own Thread, so the list box is read through Invoke on the UI
             // thread. The name is captured once here, so changing the selection during play does
@@ -282,7 +289,7 @@ namespace Application_HUB
             Stopwatch stopwatch = new Stopwatch();
             stopwatch.Start();
             played = true;
-            while (!monitoredProcess.HasExited)
+            while (!process.HasExited)
             {
                 await Task.Delay(1000);
             }
@@ -379,9 +386,8 @@ namespace Application_HUB
             }
 
             // The label shows this session only, not the stored total. Convert.ToInt32 of the "00"
-            // text just yields the plain number, so 5 minutes reads "5 minutes". A session with
-            // whole days and zero hours matches no branch and keeps the previous text.
-            label6.Invoke(new Action(() => { label6.Visible = true; if (czasGry.Days == 0 && czasGry.Hours == 0) { label6.Text = "Playing Time: " + Convert.ToInt32(czasGry.Minutes.ToString("00")) + " minutes"; } else if (czasGry.Days == 0 && czasGry.Hours != 0) { label6.Text = "Playing Time: " + Convert.ToInt32(czasGry.Hours.ToString("00")) + " hours " + Convert.ToInt32(czasGry.Minutes.ToString("00")) + " minutes"; } else if (czasGry.Days != 0 && czasGry.Hours != 0) { label6.Text = "Playing Time: " + Convert.ToInt32(czasGry.Days.ToString("00")) + " days " + Convert.ToInt32(czasGry.Hours.ToString("00")) + " hours " + Convert.ToInt32(czasGry.Minutes.ToString("00")) + " minutes"; } }));
+            // text just yields the plain number, so 5 minutes reads "5 minutes".
+            label6.Invoke(new Action(() => { label6.Visible = true; if (czasGry.Days == 0 && czasGry.Hours == 0) { label6.Text = "Playing Time: " + Convert.ToInt32(czasGry.Minutes.ToString("00")) + " minutes"; } else if (czasGry.Days == 0 && czasGry.Hours != 0) { label6.Text = "Playing Time: " + Convert.ToInt32(czasGry.Hours.ToString("00")) + " hours " + Convert.ToInt32(czasGry.Minutes.ToString("00")) + " minutes"; } else if (czasGry.Days != 0) { label6.Text = "Playing Time: " + Convert.ToInt32(czasGry.Days.ToString("00")) + " days " + Convert.ToInt32(czasGry.Hours.ToString("00")) + " hours " + Convert.ToInt32(czasGry.Minutes.ToString("00")) + " minutes"; } }));
         }
 
         /// <summary>
@@ -610,6 +616,7 @@ namespace Application_HUB
             // the pipe while this waits.
             string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
+            process.Dispose();
 
             return output;
         }
@@ -718,8 +725,9 @@ namespace Application_HUB
                     {
                         logFile.WriteLine(DateTime.Now.ToString() + " - TelnoVik.FormClosing Completing the Form TelnoVik Process");
                         liveLogFile.Add(DateTime.Now.ToString() + " - TelnoVik.FormClosing Completing the Form TelnoVik Process");
-                        // The log is closed before Application.Exit so pending lines are flushed.
-                        logFile.Close();
+                        // The log is flushed before Application.Exit, which raises this event again:
+                        // the branch below then writes its last line and closes it.
+                        logFile.Flush();
                     }
                     catch (Exception exc)
                     {

@@ -87,6 +87,27 @@ namespace TelnoVik.Tests
         }
 
         /// <summary>
+        /// Runs at once what an async void handler posts and keeps the exception it raises, which
+        /// Windows' message loop raises as a crash and Mono's loop keeps to itself.
+        /// </summary>
+        private sealed class Posted : SynchronizationContext
+        {
+            public Exception Thrown;
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                try
+                {
+                    callback(state);
+                }
+                catch (Exception e)
+                {
+                    Thrown = e;
+                }
+            }
+        }
+
+        /// <summary>
         /// Opens the games page and scans a folder holding a local game, a Steam game in a Steam
         /// library, an Epic game and an executable no game has.
         /// </summary>
@@ -157,6 +178,15 @@ namespace TelnoVik.Tests
 
                 Press(pl, "label95");
                 Ui.WaitUntil(() => Urls().LastOrDefault() == games + "/Borderlands", "the folder to open");
+
+                // An entry without its folder shows no folder.
+                File.AppendAllLines("game_properties.txt", new[] { "[Xenia]|Halo 3" });
+                Press(pl, "panel33");
+                Ui.Run(() => pl.Get<TextBox>("textBox3").Text = "");
+                Scan(pl, games);
+                Select(pl, "listBox1", "[Xenia]: Halo 3");
+                Assert.False(Ui.Get(() => pl.Get<Label>("label95").Visible));
+                Assert.Equal("Selected Xenia Game: Halo 3", Text(pl, "label89"));
             }
         }
 
@@ -211,6 +241,26 @@ namespace TelnoVik.Tests
                     string sent = ProfileTests.StorePath(ProfileTests.Me);
                     Ui.WaitUntil(() => File.ReadAllText(sent).Contains("Last Played: Borderlands|true"), "the profile to be sent");
                     Assert.InRange(float.Parse(File.ReadAllLines(sent)[4].Split(':')[1].Split('|')[0]), 5.5f, 5.6f);
+
+                    // Started again while it runs: the first session ends with its own process.
+                    File.Delete(games + "/quit");
+                    pl.Click("metroButton9");
+                    Ui.WaitUntil(() => Priv.Get<bool>(pl.Window, "played"), "the game to start");
+                    var first = Priv.Get<System.Diagnostics.Process>(pl.Window, "monitoredProcess");
+                    pl.Click("metroButton9");
+                    Ui.WaitUntil(() => Runs(games).Length == 3, "the second start");
+                    Ui.Run(() => pl.Get<Label>("label6").Text = "");
+                    first.Kill();
+                    try
+                    {
+                        Played(pl);
+                    }
+                    finally
+                    {
+                        Ui.Run(() => pl.Get<Label>("label6").Text = "");
+                        File.WriteAllText(games + "/quit", "");
+                    }
+                    Played(pl);
                 }
             }
             finally
@@ -229,6 +279,25 @@ namespace TelnoVik.Tests
                 string steam = Game(games, "Launchers/steam.exe", "the Steam launcher");
                 string epic = Script(Path.Combine(launchers, "EpicGamesLauncher.exe"), "the Epic Games launcher, which starts the game its argument names from the working directory",
                     "echo \"$*|$(pwd)\" >> \"" + games + "/runs.log\"\n[ -z \"$1\" ] || exec \"./$1\"");
+
+                // Play with no game selected starts nothing and throws nothing.
+                var posted = new Posted();
+                Ui.Reach(pl.Window, pl.Get<Button>("metroButton9"));
+                Ui.Run(() =>
+                {
+                    SynchronizationContext loop = SynchronizationContext.Current;
+                    SynchronizationContext.SetSynchronizationContext(posted);
+                    try
+                    {
+                        pl.Get<Button>("metroButton9").PerformClick();
+                    }
+                    finally
+                    {
+                        SynchronizationContext.SetSynchronizationContext(loop);
+                    }
+                });
+                Assert.Null(posted.Thrown);
+                Assert.Empty(Runs(games));
 
                 Select(pl, "listBox1", "Assassin's Creed Odyssey (Steam)");
                 Open(pl, "metroButton9");

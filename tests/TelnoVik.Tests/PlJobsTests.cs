@@ -80,14 +80,14 @@ namespace TelnoVik.Tests
             }
         }
 
-        /// <summary>Clicks a button that opens colorDialog1 and picks the colour there.</summary>
-        private static void PickColour(Pl pl, string button, Color colour)
+        /// <summary>Clicks a button that opens colorDialog1 and picks the colour there, or cancels the dialog over it.</summary>
+        private static void PickColour(Pl pl, string button, Color colour, DialogResult answer = DialogResult.OK)
         {
             Ui.Run(() => pl.Get<ColorDialog>("colorDialog1").Color = colour);
             Ui.Post(() => pl.Get<Button>(button).PerformClick());
             Form dialog = null;
             Ui.WaitUntil(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm")) != null, "the colour dialog");
-            Ui.Run(() => dialog.DialogResult = DialogResult.OK);
+            Ui.Run(() => dialog.DialogResult = answer);
             Ui.WaitUntil(() => !dialog.Visible, "the colour dialog to close");
         }
 
@@ -160,9 +160,15 @@ namespace TelnoVik.Tests
                 Ui.Run(() => Priv.Call(pl.Get<Button>("gradient2"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
                 Assert.Equal("OrangeBackgroundGradient", pl.Settings[28]);
                 Assert.True(Shown(pl, "gradient3"));
+                // A cancelled dialog changes nothing.
+                PickColour(pl, "button28", Color.Red, DialogResult.Cancel);
+                Assert.Equal("OrangeBackgroundGradient", pl.Settings[28]);
+                Assert.True(Shown(pl, "gradient3"));
                 PickColour(pl, "button28", Color.FromArgb(0x40, 0x50, 0x60));
                 Assert.Equal("#405060", pl.Settings[28]);
                 PickColour(pl, "button23", Color.FromArgb(0xA0, 0xB0, 0xC0));
+                Assert.Equal("#A0B0C0", pl.Settings[30]);
+                PickColour(pl, "button23", Color.Red, DialogResult.Cancel);
                 Assert.Equal("#A0B0C0", pl.Settings[30]);
                 pl.Click("button27");
                 PickColour(pl, "metroButton39", Color.FromArgb(0x10, 0x20, 0x30));
@@ -265,12 +271,16 @@ namespace TelnoVik.Tests
                 Ui.WaitUntil(() => File.Exists(Runs), "the installer to run");
                 Assert.Equal("Install.exe \n", File.ReadAllText(Runs));
 
+                // An edition of more words, and a second link clicked while the download runs.
                 Ui.Reach(pl.Window, pl.Get<LinkLabel>("linkLabel9"));
-                Ui.Run(() =>
+                WithWmi(pl, "Win32_OperatingSystem", "Caption=Microsoft Windows 10 Pro for Workstations", () => Assert.True(Ui.Get(() =>
                 {
                     ClickLink(pl, "linkLabel9");
+                    bool started = pl.Get<Button>("metroButton6").Visible;
+                    ClickLink(pl, "linkLabel8");
                     pl.Get<Button>("metroButton6").PerformClick();
-                });
+                    return started;
+                })));
                 Ui.WaitUntil(() => !pl.Get<Button>("metroButton6").Visible, "the cancelled download");
                 Assert.False(File.Exists("data/Install.exe"));
 
@@ -282,9 +292,16 @@ namespace TelnoVik.Tests
                         Ui.Run(() => pl.Get<CheckBox>("checkBox1").Checked = true);
                         Assert.True(Shown(pl, "linkLabel4"));
                         Assert.False(Shown(pl, "linkLabel5"));
-                        pl.Click("metroButton77");
+                        Ui.Reach(pl.Window, pl.Get<Button>("metroButton77"));
+                        Ui.Run(() =>
+                        {
+                            pl.Get<Button>("metroButton77").PerformClick();
+                            pl.Get<Button>("metroButton77").PerformClick();
+                        });
                         Ui.WaitUntil(() => !pl.Get<Button>("metroButton6").Visible, "the AMD download");
                         Assert.Equal("AMD Adrenalin (example)", File.ReadAllText("data/Install.exe"));
+                        // No download left its handlers on the shared client.
+                        Assert.Null(Priv.Get(Priv.Get(pl.Window, "webClient10"), "DownloadFileCompleted"));
                     }
                 });
 
@@ -378,6 +395,14 @@ namespace TelnoVik.Tests
                 PostLink(pl, "linkLabel1");
                 Ui.WaitUntil(() => Ui.Shown.Count == 1, "the game's information");
                 Assert.StartsWith("Remark!", Ui.Shown[0]);
+                // A failed download installs nothing and leaves no archive.
+                Withheld("downloads.example/game/Game.zip", false, () =>
+                {
+                    pl.Click("metroButton17");
+                    Ui.WaitUntil(() => pl.Get<Button>("metroButton17").Visible, "the failed download");
+                });
+                Assert.Equal("Install", Ui.Get(() => pl.Get<Button>("metroButton17").Text));
+                Assert.False(File.Exists("data/Game.zip"));
                 pl.Click("metroButton17");
                 Ui.WaitUntil(() => pl.Get<Button>("metroButton17").Text == "Graj!", "the game to install");
                 Assert.Equal("100%", Ui.Get(() => pl.Get<Label>("label61").Text));
