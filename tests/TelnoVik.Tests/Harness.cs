@@ -549,11 +549,16 @@ namespace TelnoVik.Tests
             return menu;
         }
 
-        /// <summary>Runs the child test and fails with its output unless it passed.</summary>
+        /// <summary>
+        /// Runs the child test and fails with its output unless it passed. The runner's summary
+        /// decides: Mono can also end with an exception after it, when its shutdown aborts its
+        /// timer thread while the splash's timer still ticks, and that exit code says nothing
+        /// of the test.
+        /// </summary>
         public static void Pass(string test, string server = null)
         {
             var child = Run(test, server);
-            Assert.True(child.ExitCode == 0 && child.Output.Contains("Failed: 0") && !child.Output.Contains("Total: 0"), child.Output);
+            Assert.True(child.Output.Contains("Errors: 0, Failed: 0") && !child.Output.Contains("Total: 0"), child.Output);
         }
     }
 
