@@ -22,9 +22,9 @@ namespace TelnoVik
         public Loading()
         {
             InitializeComponent();
-            this.MouseDown += new MouseEventHandler(Form1_MouseDown);
-            this.MouseMove += new MouseEventHandler(Form1_MouseMove);
-            this.MouseUp += new MouseEventHandler(Form1_MouseUp);
+            this.MouseDown += new MouseEventHandler(Loading_MouseDown);
+            this.MouseMove += new MouseEventHandler(Loading_MouseMove);
+            this.MouseUp += new MouseEventHandler(Loading_MouseUp);
             currentY = this.Height;
             // At 16 ms per tick, the angle step of 6 gives one full turn in 60 ticks.
             animationTimer = new System.Timers.Timer(16); // ~60fps
@@ -38,14 +38,14 @@ namespace TelnoVik
             targetY = (this.Height / 2) - (logoText.Length / 2) + 70;
         }
 
-        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        private void Loading_MouseDown(object sender, MouseEventArgs e)
         {
             dragging = true;
             dragCursorPoint = Cursor.Position;
             dragFormPoint = this.Location;
         }
 
-        private void Form1_MouseMove(object sender, MouseEventArgs e)
+        private void Loading_MouseMove(object sender, MouseEventArgs e)
         {
             if (dragging)
             {
@@ -54,7 +54,7 @@ namespace TelnoVik
             }
         }
 
-        private void Form1_MouseUp(object sender, MouseEventArgs e)
+        private void Loading_MouseUp(object sender, MouseEventArgs e)
         {
             dragging = false;
         }
