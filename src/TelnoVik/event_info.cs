@@ -142,11 +142,11 @@ namespace TelnoVik
             {
                 foreach (string dir in Directory.GetDirectories(backgroundsFolder))
                 {
-                    string directoryInfo = new DirectoryInfo(dir).Name;
+                    string folderName = new DirectoryInfo(dir).Name;
                     // These four folders are never offered as collections.
-                    if (directoryInfo != "Buildings" && directoryInfo != "Cars" && directoryInfo != "Nature" && directoryInfo != "Objects")
+                    if (folderName != "Buildings" && folderName != "Cars" && folderName != "Nature" && folderName != "Objects")
                     {
-                        eventsList.Add(directoryInfo);
+                        eventsList.Add(folderName);
                     }
                 }
                 if (eventsList.Contains("Summer"))
@@ -246,18 +246,18 @@ namespace TelnoVik
                 int X = 9;
                 int Y = 12;
 
-                foreach (string directoryInfo in eventsList)
+                foreach (string folderName in eventsList)
                 {
-                    if (directoryInfo != "Summer" && directoryInfo != "Winter")
+                    if (folderName != "Summer" && folderName != "Winter")
                     {
 
                         // An occasional collection is listed only with exactly 10 files, including
                         // event.png and event.cvid. Any other count skips the folder without
                         // notice.
-                        if (Directory.GetFiles(backgroundsFolder + directoryInfo).Length == 10)
+                        if (Directory.GetFiles(backgroundsFolder + folderName).Length == 10)
                         {
                             var label = new Label();
-                            label.Text = directoryInfo;
+                            label.Text = folderName;
                             label.Location = new System.Drawing.Point(X, 255);
                             label.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8f, FontStyle.Bold);
                             Controls.Add(label);
@@ -268,7 +268,7 @@ namespace TelnoVik
                             newPanel.Location = new System.Drawing.Point(X, 175);
                             // PictureBox_Click finds this panel by Name and the label by Text, so
                             // both must equal the folder name.
-                            newPanel.Name = directoryInfo;
+                            newPanel.Name = folderName;
                             Controls.Add(newPanel);
 
                             var newPictureBox = new PictureBox();
@@ -276,9 +276,9 @@ namespace TelnoVik
                             newPictureBox.Size = new System.Drawing.Size(70, 70);
                             // Read into memory: Image.FromFile would keep the file locked for as
                             // long as the image exists, and the delete button removes the folder.
-                            newPictureBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(backgroundsFolder + directoryInfo + @"\event.png")));
+                            newPictureBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(backgroundsFolder + folderName + @"\event.png")));
                             newPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
-                            newPictureBox.Name = directoryInfo;
+                            newPictureBox.Name = folderName;
                             newPictureBox.Click += PictureBox_Click;
                             newPictureBox.Visible = true;
                             Controls.Add(newPictureBox);
