@@ -239,12 +239,13 @@ namespace TelnoVik
                     pictureBox6.Location = new System.Drawing.Point(114, 37);
                 }
 
-                // X places the panel and label, and Y places the picture box; both are horizontal
-                // coordinates. Y starts 3 px right of X so the picture sits inside the panel.
+                // panelX places the panel and label, and pictureX places the picture box; both are
+                // horizontal coordinates. pictureX starts 3 px right of panelX so the picture sits
+                // inside the panel.
                 // Tiles do not wrap: panels start at 9, 111, 213, 315 and 417, the fifth ending at
                 // 493 inside the 553 px client width. A sixth would start at 519.
-                int X = 9;
-                int Y = 12;
+                int panelX = 9;
+                int pictureX = 12;
 
                 foreach (string folderName in eventsList)
                 {
@@ -258,21 +259,21 @@ namespace TelnoVik
                         {
                             var label = new Label();
                             label.Text = folderName;
-                            label.Location = new System.Drawing.Point(X, 255);
+                            label.Location = new System.Drawing.Point(panelX, 255);
                             label.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8f, FontStyle.Bold);
                             Controls.Add(label);
 
                             var newPanel = new Panel();
                             newPanel.Size = new System.Drawing.Size(76, 76);
                             newPanel.BackColor = System.Drawing.ColorTranslator.FromHtml("#113F40");
-                            newPanel.Location = new System.Drawing.Point(X, 175);
+                            newPanel.Location = new System.Drawing.Point(panelX, 175);
                             // PictureBox_Click finds this panel by Name and the label by Text, so
                             // both must equal the folder name.
                             newPanel.Name = folderName;
                             Controls.Add(newPanel);
 
                             var newPictureBox = new PictureBox();
-                            newPictureBox.Location = new System.Drawing.Point(Y, 177);
+                            newPictureBox.Location = new System.Drawing.Point(pictureX, 177);
                             newPictureBox.Size = new System.Drawing.Size(70, 70);
                             // Read into memory: Image.FromFile would keep the file locked for as
                             // long as the image exists, and the delete button removes the folder.
@@ -286,8 +287,8 @@ namespace TelnoVik
                             // otherwise be hidden by its panel.
                             newPictureBox.BringToFront();
 
-                            X += 102;
-                            Y += 102;
+                            panelX += 102;
+                            pictureX += 102;
 
                         }
                     }
