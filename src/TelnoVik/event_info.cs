@@ -115,13 +115,13 @@ namespace TelnoVik
 
 
             var json = File.ReadAllText(selectedLanguage);
-            var setting = JsonConvert.DeserializeObject<TranslationData>(json);
+            var translation = JsonConvert.DeserializeObject<TranslationData>(json);
 
-            button1.Text = setting.Backgrounds.eventButton1;
-            metroButton1.Text = setting.Backgrounds.eventMetroButton1;
-            label1.Text = setting.Backgrounds.eventLabel1;
-            label2.Text = setting.Backgrounds.eventLabel2;
-            eventInfo.Text = setting.Backgrounds.eventInfo;
+            button1.Text = translation.Backgrounds.eventButton1;
+            metroButton1.Text = translation.Backgrounds.eventMetroButton1;
+            label1.Text = translation.Backgrounds.eventLabel1;
+            label2.Text = translation.Backgrounds.eventLabel2;
+            eventInfo.Text = translation.Backgrounds.eventInfo;
 
             // A relative path, resolved against the working directory. Each subfolder name is a
             // collection id, used as control Name, label text and settings value.
