@@ -442,22 +442,22 @@ namespace TelnoVik
                 // eventStart and eventEnd must match "dd:MM:yyyy" exactly, or ParseExact throws
                 // FormatException.
                 var json = File.ReadAllText(@"data\images\Background\" + selectedEvent + @"\event.cvid");
-                var event_info = JsonConvert.DeserializeObject<TranslationData>(json);
+                var eventData = JsonConvert.DeserializeObject<TranslationData>(json);
                 if (eventOfficial)
                 {
-                    MessageBox.Show(translate.Backgrounds.event_Name + event_info.Event.eventName + "\n" +
-                                    translate.Backgrounds.event_Rarity + event_info.Event.eventRarity + "\n" +
-                                    translate.Backgrounds.event_Start + DateTime.ParseExact(event_info.Event.eventStart, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n" +
-                                    translate.Backgrounds.event_End + DateTime.ParseExact(event_info.Event.eventEnd, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n\n" +
-                                    translate.Backgrounds.event_Creator + event_info.Event.eventCreator + "\n" + "Official Event", translate.Backgrounds.eventInfo);
+                    MessageBox.Show(translate.Backgrounds.event_Name + eventData.Event.eventName + "\n" +
+                                    translate.Backgrounds.event_Rarity + eventData.Event.eventRarity + "\n" +
+                                    translate.Backgrounds.event_Start + DateTime.ParseExact(eventData.Event.eventStart, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n" +
+                                    translate.Backgrounds.event_End + DateTime.ParseExact(eventData.Event.eventEnd, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n\n" +
+                                    translate.Backgrounds.event_Creator + eventData.Event.eventCreator + "\n" + "Official Event", translate.Backgrounds.eventInfo);
                 }
                 else
                 {
-                    MessageBox.Show(translate.Backgrounds.event_Name + event_info.Event.eventName + "\n" +
-                                translate.Backgrounds.event_Rarity + event_info.Event.eventRarity + "\n" +
-                                translate.Backgrounds.event_Start + DateTime.ParseExact(event_info.Event.eventStart, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n" +
-                                translate.Backgrounds.event_End + DateTime.ParseExact(event_info.Event.eventEnd, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n\n" +
-                                translate.Backgrounds.event_Creator + event_info.Event.eventCreator + "\n" + "Creator Event (Unofficial)", translate.Backgrounds.eventInfo);
+                    MessageBox.Show(translate.Backgrounds.event_Name + eventData.Event.eventName + "\n" +
+                                translate.Backgrounds.event_Rarity + eventData.Event.eventRarity + "\n" +
+                                translate.Backgrounds.event_Start + DateTime.ParseExact(eventData.Event.eventStart, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n" +
+                                translate.Backgrounds.event_End + DateTime.ParseExact(eventData.Event.eventEnd, "dd:MM:yyyy", null).ToString("dd, MMMM yyyy") + "\n\n" +
+                                translate.Backgrounds.event_Creator + eventData.Event.eventCreator + "\n" + "Creator Event (Unofficial)", translate.Backgrounds.eventInfo);
                 }
             }
 
