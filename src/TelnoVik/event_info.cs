@@ -365,7 +365,7 @@ namespace TelnoVik
                 if (control is Panel && control.Name == pictureBox.Name)
                 {
                     selectedPanel = (Panel)control;
-                    control.BackColor = System.Drawing.ColorTranslator.FromHtml("#008189"); ;
+                    control.BackColor = System.Drawing.ColorTranslator.FromHtml("#008189");
                 }
                 // Generated labels have no Name set, so they are matched by their text.
                 if (control is Label && control.Text == pictureBox.Name)
