@@ -33,8 +33,8 @@ namespace TelnoVik
             animationTimer.SynchronizingObject = this;
             animationTimer.Enabled = true;
             this.FormClosed += (sender, e) => animationTimer.Dispose();
-            // With a 270 px height and an 11-character logo: 135 - 5 + 70 = 200. The logo slides
-            // from y 270 up to y 200.
+            // With a 270 px height and an 8-character logo: 135 - 4 + 70 = 201. The logo slides
+            // from y 270 up to y 201.
             targetY = (this.Height / 2) - (logoText.Length / 2) + 70;
         }
 
