@@ -229,7 +229,7 @@ namespace Application_HUB
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Size = new System.Drawing.Size(1280, 134);
             this.panel1.Name = "panel1";
-            this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint_1);
+            this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
             // 
             // panel22
             // 
@@ -316,8 +316,8 @@ namespace Application_HUB
             this.rjButton1.Name = "rjButton1";
             this.rjButton1.Click += new System.EventHandler(this.rjButton1_Click);
             this.rjButton1.MouseEnter += new System.EventHandler(this.rjButton1_MouseEnter);
-            this.rjButton1.MouseHover += new System.EventHandler(this.rjButton1_MouseHover_1);
-            this.rjButton1.MouseLeave += new System.EventHandler(this.rjButton1_MouseLeave_1);
+            this.rjButton1.MouseHover += new System.EventHandler(this.rjButton1_MouseHover);
+            this.rjButton1.MouseLeave += new System.EventHandler(this.rjButton1_MouseLeave);
             // 
             // rjButton3
             // 
@@ -333,7 +333,7 @@ namespace Application_HUB
             this.rjButton3.Font = new System.Drawing.Font("Century Gothic", 11.25F, System.Drawing.FontStyle.Bold);
             this.rjButton3.UseVisualStyleBackColor = false;
             this.rjButton3.Name = "rjButton3";
-            this.rjButton3.Click += new System.EventHandler(this.rjButton3_Click_1);
+            this.rjButton3.Click += new System.EventHandler(this.rjButton3_Click);
             this.rjButton3.MouseEnter += new System.EventHandler(this.rjButton3_MouseEnter);
             this.rjButton3.MouseHover += new System.EventHandler(this.rjButton3_MouseHover);
             this.rjButton3.MouseLeave += new System.EventHandler(this.rjButton3_MouseLeave);
@@ -682,7 +682,7 @@ namespace Application_HUB
             this.button1.Text = "Close";
             this.button1.UseSelectable = true;
             this.button1.Name = "button1";
-            this.button1.Click += new System.EventHandler(this.button1_Click_2);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // metroButton7
             // 
@@ -709,7 +709,7 @@ namespace Application_HUB
             this.button3.Text = "Music and modes";
             this.button3.UseSelectable = true;
             this.button3.Name = "button3";
-            this.button3.Click += new System.EventHandler(this.button3_Click_2);
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
             // button4
             // 
@@ -1062,7 +1062,7 @@ namespace Application_HUB
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TelnoVik";
             this.Load += new System.EventHandler(this.ApplicationHUBMENU_Load);
-            this.Resize += new System.EventHandler(this.ApplicationHUBMENU_Resize_1);
+            this.Resize += new System.EventHandler(this.ApplicationHUBMENU_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).EndInit();

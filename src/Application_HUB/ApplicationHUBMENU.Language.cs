@@ -154,7 +154,7 @@ namespace Application_HUB
                     timer4.Stop();
                     // Lays the form out again once the last button has stopped or the time ran
                     // out.
-                    ApplicationHUBMENU_Resize_1(null, null);
+                    ApplicationHUBMENU_Resize(null, null);
                 }
                 else
                 {
@@ -754,7 +754,7 @@ namespace Application_HUB
             this.Hide();
         }
 
-        private void rjButton1_MouseLeave_1(object sender, EventArgs e)
+        private void rjButton1_MouseLeave(object sender, EventArgs e)
         {
             greenbutton1 = false;
 
@@ -821,7 +821,7 @@ namespace Application_HUB
             button1.Visible = true;
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - RJButton1.Click Undo the Additional Settings Menu");
             liveLogFile.Add(DateTime.Now.ToString() + " - RJButton1.Click Undo the Additional settings menu");
@@ -830,7 +830,7 @@ namespace Application_HUB
             button1.Visible = false;
         }
 
-        private void panel1_Paint_1(object sender, PaintEventArgs e)
+        private void panel1_Paint(object sender, PaintEventArgs e)
         {
        
         }
@@ -876,7 +876,7 @@ namespace Application_HUB
         }
 
 
-        private async void rjButton3_Click_1(object sender, EventArgs e)
+        private async void rjButton3_Click(object sender, EventArgs e)
         {
             PlaySoundEffects("buttonClick", MusicEffects);
 
@@ -935,7 +935,7 @@ namespace Application_HUB
             MessageBox.Show(message);
         }
 
-        private void button3_Click_2(object sender, EventArgs e)
+        private void button3_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - Button3.Click Mode selection menu");
             liveLogFile.Add(DateTime.Now.ToString() + " - Button3.Click Mode selection menu");

@@ -232,7 +232,7 @@ namespace Application_HUB
                 {
                     timer.Stop();
                     panel2animationStarted = false;
-                    ApplicationHUBMENU_Resize_1(null, null);
+                    ApplicationHUBMENU_Resize(null, null);
                 }
             };
             timer.Start();
@@ -243,7 +243,7 @@ namespace Application_HUB
         /// bars, rjButton22, the banner, the important message and the settings panel. It is also
         /// called with nulls once the intro ends.
         /// </summary>
-        private void ApplicationHUBMENU_Resize_1(object sender, EventArgs e)
+        private void ApplicationHUBMENU_Resize(object sender, EventArgs e)
         {
             // Resize can fire while the form is still loading, before the panels this layout reads
             // are ready, and a minimized window has no client area to lay out.

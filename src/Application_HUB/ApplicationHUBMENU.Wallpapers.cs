@@ -378,7 +378,7 @@ namespace Application_HUB
             string brightColorHtml2 = System.Drawing.ColorTranslator.ToHtml(brightColor2);
             return (brightColorHtml + "|" + brightColorHtml1 + "|" + brightColorHtml2);
         }
-        private void rjButton1_MouseHover_1(object sender, EventArgs e)
+        private void rjButton1_MouseHover(object sender, EventArgs e)
         {
             greenbutton1 = true;
             greenButtonUsedRecently = true;
