@@ -280,7 +280,7 @@ namespace Application_HUB
         }
         private void SetLanguage()
         {
-            HashFilePath();
+            SetLanguageFilePaths();
 
             CultureInfo currentCulture = CultureInfo.CurrentCulture;
             string countryName = currentCulture.DisplayName;
@@ -682,11 +682,11 @@ namespace Application_HUB
                     // The argument assigns the field too: defLang is cleared before the call, so
                     // the next SetLanguage uses SelectedLanguage instead of the UK default. The
                     // list refresh runs at once, before the download finishes.
-                    DownloadLanguageData(defLang = false, "PL"); ListBox1_actualizationlang();
+                    DownloadLanguageData(defLang = false, "PL"); RefreshLanguageList();
                 }
                 else
                 {
-                    SetLanguage(); ListBox1_actualizationlang();
+                    SetLanguage(); RefreshLanguageList();
                 }
                 if (messageEnabled)
                 {
@@ -719,11 +719,11 @@ namespace Application_HUB
 
                 if (!File.Exists(@"data\Lang\UK.cvid"))
                 {
-                    DownloadLanguageData(defLang = false, "UK"); ListBox1_actualizationlang();
+                    DownloadLanguageData(defLang = false, "UK"); RefreshLanguageList();
                 }
                 else
                 {
-                    SetLanguage(); ListBox1_actualizationlang();
+                    SetLanguage(); RefreshLanguageList();
                 }
 
                 if (messageEnabled)

@@ -223,7 +223,7 @@ namespace Application_HUB
             {
                 MusicEffects = false;
             }
-            ListBox1andLangActu();
+            LoadLanguageSetting();
             rjButton22Location();
             logFile.WriteLine(DateTime.Now.ToString() + " - The application has been launched");
             liveLogFile.Add(DateTime.Now.ToString() + " - The application has been launched");

@@ -471,7 +471,7 @@ namespace Application_HUB
             animationStart = interval;
             StopTimerLanguage(translationsExist);
         }
-        private void SetListBoxLang()
+        private void SetLanguageFromListBox()
         {
             string selectedLang = listBox1.SelectedItem.ToString();
             // The list marks the current language with this suffix, and it is stripped before the
@@ -494,12 +494,12 @@ namespace Application_HUB
             {
                 defLang = false;
                 DownloadLanguageData(defLang, selectedLang);
-                ListBox1_actualizationlang();
+                RefreshLanguageList();
             }
             else
             {
                 SetLanguage();
-                ListBox1_actualizationlang(); ;
+                RefreshLanguageList();
             }
             ImportantMessage();
         }
@@ -507,7 +507,7 @@ namespace Application_HUB
         {
             if (listBox1.SelectedItem != null)
             {
-                SetListBoxLang();
+                SetLanguageFromListBox();
             }
         }
         private void metroButton6_Click(object sender, EventArgs e)

@@ -409,7 +409,7 @@ namespace Application_HUB
                 greenVisibleTimer.Start();
             }
         }
-        private void ListBox1_actualizationlang()
+        private void RefreshLanguageList()
         {
             listBox1.Items.Clear();
             // Line 4 (index 3) has the form "lang = XX", and the part after '=' is trimmed before
@@ -447,7 +447,7 @@ namespace Application_HUB
                 }
             }
         }
-        private void HashFilePath()
+        private void SetLanguageFilePaths()
         {
             string langvalue = File.ReadLines("data\\HUBSettings.config").Skip(3).Take(1).First();
             string lang = langvalue.Split('=')[1].Trim();
@@ -476,7 +476,7 @@ namespace Application_HUB
                     }
             }
         }
-        private void ListBox1andLangActu()
+        private void LoadLanguageSetting()
         {
             string langvalue = File.ReadLines("data\\HUBSettings.config").Skip(3).Take(1).First();
             string lang = langvalue.Split('=')[1].Trim();
@@ -484,11 +484,11 @@ namespace Application_HUB
             {
                 if (!File.Exists("data\\Lang\\" + lang + ".cvid"))
                 {
-                    AcutalizationsLang = true;
+                    languageDownloading = true;
                     SelectedLanguage = lang;
                     // The argument assigns false to defLang as well as passing false.
                     DownloadLanguageData(defLang = false, lang);
-                    ListBox1_actualizationlang();
+                    RefreshLanguageList();
                 }
                 else if (File.Exists("data\\Lang\\" + lang + ".cvid"))
                 {
@@ -510,7 +510,7 @@ namespace Application_HUB
                     hashFilePath = "data\\Lang\\Hash\\" + language + ".cvid.hash";
                     if (!File.Exists("data\\Lang\\" + language + ".cvid"))
                     {
-                        AcutalizationsLang = true;
+                        languageDownloading = true;
                         SelectedLanguage = language;
                         DownloadLanguageData(defLang = false, language);
                     }
@@ -524,7 +524,7 @@ namespace Application_HUB
                         File.WriteAllLines("data/HUBSettings.config", lines);
                         SelectedLanguage = language;
                         SetLanguage();
-                        ListBox1_actualizationlang();
+                        RefreshLanguageList();
                     }
                     else if (r1 == DialogResult.No)
                     {
@@ -538,7 +538,7 @@ namespace Application_HUB
                     SelectedLanguage = "UK";
                     if (!File.Exists("data\\Lang\\UK.cvid"))
                     {
-                        AcutalizationsLang = true;
+                        languageDownloading = true;
                         DownloadLanguageData(defLang, null);
                     }
                     DialogResult r1 = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to English.\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
@@ -548,7 +548,7 @@ namespace Application_HUB
                         lines[3] = "lang = UK";
                         File.WriteAllLines("data/HUBSettings.config", lines);
                         SetLanguage();
-                        ListBox1_actualizationlang();
+                        RefreshLanguageList();
                         // Returns so the list is not rebuilt again. The other paths reach the
                         // rebuild at the end, and the system-language Yes path rebuilds it a
                         // second time.
@@ -560,7 +560,7 @@ namespace Application_HUB
                     }
                 }
             }
-            ListBox1_actualizationlang();
+            RefreshLanguageList();
         }
         private void GreenPanel_Tick(object sender, EventArgs e)
         {

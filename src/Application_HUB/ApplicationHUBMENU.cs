@@ -57,7 +57,7 @@ namespace Application_HUB
         bool DevSettings = false;
         bool defLang = false;
 
-        bool AcutalizationsLang = false;
+        bool languageDownloading = false;
         int greenTimerSelectedButton = 0;
         bool greenButtonVisible = false;
         bool greenButtonAnimation = false;
