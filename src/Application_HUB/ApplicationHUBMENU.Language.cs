@@ -98,7 +98,7 @@ namespace Application_HUB
 
                 ScaleImageInPictureBox();
 
-                rjButton22Location();
+                PlaceRjButton22();
             };
 
             timer2.Tick += (s, e) =>

@@ -224,7 +224,7 @@ namespace Application_HUB
                 MusicEffects = false;
             }
             LoadLanguageSetting();
-            rjButton22Location();
+            PlaceRjButton22();
             logFile.WriteLine(DateTime.Now.ToString() + " - The application has been launched");
             liveLogFile.Add(DateTime.Now.ToString() + " - The application has been launched");
             try

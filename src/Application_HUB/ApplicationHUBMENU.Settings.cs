@@ -21,7 +21,7 @@ namespace Application_HUB
 {
     public partial class ApplicationHUBMENU : Form
     {
-        private void panel12Resize(int newHeight)
+        private void ResizePanel12(int newHeight)
         {
             int availableWidth;
             if(panel2.Visible == true)
@@ -189,7 +189,7 @@ namespace Application_HUB
             // Runs last because it reads the size pictureBox3 was just given.
             ScaleImageInPictureBox3();
         }
-        private void rjButton22Location()
+        private void PlaceRjButton22()
         {
             rjButton22.Visible = true;
             if (panel2.Visible == true)
@@ -227,7 +227,7 @@ namespace Application_HUB
                 // Under Mono, panel2, which Load made 0 px wide, came back beneath the wallpaper;
                 // it is raised once it has a width.
                 panel2.BringToFront();
-                rjButton22Location();
+                PlaceRjButton22();
                 if (panel2.Width == targetWidth)
                 {
                     timer.Stop();
@@ -259,11 +259,11 @@ namespace Application_HUB
             {
                 ScaleImageInPictureBox();
             }
-            rjButton22Location();
-            label12resize();
+            PlaceRjButton22();
+            ResizeLabel12();
             panel6.Top = panel22.Top - panel6.Height - 10;
             panel6.Left = panel20.Right + 10;
-            panel12Resize(this.ClientSize.Height - panel22.Height - 150);
+            ResizePanel12(this.ClientSize.Height - panel22.Height - 150);
         }
 
         private void ScaleImageInPictureBox()
@@ -535,8 +535,8 @@ namespace Application_HUB
                 double currentWidth = panel20.Width;
                 timer.Tick += (s, ev) =>
                 {
-                    rjButton22Location();
-                    label12resize();
+                    PlaceRjButton22();
+                    ResizeLabel12();
                     // Held true while a timer runs so that hover and leave events do not start a
                     // second, competing animation.
                     panel20animationStarted = true;
@@ -564,7 +564,7 @@ namespace Application_HUB
             }
         }
 
-        private void label12resize()
+        private void ResizeLabel12()
         {
             label12.Width = this.ClientSize.Width;
             // label12 is as wide as the client area, so this works out to panel20.Width: the label
@@ -588,8 +588,8 @@ namespace Application_HUB
                 double currentWidth = panel20.Width;
                 timer.Tick += (s, ev) =>
                 {
-                    label12resize();
-                    rjButton22Location();
+                    ResizeLabel12();
+                    PlaceRjButton22();
                     panel20animationStarted = true;
                     if (currentWidth <= targetWidth)
                     {
@@ -684,7 +684,7 @@ namespace Application_HUB
             {
                 availableHeight = this.ClientSize.Height - panel22.Height - 150;  
             }
-            panel12Resize(availableHeight);
+            ResizePanel12(availableHeight);
         }
         private void metroButton7_Click(object sender, EventArgs e)
         {
