@@ -10,7 +10,7 @@ namespace Application_HUB
 		/// Subscribes ApplicationHUB_Load to Load. Each call adds another subscription, so calling
 		/// this twice runs the handler twice per load.
 		/// </summary>
-		private void NewMethod()
+		private void AddApplicationHUBLoadHandler()
 		{
 			Load += ApplicationHUB_Load;
 		}

@@ -580,7 +580,7 @@ namespace Application_HUB
         /// text, line 3 the background color, line 4 the text color. Line index 3 of the settings
         /// file selects the language.
         /// </summary>
-        private void Completed46(object sender, AsyncCompletedEventArgs e)
+        private void MessageDownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
             try
             {
@@ -627,7 +627,7 @@ namespace Application_HUB
             }
         }
 
-        private void Completed42(object sender, AsyncCompletedEventArgs e)
+        private void ReleaseDownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
             try
             {
@@ -691,7 +691,7 @@ namespace Application_HUB
                 if (messageEnabled)
                 {
                     // Line 1 of message.cvid is the Polish text, matching the layout read in
-                    // Completed46.
+                    // MessageDownloadComplete.
                     string textPL = File.ReadLines("data/message.cvid").Skip(1).Take(1).First();
                     label12.Text = textPL;
                 }
@@ -729,7 +729,7 @@ namespace Application_HUB
                 if (messageEnabled)
                 {
                     // Line 2 of message.cvid is the English text, matching the layout read in
-                    // Completed46.
+                    // MessageDownloadComplete.
                     string textPL = File.ReadLines("data/message.cvid").Skip(2).Take(1).First();
                     label12.Text = textPL;
                 }

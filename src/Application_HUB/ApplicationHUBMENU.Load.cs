@@ -495,7 +495,7 @@ namespace Application_HUB
                 {
 
                     WebClient web2 = new WebClient();
-                    web2.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed42);
+                    web2.DownloadFileCompleted += new AsyncCompletedEventHandler(ReleaseDownloadComplete);
                     web2.DownloadFileAsync(new Uri("https://raw.githubusercontent.com/ElmeZo/AplicationHUB/main/Release.txt"), "data/Release.txt");
                     logFile.WriteLine(DateTime.Now.ToString() + " - Get app release notes");
                     liveLogFile.Add(DateTime.Now.ToString() + " - Get app release notes");
@@ -514,7 +514,7 @@ namespace Application_HUB
             try
             {
                 WebClient web2 = new WebClient();
-                web2.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed46);
+                web2.DownloadFileCompleted += new AsyncCompletedEventHandler(MessageDownloadComplete);
                 web2.DownloadFileAsync(new Uri("https://raw.githubusercontent.com/ElmeZo/AplicationHUB/main/Message.cvid"), "data\\" + "message" + ".cvid");
             }
             catch (Exception ex)

@@ -726,7 +726,7 @@ namespace Application_HUB
         /// Runs when the download completes. The track name comes with the download (UserState),
         /// so the track that was saved is played even when another row is selected meanwhile.
         /// </summary>
-        private void EventMusic(object sender, AsyncCompletedEventArgs e)
+        private void EventMusicDownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
             string jsonContent = File.ReadAllText(selectedLangFile);
 
@@ -777,7 +777,7 @@ namespace Application_HUB
             TranslationData translations = JsonConvert.DeserializeObject<TranslationData>(jsonContent);
             // Acts as a toggle: stopping also disposes the reader, so the next play has to open
             // the file again. A track that is not on disk is downloaded first and then played by
-            // EventMusic.
+            // EventMusicDownloadComplete.
             if (waveOut.PlaybackState == PlaybackState.Playing)
             {
                 waveOut.Stop();
@@ -801,7 +801,7 @@ namespace Application_HUB
                 else
                 {
                     WebClient wc = new WebClient();
-                    wc.DownloadFileCompleted += new AsyncCompletedEventHandler(EventMusic);
+                    wc.DownloadFileCompleted += new AsyncCompletedEventHandler(EventMusicDownloadComplete);
                     wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(EventMusicDownloading);
                     wc.DownloadFileAsync(new Uri(selectedEventMusic), "data\\images\\Background\\" + selectedEvent + "\\Music\\" + metroGrid1.SelectedRows[0].Cells[0].Value.ToString() + ".mp3", metroGrid1.SelectedRows[0].Cells[0].Value.ToString());
                 }
