@@ -413,13 +413,13 @@ namespace Application_HUB
                 // Line index 5 of the settings file holds the mode. Anything other than userMode,
                 // including an empty line, gets the eventMode text, and a file with fewer than six
                 // lines throws here.
-                string LINELangMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
+                string themeMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
 
-                if (LINELangMode == "eventMode")
+                if (themeMode == "eventMode")
                 {
                     this.metroButton9.Text = ProcessTranslation(translationData.TelnoVikHub.metroButton9);
                 }
-                else if (LINELangMode == "userMode")
+                else if (themeMode == "userMode")
                 {
                     this.metroButton9.Text = ProcessTranslation(translationData.TelnoVikHub.metroButton9_1);
                 }

@@ -22,8 +22,8 @@ namespace Application_HUB
         private void EventLoadColors()
         {
             eventColors.Clear();
-            string DevSettings = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
-            if (DevSettings == "Dark")
+            string themeMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
+            if (themeMode == "Dark")
             {
                 eventColors.Clear();
                 eventColors.Add("#424242|#212121|Gray");
@@ -40,7 +40,7 @@ namespace Application_HUB
                 liveLogFile.Add(DateTime.Now.ToString() + " - Set dark mode");
                 return;
             }
-            if (DevSettings == "Light")
+            if (themeMode == "Light")
             {
                 eventColors.Clear();
                 eventColors.Add("#B0BEC5|Gray|Silver");
@@ -57,7 +57,7 @@ namespace Application_HUB
                 liveLogFile.Add(DateTime.Now.ToString() + " - Setting the light mode");
                 return;
             }
-            if (DevSettings == "userMode")
+            if (themeMode == "userMode")
             {
                 eventColors.Clear();
                 Bitmap bitmap = new Bitmap(pictureBox3.Image);
@@ -73,7 +73,7 @@ namespace Application_HUB
                 eventColors.Add(color + "|" + color + "|" + color);
                 return;
             }
-            if (DevSettings == "eventMode")
+            if (themeMode == "eventMode")
             {
                 if (defaultCollections == false)
                 {
@@ -156,8 +156,8 @@ namespace Application_HUB
         }
         public void ChangeColor(Color newColor, Color newColor2,Color newColor3)
         {         
-            string DevSettings = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
-            if(DevSettings != "eventMode") 
+            string themeMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
+            if(themeMode != "eventMode") 
             { 
                 this.metroButton9.Enabled = true; 
             }
