@@ -74,13 +74,13 @@ namespace Application_HUB
                         // Line 9 (index 8) selects the mode. "Static|n" pins image n with no
                         // timer, "NONE" is replaced by 30000 ms, and anything else is taken as the
                         // interval in milliseconds.
-                        string panel = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
-                        if (panel.StartsWith("Static"))
+                        string intervalSetting = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
+                        if (intervalSetting.StartsWith("Static"))
                         {
                             // "Static|3" gives 3. The index must be valid for both imagePaths and
                             // eventColors; otherwise the exception is logged and no background is
                             // set.
-                            int index = Convert.ToInt32(panel.Split('|')[1].ToString());
+                            int index = Convert.ToInt32(intervalSetting.Split('|')[1].ToString());
                             currentStaticIndex = index;
                             // The wallpaper shown, which Static and a later Save go on from.
                             currentIndex = index;
@@ -90,7 +90,7 @@ namespace Application_HUB
                             // the same shape GetDominantColor returns.
                             ChangeColor(ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[2]));
                         }
-                        else if (panel == "NONE")
+                        else if (intervalSetting == "NONE")
                         {
                             string[] lines = File.ReadAllLines("data/HUBSettings.config");
                             // Stored back so the fade methods, which parse this line as an
@@ -200,8 +200,8 @@ namespace Application_HUB
             }
             try
             {
-                int chosedInt = Convert.ToInt32(File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First());
-                timer1.Interval = chosedInt;
+                int interval = Convert.ToInt32(File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First());
+                timer1.Interval = interval;
                 // Stop then Start restarts the countdown, so the next change comes a full interval
                 // after this fade ends rather than counting the time spent fading.
                 timer1.Stop();

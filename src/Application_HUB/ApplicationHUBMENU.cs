@@ -397,12 +397,12 @@ namespace Application_HUB
             // Every path here is relative, so it resolves against the process's current directory,
             // not the executable's folder. Index 10 is the eleventh line of the settings file. A
             // shorter file makes First() throw, and a missing file makes ReadLines throw.
-            string getBool = File.ReadLines("data\\HUBSettings.config").Skip(10).Take(1).First();
+            string collectionSetting = File.ReadLines("data\\HUBSettings.config").Skip(10).Take(1).First();
 
             // Only the six built-in names, "NONE" and "Default" count as default collections. Any
             // other value on that line is treated as an event collection and leaves the flag
             // false.
-            if (getBool == "NONE" || getBool == "Default" || getBool == "selected collection = winter" || getBool == "selected collection = summer" || getBool == "selected collection = nature" || getBool == "selected collection = buildings" || getBool == "selected collection = objects" || getBool == "selected collection = cars")
+            if (collectionSetting == "NONE" || collectionSetting == "Default" || collectionSetting == "selected collection = winter" || collectionSetting == "selected collection = summer" || collectionSetting == "selected collection = nature" || collectionSetting == "selected collection = buildings" || collectionSetting == "selected collection = objects" || collectionSetting == "selected collection = cars")
             {
                 defaultCollections = true;
             }
@@ -415,13 +415,13 @@ namespace Application_HUB
             colorTimer.Tick += new EventHandler(colorTimer_Tick);
 
             // Fourth line of the settings file (index 3). A shorter file makes First() throw.
-            string sig = File.ReadLines("data\\HUBSettings.config").Skip(3).Take(1).First();
+            string langSetting = File.ReadLines("data\\HUBSettings.config").Skip(3).Take(1).First();
 
             //Debugging
             liveLogFile.CollectionChanged += Lista_CollectionChanged;
-            string animstyle = File.ReadLines("data\\HUBSettings.config").Skip(9).Take(1).First();
+            string opacitySetting = File.ReadLines("data\\HUBSettings.config").Skip(9).Take(1).First();
 
-            if (animstyle == "NONE")
+            if (opacitySetting == "NONE")
             {
                 // "NONE" keeps full opacity and leaves the slider at its designer value.
                 this.Opacity = initialOpacity;
