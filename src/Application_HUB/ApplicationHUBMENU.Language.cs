@@ -204,9 +204,9 @@ namespace Application_HUB
             try
             {
                 string line = File.ReadLines("ImportantMessage.cvid").Skip(0).Take(1).First();
-                string VISIBLETYPE = File.ReadLines("ImportantMessage.cvid").Skip(1).Take(1).First();
-                string VISIBLETYPEENG = File.ReadLines("ImportantMessage.cvid").Skip(2).Take(1).First();
-                string LABELTextColor = File.ReadLines("ImportantMessage.cvid").Skip(3).Take(1).First();
+                string textPL = File.ReadLines("ImportantMessage.cvid").Skip(1).Take(1).First();
+                string textEN = File.ReadLines("ImportantMessage.cvid").Skip(2).Take(1).First();
+                string textColor = File.ReadLines("ImportantMessage.cvid").Skip(3).Take(1).First();
 
                 // Only these two exact strings act. A hidden message deletes the file so it is not
                 // read again, and any other first line does nothing.
@@ -216,16 +216,14 @@ namespace Application_HUB
 
                     if (SelectedLanguage == "PL")
                     {
-                        label18.Text = VISIBLETYPE;
-                        label18.Text = VISIBLETYPE;
-                        label18.Text = VISIBLETYPE;
+                        label18.Text = textPL;
                     }
                     else
                     {
-                        label18.Text = VISIBLETYPEENG;
+                        label18.Text = textEN;
                     }
                     // An unparseable color throws here and is logged like a missing message.
-                    label18.ForeColor = ColorTranslator.FromHtml(LABELTextColor);
+                    label18.ForeColor = ColorTranslator.FromHtml(textColor);
                 }
                 else if (line == "Visible = false")
                 {
@@ -730,8 +728,8 @@ namespace Application_HUB
                 {
                     // Line 2 of message.cvid is the English text, matching the layout read in
                     // MessageDownloadComplete.
-                    string textPL = File.ReadLines("data/message.cvid").Skip(2).Take(1).First();
-                    label12.Text = textPL;
+                    string textEN = File.ReadLines("data/message.cvid").Skip(2).Take(1).First();
+                    label12.Text = textEN;
                 }
 
                 ImportantMessage();

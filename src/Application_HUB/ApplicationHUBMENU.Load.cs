@@ -440,8 +440,8 @@ namespace Application_HUB
                 {
                     WebClient web2 = new WebClient();
                     web2.DownloadFile("https://raw.githubusercontent.com/ElmeZo/Users/To/" + ID + motherBoard, "data\\message.cvid");
-                    string message2 = File.ReadLines("data\\message.cvid").Skip(0).Take(1).First();
-                    if (message2 != "Message: Visibled")
+                    string userMessage = File.ReadLines("data\\message.cvid").Skip(0).Take(1).First();
+                    if (userMessage != "Message: Visibled")
                     {
                         logFile.WriteLine(DateTime.Now.ToString() + " - View a Message to a User");
                         liveLogFile.Add(DateTime.Now.ToString() + " - View a Message to a User");

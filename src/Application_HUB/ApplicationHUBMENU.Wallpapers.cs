@@ -371,12 +371,12 @@ namespace Application_HUB
             long brightG = Math.Min((long)(g / 0.7), 255);
             long brightB = Math.Min((long)(b / 0.7), 255);
             Color brightColor = Color.FromArgb((int)brightR, (int)brightG, (int)brightB);
-            Color brightColor1 = Color.FromArgb((int)r, (int)g, (int)b);
+            Color darkColor = Color.FromArgb((int)r, (int)g, (int)b);
             Color brightColor2 = Color.FromArgb((int)brightR, (int)brightG, (int)brightB);
             string brightColorHtml = System.Drawing.ColorTranslator.ToHtml(brightColor);
-            string brightColorHtml1 = System.Drawing.ColorTranslator.ToHtml(brightColor1);
+            string darkColorHtml = System.Drawing.ColorTranslator.ToHtml(darkColor);
             string brightColorHtml2 = System.Drawing.ColorTranslator.ToHtml(brightColor2);
-            return (brightColorHtml + "|" + brightColorHtml1 + "|" + brightColorHtml2);
+            return (brightColorHtml + "|" + darkColorHtml + "|" + brightColorHtml2);
         }
         private void rjButton1_MouseHover(object sender, EventArgs e)
         {

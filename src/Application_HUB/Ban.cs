@@ -35,10 +35,10 @@ namespace Application_HUB
 				// Line two of ban.cvid is the reason and line three the admin; line one is
 				// skipped. A missing file or too few lines lands in the catch and leaves both
 				// labels blank.
-				string text = File.ReadLines("data\\ban.cvid").Skip(1).Take(1).First();
-				string text2 = File.ReadLines("data\\ban.cvid").Skip(2).Take(1).First();
-				label2.Text = "Reason: " + text;
-				label4.Text = "Admin: " + text2;
+				string reason = File.ReadLines("data\\ban.cvid").Skip(1).Take(1).First();
+				string admin = File.ReadLines("data\\ban.cvid").Skip(2).Take(1).First();
+				label2.Text = "Reason: " + reason;
+				label4.Text = "Admin: " + admin;
 			}
 			catch
 			{
