@@ -353,13 +353,13 @@ namespace Application_HUB
 
                 translationsExist = translationData;
 
-                bool existLang = false;
+                bool langUnlisted = false;
 
-                // existLang is set when the system language has no entry in languages. It adds
+                // langUnlisted is set when the system language has no entry in languages. It adds
                 // label3_2 to label3 below.
                 if (!languages.Contains(countryCode))
                 {
-                    existLang = true;
+                    langUnlisted = true;
                 }
 
                 #region DEFAULT UK-LANG texts or Translations
@@ -434,7 +434,7 @@ namespace Application_HUB
                 WaitUntilTimerStops();
                 #endregion
 
-                if (existLang)
+                if (langUnlisted)
                 {
                     this.label3.Text = ProcessTranslation(translationData.TelnoVikHub.label3_1 + " " + (translationData.TelnoVikHub.label3_2)) + "\n" + countryName + ",\n" + countryCode;
                 }

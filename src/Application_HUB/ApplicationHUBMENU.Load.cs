@@ -403,10 +403,8 @@ namespace Application_HUB
                 label8.ForeColor = Color.Red;
             }
             sw.Stop();
-            double timer = sw.ElapsedMilliseconds / 1000.0;
-            timerStop = timer;
-            string _animationStart = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
-            animationStart = _animationStart;
+            timerStop = sw.ElapsedMilliseconds / 1000.0;
+            animationStart = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
             logFile.WriteLine(DateTime.Now.ToString() + " - Set the language");
             liveLogFile.Add(DateTime.Now.ToString() + " - Set the language");
             try

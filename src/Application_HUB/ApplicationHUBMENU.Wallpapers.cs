@@ -49,7 +49,7 @@ namespace Application_HUB
         /// </summary>
         List<string> EventImg(string selectedEvent)
         {
-            List<string> list2 = new List<string>()
+            return new List<string>()
             {
             $@"data\images\Background\{selectedEvent}\1.jpg",
             $@"data\images\Background\{selectedEvent}\2.jpg",
@@ -60,7 +60,6 @@ namespace Application_HUB
             $@"data\images\Background\{selectedEvent}\7.jpg",
             $@"data\images\Background\{selectedEvent}\8.jpg"
             };
-            return list2;
         }
         private void FirstBackground()
         {
@@ -515,8 +514,8 @@ namespace Application_HUB
                         DownloadLanguageData(defLang = false, language);
                     }
                     // The question is asked even after a download has started.
-                    DialogResult r1 = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to " + displayName + ".\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
-                    if (r1 == DialogResult.Yes)
+                    DialogResult result = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to " + displayName + ".\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
+                    if (result == DialogResult.Yes)
                     {
                         string[] lines = File.ReadAllLines("data/HUBSettings.config");
                         // Written in the same "lang = XX" shape that the Split('=') above reads.
@@ -526,7 +525,7 @@ namespace Application_HUB
                         SetLanguage();
                         RefreshLanguageList();
                     }
-                    else if (r1 == DialogResult.No)
+                    else if (result == DialogResult.No)
                     {
                         // Application.Exit returns to this method, so execution continues to the
                         // list rebuild at the end.
@@ -541,8 +540,8 @@ namespace Application_HUB
                         languageDownloading = true;
                         DownloadLanguageData(defLang, null);
                     }
-                    DialogResult r1 = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to English.\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
-                    if (r1 == DialogResult.Yes)
+                    DialogResult result = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to English.\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
+                    if (result == DialogResult.Yes)
                     {
                         string[] lines = File.ReadAllLines("data/HUBSettings.config");
                         lines[3] = "lang = UK";
@@ -554,7 +553,7 @@ namespace Application_HUB
                         // second time.
                         return;
                     }
-                    else if (r1 == DialogResult.No)
+                    else if (result == DialogResult.No)
                     {
                         Application.Exit();
                     }

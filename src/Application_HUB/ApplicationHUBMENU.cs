@@ -757,10 +757,10 @@ namespace Application_HUB
         private void AboutApp(object sender, EventArgs e)
         {
             // Each click opens a new pair of windows.
-            Thanks Thanks = new Thanks(selectedLangFile);
-            Regulamin Rules = new Regulamin(selectedLangFile);
-            Thanks.Show();
-            Rules.Show();
+            Thanks thanks = new Thanks(selectedLangFile);
+            Regulamin rules = new Regulamin(selectedLangFile);
+            thanks.Show();
+            rules.Show();
         }
 
         private void ShowApp(object sender, EventArgs e)
