@@ -203,7 +203,7 @@ namespace Application_HUB
         {
             try
             {
-                string line = File.ReadLines("ImportantMessage.cvid").Skip(0).Take(1).First();
+                string line = File.ReadLines("ImportantMessage.cvid").Take(1).First();
                 string textPL = File.ReadLines("ImportantMessage.cvid").Skip(1).Take(1).First();
                 string textEN = File.ReadLines("ImportantMessage.cvid").Skip(2).Take(1).First();
                 string textColor = File.ReadLines("ImportantMessage.cvid").Skip(3).Take(1).First();
@@ -282,7 +282,7 @@ namespace Application_HUB
 
             CultureInfo currentCulture = CultureInfo.CurrentCulture;
             string countryName = currentCulture.DisplayName;
-            string countryCode = currentCulture.TwoLetterISOLanguageName.ToUpper().ToString();
+            string countryCode = currentCulture.TwoLetterISOLanguageName.ToUpper();
 
             string defaultLangFile = Path.Combine("data", "Lang", "UK.cvid");
 
@@ -582,7 +582,7 @@ namespace Application_HUB
         {
             try
             {
-                string LINEMessageEnabled = File.ReadLines("data/message.cvid").Skip(0).Take(1).First();
+                string LINEMessageEnabled = File.ReadLines("data/message.cvid").Take(1).First();
                 string LINEMessageTextPL = File.ReadLines("data/message.cvid").Skip(1).Take(1).First();
                 string LINEMessageTextEN = File.ReadLines("data/message.cvid").Skip(2).Take(1).First();
                 string hexColorBackColor = File.ReadLines("data/message.cvid").Skip(3).Take(1).First();
@@ -631,7 +631,7 @@ namespace Application_HUB
             {
                 // Only a first line of exactly True offers the release; False or anything else
                 // does nothing.
-                string LINEReleaseON = File.ReadLines("data/Release.txt").Skip(0).Take(1).First();
+                string LINEReleaseON = File.ReadLines("data/Release.txt").Take(1).First();
 
                 if (LINEReleaseON == "False" || LINEReleaseON == "False")
                 {
@@ -907,7 +907,7 @@ namespace Application_HUB
             // second.
             if (!File.Exists("version.txt"))
             {
-                string versionHUB = FileVersionInfo.GetVersionInfo(Application.ExecutablePath.ToString()).FileVersion;
+                string versionHUB = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
 
                 filesCreated.Add("TelnoVik version: " + versionHUB);
                 File.Create("version.txt").Close();

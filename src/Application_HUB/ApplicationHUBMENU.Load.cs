@@ -438,7 +438,7 @@ namespace Application_HUB
                 {
                     WebClient web2 = new WebClient();
                     web2.DownloadFile("https://raw.githubusercontent.com/ElmeZo/Users/To/" + ID + motherBoard, "data\\message.cvid");
-                    string userMessage = File.ReadLines("data\\message.cvid").Skip(0).Take(1).First();
+                    string userMessage = File.ReadLines("data\\message.cvid").Take(1).First();
                     if (userMessage != "Message: Visibled")
                     {
                         logFile.WriteLine(DateTime.Now.ToString() + " - View a Message to a User");
@@ -538,9 +538,9 @@ namespace Application_HUB
             if (File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First().StartsWith("Static"))
             {
                 ChangeColor(
-                ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[0]), 
-                ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[1]),
-                ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[2]));
+                ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[0]), 
+                ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[1]),
+                ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[2]));
             }
             appFullLoaded = true;
         }

@@ -720,7 +720,7 @@ namespace Application_HUB
             EventLoadColors();
             // Each eventColors entry holds three HTML colours separated by '|', passed in that
             // order to ChangeColor.
-            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
         }
         /// <summary>
         /// Runs when the download completes. The track name comes with the download (UserState),

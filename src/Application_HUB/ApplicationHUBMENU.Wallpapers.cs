@@ -79,7 +79,7 @@ namespace Application_HUB
                             // "Static|3" gives 3. The index must be valid for both imagePaths and
                             // eventColors; otherwise the exception is logged and no background is
                             // set.
-                            int index = Convert.ToInt32(intervalSetting.Split('|')[1].ToString());
+                            int index = Convert.ToInt32(intervalSetting.Split('|')[1]);
                             currentStaticIndex = index;
                             // The wallpaper shown, which Static and a later Save go on from.
                             currentIndex = index;
@@ -87,7 +87,7 @@ namespace Application_HUB
                             EventLoadColors();
                             // Each eventColors entry holds three HTML colours separated by '|',
                             // the same shape GetDominantColor returns.
-                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[2]));
+                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[2]));
                         }
                         else if (intervalSetting == "NONE")
                         {
@@ -98,7 +98,7 @@ namespace Application_HUB
                             File.WriteAllLines("data/HUBSettings.config", lines);
                             SetBackgroundImage(imagePaths[currentIndex]);
                             EventLoadColors();
-                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
                             timer1.Tick += Timer_Tick;
                             timer1.Interval = 30000;
                             timer1.Start();
@@ -107,7 +107,7 @@ namespace Application_HUB
                         {
                             SetBackgroundImage(imagePaths[currentIndex]);
                             EventLoadColors();
-                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
                             // The interval is not set here. The timer runs at its current value
                             // until the first fade in reloads it from the settings file.
                             timer1.Tick += Timer_Tick;
@@ -140,7 +140,7 @@ namespace Application_HUB
             isAnimating = true;
             await AnimateFadeOut();
             // Colours change only after both the fade out and the fade in have finished.
-            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
         }
         private async Task AnimateFadeOut()
         {
@@ -461,7 +461,7 @@ namespace Application_HUB
             {
                 var cultureInfo = System.Globalization.CultureInfo.CurrentCulture;
                 var displayName = cultureInfo.DisplayName;
-                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper().ToString();
+                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper();
                 
                     if (languages.Contains(language))
                     {
@@ -499,7 +499,7 @@ namespace Application_HUB
             {
                 var cultureInfo = System.Globalization.CultureInfo.CurrentCulture;
                 var displayName = cultureInfo.DisplayName;
-                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper().ToString();
+                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper();
                 // Set to true here. The download call below sets it back to false, while the UK
                 // branch passes it as true.
                 defLang = true;
@@ -717,7 +717,7 @@ namespace Application_HUB
                 {
                     // The first '|' field is skipped, so "x|a|b" yields tracks a and b, each
                     // looked up as Music\a.mp3 and Music\b.mp3.
-                    string[] eventMusicArr = eventInfo.Event.eventMusic.ToString().Split('|');
+                    string[] eventMusicArr = eventInfo.Event.eventMusic.Split('|');
                     for (int i = 1; i < eventMusicArr.Length; i++)
                     {
                         eventMusic.Add(eventMusicArr[i]);
@@ -776,7 +776,7 @@ namespace Application_HUB
                 EventInfo eventInfo = JsonConvert.DeserializeObject<EventInfo>(File.ReadAllText($@"data\images\Background\{selectedEvent}\event.cvid"));
                 if (eventInfo.Event.eventMusic != null)
                 {
-                    string[] eventMusicArr = eventInfo.Event.eventMusic.ToString().Split('|');
+                    string[] eventMusicArr = eventInfo.Event.eventMusic.Split('|');
                     for (int i = 1; i < eventMusicArr.Length; i++)
                     {
                         eventMusic.Add(eventMusicArr[i]);
