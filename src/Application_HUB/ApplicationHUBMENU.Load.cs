@@ -22,8 +22,8 @@ namespace Application_HUB
         private void EventLoadColors()
         {
             eventColors.Clear();
-            string DevSettings = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
-            if (DevSettings == "Dark")
+            string themeMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
+            if (themeMode == "Dark")
             {
                 eventColors.Clear();
                 eventColors.Add("#424242|#212121|Gray");
@@ -40,7 +40,7 @@ namespace Application_HUB
                 liveLogFile.Add(DateTime.Now.ToString() + " - Set dark mode");
                 return;
             }
-            if (DevSettings == "Light")
+            if (themeMode == "Light")
             {
                 eventColors.Clear();
                 eventColors.Add("#B0BEC5|Gray|Silver");
@@ -57,7 +57,7 @@ namespace Application_HUB
                 liveLogFile.Add(DateTime.Now.ToString() + " - Setting the light mode");
                 return;
             }
-            if (DevSettings == "userMode")
+            if (themeMode == "userMode")
             {
                 eventColors.Clear();
                 Bitmap bitmap = new Bitmap(pictureBox3.Image);
@@ -73,7 +73,7 @@ namespace Application_HUB
                 eventColors.Add(color + "|" + color + "|" + color);
                 return;
             }
-            if (DevSettings == "eventMode")
+            if (themeMode == "eventMode")
             {
                 if (defaultCollections == false)
                 {
@@ -156,8 +156,8 @@ namespace Application_HUB
         }
         public void ChangeColor(Color newColor, Color newColor2,Color newColor3)
         {         
-            string DevSettings = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
-            if(DevSettings != "eventMode") 
+            string themeMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
+            if(themeMode != "eventMode") 
             { 
                 this.metroButton9.Enabled = true; 
             }
@@ -223,8 +223,8 @@ namespace Application_HUB
             {
                 MusicEffects = false;
             }
-            ListBox1andLangActu();
-            rjButton22Location();
+            LoadLanguageSetting();
+            PlaceRjButton22();
             logFile.WriteLine(DateTime.Now.ToString() + " - The application has been launched");
             liveLogFile.Add(DateTime.Now.ToString() + " - The application has been launched");
             try
@@ -403,10 +403,8 @@ namespace Application_HUB
                 label8.ForeColor = Color.Red;
             }
             sw.Stop();
-            double timer = sw.ElapsedMilliseconds / 1000.0;
-            timerStop = timer;
-            string _animationStart = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
-            animationStart = _animationStart;
+            timerStop = sw.ElapsedMilliseconds / 1000.0;
+            animationStart = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
             logFile.WriteLine(DateTime.Now.ToString() + " - Set the language");
             liveLogFile.Add(DateTime.Now.ToString() + " - Set the language");
             try
@@ -440,8 +438,8 @@ namespace Application_HUB
                 {
                     WebClient web2 = new WebClient();
                     web2.DownloadFile("https://raw.githubusercontent.com/ElmeZo/Users/To/" + ID + motherBoard, "data\\message.cvid");
-                    string message2 = File.ReadLines("data\\message.cvid").Skip(0).Take(1).First();
-                    if (message2 != "Message: Visibled")
+                    string userMessage = File.ReadLines("data\\message.cvid").Take(1).First();
+                    if (userMessage != "Message: Visibled")
                     {
                         logFile.WriteLine(DateTime.Now.ToString() + " - View a Message to a User");
                         liveLogFile.Add(DateTime.Now.ToString() + " - View a Message to a User");
@@ -495,7 +493,7 @@ namespace Application_HUB
                 {
 
                     WebClient web2 = new WebClient();
-                    web2.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed42);
+                    web2.DownloadFileCompleted += new AsyncCompletedEventHandler(ReleaseDownloadComplete);
                     web2.DownloadFileAsync(new Uri("https://raw.githubusercontent.com/ElmeZo/AplicationHUB/main/Release.txt"), "data/Release.txt");
                     logFile.WriteLine(DateTime.Now.ToString() + " - Get app release notes");
                     liveLogFile.Add(DateTime.Now.ToString() + " - Get app release notes");
@@ -514,7 +512,7 @@ namespace Application_HUB
             try
             {
                 WebClient web2 = new WebClient();
-                web2.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed46);
+                web2.DownloadFileCompleted += new AsyncCompletedEventHandler(MessageDownloadComplete);
                 web2.DownloadFileAsync(new Uri("https://raw.githubusercontent.com/ElmeZo/AplicationHUB/main/Message.cvid"), "data\\" + "message" + ".cvid");
             }
             catch (Exception ex)
@@ -540,9 +538,9 @@ namespace Application_HUB
             if (File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First().StartsWith("Static"))
             {
                 ChangeColor(
-                ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[0]), 
-                ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[1]),
-                ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[2]));
+                ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[0]), 
+                ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[1]),
+                ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[2]));
             }
             appFullLoaded = true;
         }

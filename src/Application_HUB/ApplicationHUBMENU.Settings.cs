@@ -21,7 +21,7 @@ namespace Application_HUB
 {
     public partial class ApplicationHUBMENU : Form
     {
-        private void panel12Resize(int newHeight)
+        private void ResizePanel12(int newHeight)
         {
             int availableWidth;
             if(panel2.Visible == true)
@@ -189,7 +189,7 @@ namespace Application_HUB
             // Runs last because it reads the size pictureBox3 was just given.
             ScaleImageInPictureBox3();
         }
-        private void rjButton22Location()
+        private void PlaceRjButton22()
         {
             rjButton22.Visible = true;
             if (panel2.Visible == true)
@@ -227,12 +227,12 @@ namespace Application_HUB
                 // Under Mono, panel2, which Load made 0 px wide, came back beneath the wallpaper;
                 // it is raised once it has a width.
                 panel2.BringToFront();
-                rjButton22Location();
+                PlaceRjButton22();
                 if (panel2.Width == targetWidth)
                 {
                     timer.Stop();
                     panel2animationStarted = false;
-                    ApplicationHUBMENU_Resize_1(null, null);
+                    ApplicationHUBMENU_Resize(null, null);
                 }
             };
             timer.Start();
@@ -243,7 +243,7 @@ namespace Application_HUB
         /// bars, rjButton22, the banner, the important message and the settings panel. It is also
         /// called with nulls once the intro ends.
         /// </summary>
-        private void ApplicationHUBMENU_Resize_1(object sender, EventArgs e)
+        private void ApplicationHUBMENU_Resize(object sender, EventArgs e)
         {
             // Resize can fire while the form is still loading, before the panels this layout reads
             // are ready, and a minimized window has no client area to lay out.
@@ -259,11 +259,11 @@ namespace Application_HUB
             {
                 ScaleImageInPictureBox();
             }
-            rjButton22Location();
-            label12resize();
+            PlaceRjButton22();
+            ResizeLabel12();
             panel6.Top = panel22.Top - panel6.Height - 10;
             panel6.Left = panel20.Right + 10;
-            panel12Resize(this.ClientSize.Height - panel22.Height - 150);
+            ResizePanel12(this.ClientSize.Height - panel22.Height - 150);
         }
 
         private void ScaleImageInPictureBox()
@@ -471,7 +471,7 @@ namespace Application_HUB
             animationStart = interval;
             StopTimerLanguage(translationsExist);
         }
-        private void SetListBoxLang()
+        private void SetLanguageFromListBox()
         {
             string selectedLang = listBox1.SelectedItem.ToString();
             // The list marks the current language with this suffix, and it is stripped before the
@@ -494,12 +494,12 @@ namespace Application_HUB
             {
                 defLang = false;
                 DownloadLanguageData(defLang, selectedLang);
-                ListBox1_actualizationlang();
+                RefreshLanguageList();
             }
             else
             {
                 SetLanguage();
-                ListBox1_actualizationlang(); ;
+                RefreshLanguageList();
             }
             ImportantMessage();
         }
@@ -507,7 +507,7 @@ namespace Application_HUB
         {
             if (listBox1.SelectedItem != null)
             {
-                SetListBoxLang();
+                SetLanguageFromListBox();
             }
         }
         private void metroButton6_Click(object sender, EventArgs e)
@@ -535,8 +535,8 @@ namespace Application_HUB
                 double currentWidth = panel20.Width;
                 timer.Tick += (s, ev) =>
                 {
-                    rjButton22Location();
-                    label12resize();
+                    PlaceRjButton22();
+                    ResizeLabel12();
                     // Held true while a timer runs so that hover and leave events do not start a
                     // second, competing animation.
                     panel20animationStarted = true;
@@ -564,7 +564,7 @@ namespace Application_HUB
             }
         }
 
-        private void label12resize()
+        private void ResizeLabel12()
         {
             label12.Width = this.ClientSize.Width;
             // label12 is as wide as the client area, so this works out to panel20.Width: the label
@@ -588,8 +588,8 @@ namespace Application_HUB
                 double currentWidth = panel20.Width;
                 timer.Tick += (s, ev) =>
                 {
-                    label12resize();
-                    rjButton22Location();
+                    ResizeLabel12();
+                    PlaceRjButton22();
                     panel20animationStarted = true;
                     if (currentWidth <= targetWidth)
                     {
@@ -684,7 +684,7 @@ namespace Application_HUB
             {
                 availableHeight = this.ClientSize.Height - panel22.Height - 150;  
             }
-            panel12Resize(availableHeight);
+            ResizePanel12(availableHeight);
         }
         private void metroButton7_Click(object sender, EventArgs e)
         {
@@ -720,13 +720,13 @@ namespace Application_HUB
             EventLoadColors();
             // Each eventColors entry holds three HTML colours separated by '|', passed in that
             // order to ChangeColor.
-            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
         }
         /// <summary>
         /// Runs when the download completes. The track name comes with the download (UserState),
         /// so the track that was saved is played even when another row is selected meanwhile.
         /// </summary>
-        private void EventMusic(object sender, AsyncCompletedEventArgs e)
+        private void EventMusicDownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
             string jsonContent = File.ReadAllText(selectedLangFile);
 
@@ -777,7 +777,7 @@ namespace Application_HUB
             TranslationData translations = JsonConvert.DeserializeObject<TranslationData>(jsonContent);
             // Acts as a toggle: stopping also disposes the reader, so the next play has to open
             // the file again. A track that is not on disk is downloaded first and then played by
-            // EventMusic.
+            // EventMusicDownloadComplete.
             if (waveOut.PlaybackState == PlaybackState.Playing)
             {
                 waveOut.Stop();
@@ -801,7 +801,7 @@ namespace Application_HUB
                 else
                 {
                     WebClient wc = new WebClient();
-                    wc.DownloadFileCompleted += new AsyncCompletedEventHandler(EventMusic);
+                    wc.DownloadFileCompleted += new AsyncCompletedEventHandler(EventMusicDownloadComplete);
                     wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(EventMusicDownloading);
                     wc.DownloadFileAsync(new Uri(selectedEventMusic), "data\\images\\Background\\" + selectedEvent + "\\Music\\" + metroGrid1.SelectedRows[0].Cells[0].Value.ToString() + ".mp3", metroGrid1.SelectedRows[0].Cells[0].Value.ToString());
                 }

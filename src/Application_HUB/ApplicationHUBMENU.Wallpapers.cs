@@ -49,7 +49,7 @@ namespace Application_HUB
         /// </summary>
         List<string> EventImg(string selectedEvent)
         {
-            List<string> list2 = new List<string>()
+            return new List<string>()
             {
             $@"data\images\Background\{selectedEvent}\1.jpg",
             $@"data\images\Background\{selectedEvent}\2.jpg",
@@ -60,7 +60,6 @@ namespace Application_HUB
             $@"data\images\Background\{selectedEvent}\7.jpg",
             $@"data\images\Background\{selectedEvent}\8.jpg"
             };
-            return list2;
         }
         private void FirstBackground()
         {
@@ -74,13 +73,13 @@ namespace Application_HUB
                         // Line 9 (index 8) selects the mode. "Static|n" pins image n with no
                         // timer, "NONE" is replaced by 30000 ms, and anything else is taken as the
                         // interval in milliseconds.
-                        string panel = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
-                        if (panel.StartsWith("Static"))
+                        string intervalSetting = File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First();
+                        if (intervalSetting.StartsWith("Static"))
                         {
                             // "Static|3" gives 3. The index must be valid for both imagePaths and
                             // eventColors; otherwise the exception is logged and no background is
                             // set.
-                            int index = Convert.ToInt32(panel.Split('|')[1].ToString());
+                            int index = Convert.ToInt32(intervalSetting.Split('|')[1]);
                             currentStaticIndex = index;
                             // The wallpaper shown, which Static and a later Save go on from.
                             currentIndex = index;
@@ -88,9 +87,9 @@ namespace Application_HUB
                             EventLoadColors();
                             // Each eventColors entry holds three HTML colours separated by '|',
                             // the same shape GetDominantColor returns.
-                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].ToString().Split('|')[2]));
+                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentStaticIndex].Split('|')[2]));
                         }
-                        else if (panel == "NONE")
+                        else if (intervalSetting == "NONE")
                         {
                             string[] lines = File.ReadAllLines("data/HUBSettings.config");
                             // Stored back so the fade methods, which parse this line as an
@@ -99,7 +98,7 @@ namespace Application_HUB
                             File.WriteAllLines("data/HUBSettings.config", lines);
                             SetBackgroundImage(imagePaths[currentIndex]);
                             EventLoadColors();
-                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
                             timer1.Tick += Timer_Tick;
                             timer1.Interval = 30000;
                             timer1.Start();
@@ -108,7 +107,7 @@ namespace Application_HUB
                         {
                             SetBackgroundImage(imagePaths[currentIndex]);
                             EventLoadColors();
-                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+                            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
                             // The interval is not set here. The timer runs at its current value
                             // until the first fade in reloads it from the settings file.
                             timer1.Tick += Timer_Tick;
@@ -141,7 +140,7 @@ namespace Application_HUB
             isAnimating = true;
             await AnimateFadeOut();
             // Colours change only after both the fade out and the fade in have finished.
-            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].ToString().Split('|')[2]));
+            ChangeColor(ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[0]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[1]), ColorTranslator.FromHtml(eventColors[currentIndex].Split('|')[2]));
         }
         private async Task AnimateFadeOut()
         {
@@ -200,8 +199,8 @@ namespace Application_HUB
             }
             try
             {
-                int chosedInt = Convert.ToInt32(File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First());
-                timer1.Interval = chosedInt;
+                int interval = Convert.ToInt32(File.ReadLines("data\\HUBSettings.config").Skip(8).Take(1).First());
+                timer1.Interval = interval;
                 // Stop then Start restarts the countdown, so the next change comes a full interval
                 // after this fade ends rather than counting the time spent fading.
                 timer1.Stop();
@@ -371,14 +370,14 @@ namespace Application_HUB
             long brightG = Math.Min((long)(g / 0.7), 255);
             long brightB = Math.Min((long)(b / 0.7), 255);
             Color brightColor = Color.FromArgb((int)brightR, (int)brightG, (int)brightB);
-            Color brightColor1 = Color.FromArgb((int)r, (int)g, (int)b);
+            Color darkColor = Color.FromArgb((int)r, (int)g, (int)b);
             Color brightColor2 = Color.FromArgb((int)brightR, (int)brightG, (int)brightB);
             string brightColorHtml = System.Drawing.ColorTranslator.ToHtml(brightColor);
-            string brightColorHtml1 = System.Drawing.ColorTranslator.ToHtml(brightColor1);
+            string darkColorHtml = System.Drawing.ColorTranslator.ToHtml(darkColor);
             string brightColorHtml2 = System.Drawing.ColorTranslator.ToHtml(brightColor2);
-            return (brightColorHtml + "|" + brightColorHtml1 + "|" + brightColorHtml2);
+            return (brightColorHtml + "|" + darkColorHtml + "|" + brightColorHtml2);
         }
-        private void rjButton1_MouseHover_1(object sender, EventArgs e)
+        private void rjButton1_MouseHover(object sender, EventArgs e)
         {
             greenbutton1 = true;
             greenButtonUsedRecently = true;
@@ -409,7 +408,7 @@ namespace Application_HUB
                 greenVisibleTimer.Start();
             }
         }
-        private void ListBox1_actualizationlang()
+        private void RefreshLanguageList()
         {
             listBox1.Items.Clear();
             // Line 4 (index 3) has the form "lang = XX", and the part after '=' is trimmed before
@@ -447,7 +446,7 @@ namespace Application_HUB
                 }
             }
         }
-        private void HashFilePath()
+        private void SetLanguageFilePaths()
         {
             string langvalue = File.ReadLines("data\\HUBSettings.config").Skip(3).Take(1).First();
             string lang = langvalue.Split('=')[1].Trim();
@@ -462,7 +461,7 @@ namespace Application_HUB
             {
                 var cultureInfo = System.Globalization.CultureInfo.CurrentCulture;
                 var displayName = cultureInfo.DisplayName;
-                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper().ToString();
+                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper();
                 
                     if (languages.Contains(language))
                     {
@@ -476,7 +475,7 @@ namespace Application_HUB
                     }
             }
         }
-        private void ListBox1andLangActu()
+        private void LoadLanguageSetting()
         {
             string langvalue = File.ReadLines("data\\HUBSettings.config").Skip(3).Take(1).First();
             string lang = langvalue.Split('=')[1].Trim();
@@ -484,11 +483,11 @@ namespace Application_HUB
             {
                 if (!File.Exists("data\\Lang\\" + lang + ".cvid"))
                 {
-                    AcutalizationsLang = true;
+                    languageDownloading = true;
                     SelectedLanguage = lang;
                     // The argument assigns false to defLang as well as passing false.
                     DownloadLanguageData(defLang = false, lang);
-                    ListBox1_actualizationlang();
+                    RefreshLanguageList();
                 }
                 else if (File.Exists("data\\Lang\\" + lang + ".cvid"))
                 {
@@ -500,7 +499,7 @@ namespace Application_HUB
             {
                 var cultureInfo = System.Globalization.CultureInfo.CurrentCulture;
                 var displayName = cultureInfo.DisplayName;
-                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper().ToString();
+                string language = cultureInfo.TwoLetterISOLanguageName.ToUpper();
                 // Set to true here. The download call below sets it back to false, while the UK
                 // branch passes it as true.
                 defLang = true;
@@ -510,13 +509,13 @@ namespace Application_HUB
                     hashFilePath = "data\\Lang\\Hash\\" + language + ".cvid.hash";
                     if (!File.Exists("data\\Lang\\" + language + ".cvid"))
                     {
-                        AcutalizationsLang = true;
+                        languageDownloading = true;
                         SelectedLanguage = language;
                         DownloadLanguageData(defLang = false, language);
                     }
                     // The question is asked even after a download has started.
-                    DialogResult r1 = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to " + displayName + ".\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
-                    if (r1 == DialogResult.Yes)
+                    DialogResult result = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to " + displayName + ".\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
+                    if (result == DialogResult.Yes)
                     {
                         string[] lines = File.ReadAllLines("data/HUBSettings.config");
                         // Written in the same "lang = XX" shape that the Split('=') above reads.
@@ -524,9 +523,9 @@ namespace Application_HUB
                         File.WriteAllLines("data/HUBSettings.config", lines);
                         SelectedLanguage = language;
                         SetLanguage();
-                        ListBox1_actualizationlang();
+                        RefreshLanguageList();
                     }
-                    else if (r1 == DialogResult.No)
+                    else if (result == DialogResult.No)
                     {
                         // Application.Exit returns to this method, so execution continues to the
                         // list rebuild at the end.
@@ -538,29 +537,29 @@ namespace Application_HUB
                     SelectedLanguage = "UK";
                     if (!File.Exists("data\\Lang\\UK.cvid"))
                     {
-                        AcutalizationsLang = true;
+                        languageDownloading = true;
                         DownloadLanguageData(defLang, null);
                     }
-                    DialogResult r1 = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to English.\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
-                    if (r1 == DialogResult.Yes)
+                    DialogResult result = MessageBox.Show("The language in the settings file is not in the language list.\nThe language will be set to English.\nDo you want to continue?", "Language error", MessageBoxButtons.YesNo);
+                    if (result == DialogResult.Yes)
                     {
                         string[] lines = File.ReadAllLines("data/HUBSettings.config");
                         lines[3] = "lang = UK";
                         File.WriteAllLines("data/HUBSettings.config", lines);
                         SetLanguage();
-                        ListBox1_actualizationlang();
+                        RefreshLanguageList();
                         // Returns so the list is not rebuilt again. The other paths reach the
                         // rebuild at the end, and the system-language Yes path rebuilds it a
                         // second time.
                         return;
                     }
-                    else if (r1 == DialogResult.No)
+                    else if (result == DialogResult.No)
                     {
                         Application.Exit();
                     }
                 }
             }
-            ListBox1_actualizationlang();
+            RefreshLanguageList();
         }
         private void GreenPanel_Tick(object sender, EventArgs e)
         {
@@ -718,7 +717,7 @@ namespace Application_HUB
                 {
                     // The first '|' field is skipped, so "x|a|b" yields tracks a and b, each
                     // looked up as Music\a.mp3 and Music\b.mp3.
-                    string[] eventMusicArr = eventInfo.Event.eventMusic.ToString().Split('|');
+                    string[] eventMusicArr = eventInfo.Event.eventMusic.Split('|');
                     for (int i = 1; i < eventMusicArr.Length; i++)
                     {
                         eventMusic.Add(eventMusicArr[i]);
@@ -777,7 +776,7 @@ namespace Application_HUB
                 EventInfo eventInfo = JsonConvert.DeserializeObject<EventInfo>(File.ReadAllText($@"data\images\Background\{selectedEvent}\event.cvid"));
                 if (eventInfo.Event.eventMusic != null)
                 {
-                    string[] eventMusicArr = eventInfo.Event.eventMusic.ToString().Split('|');
+                    string[] eventMusicArr = eventInfo.Event.eventMusic.Split('|');
                     for (int i = 1; i < eventMusicArr.Length; i++)
                     {
                         eventMusic.Add(eventMusicArr[i]);

@@ -98,7 +98,7 @@ namespace Application_HUB
 
                 ScaleImageInPictureBox();
 
-                rjButton22Location();
+                PlaceRjButton22();
             };
 
             timer2.Tick += (s, e) =>
@@ -154,7 +154,7 @@ namespace Application_HUB
                     timer4.Stop();
                     // Lays the form out again once the last button has stopped or the time ran
                     // out.
-                    ApplicationHUBMENU_Resize_1(null, null);
+                    ApplicationHUBMENU_Resize(null, null);
                 }
                 else
                 {
@@ -203,10 +203,10 @@ namespace Application_HUB
         {
             try
             {
-                string line = File.ReadLines("ImportantMessage.cvid").Skip(0).Take(1).First();
-                string VISIBLETYPE = File.ReadLines("ImportantMessage.cvid").Skip(1).Take(1).First();
-                string VISIBLETYPEENG = File.ReadLines("ImportantMessage.cvid").Skip(2).Take(1).First();
-                string LABELTextColor = File.ReadLines("ImportantMessage.cvid").Skip(3).Take(1).First();
+                string line = File.ReadLines("ImportantMessage.cvid").Take(1).First();
+                string textPL = File.ReadLines("ImportantMessage.cvid").Skip(1).Take(1).First();
+                string textEN = File.ReadLines("ImportantMessage.cvid").Skip(2).Take(1).First();
+                string textColor = File.ReadLines("ImportantMessage.cvid").Skip(3).Take(1).First();
 
                 // Only these two exact strings act. A hidden message deletes the file so it is not
                 // read again, and any other first line does nothing.
@@ -216,16 +216,14 @@ namespace Application_HUB
 
                     if (SelectedLanguage == "PL")
                     {
-                        label18.Text = VISIBLETYPE;
-                        label18.Text = VISIBLETYPE;
-                        label18.Text = VISIBLETYPE;
+                        label18.Text = textPL;
                     }
                     else
                     {
-                        label18.Text = VISIBLETYPEENG;
+                        label18.Text = textEN;
                     }
                     // An unparseable color throws here and is logged like a missing message.
-                    label18.ForeColor = ColorTranslator.FromHtml(LABELTextColor);
+                    label18.ForeColor = ColorTranslator.FromHtml(textColor);
                 }
                 else if (line == "Visible = false")
                 {
@@ -280,11 +278,11 @@ namespace Application_HUB
         }
         private void SetLanguage()
         {
-            HashFilePath();
+            SetLanguageFilePaths();
 
             CultureInfo currentCulture = CultureInfo.CurrentCulture;
             string countryName = currentCulture.DisplayName;
-            string countryCode = currentCulture.TwoLetterISOLanguageName.ToUpper().ToString();
+            string countryCode = currentCulture.TwoLetterISOLanguageName.ToUpper();
 
             string defaultLangFile = Path.Combine("data", "Lang", "UK.cvid");
 
@@ -355,13 +353,13 @@ namespace Application_HUB
 
                 translationsExist = translationData;
 
-                bool existLang = false;
+                bool langUnlisted = false;
 
-                // existLang is set when the system language has no entry in languages. It adds
+                // langUnlisted is set when the system language has no entry in languages. It adds
                 // label3_2 to label3 below.
                 if (!languages.Contains(countryCode))
                 {
-                    existLang = true;
+                    langUnlisted = true;
                 }
 
                 #region DEFAULT UK-LANG texts or Translations
@@ -413,13 +411,13 @@ namespace Application_HUB
                 // Line index 5 of the settings file holds the mode. Anything other than userMode,
                 // including an empty line, gets the eventMode text, and a file with fewer than six
                 // lines throws here.
-                string LINELangMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
+                string themeMode = File.ReadLines("data\\HUBSettings.config").Skip(5).Take(1).First();
 
-                if (LINELangMode == "eventMode")
+                if (themeMode == "eventMode")
                 {
                     this.metroButton9.Text = ProcessTranslation(translationData.TelnoVikHub.metroButton9);
                 }
-                else if (LINELangMode == "userMode")
+                else if (themeMode == "userMode")
                 {
                     this.metroButton9.Text = ProcessTranslation(translationData.TelnoVikHub.metroButton9_1);
                 }
@@ -436,7 +434,7 @@ namespace Application_HUB
                 WaitUntilTimerStops();
                 #endregion
 
-                if (existLang)
+                if (langUnlisted)
                 {
                     this.label3.Text = ProcessTranslation(translationData.TelnoVikHub.label3_1 + " " + (translationData.TelnoVikHub.label3_2)) + "\n" + countryName + ",\n" + countryCode;
                 }
@@ -580,11 +578,11 @@ namespace Application_HUB
         /// text, line 3 the background color, line 4 the text color. Line index 3 of the settings
         /// file selects the language.
         /// </summary>
-        private void Completed46(object sender, AsyncCompletedEventArgs e)
+        private void MessageDownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
             try
             {
-                string LINEMessageEnabled = File.ReadLines("data/message.cvid").Skip(0).Take(1).First();
+                string LINEMessageEnabled = File.ReadLines("data/message.cvid").Take(1).First();
                 string LINEMessageTextPL = File.ReadLines("data/message.cvid").Skip(1).Take(1).First();
                 string LINEMessageTextEN = File.ReadLines("data/message.cvid").Skip(2).Take(1).First();
                 string hexColorBackColor = File.ReadLines("data/message.cvid").Skip(3).Take(1).First();
@@ -627,13 +625,13 @@ namespace Application_HUB
             }
         }
 
-        private void Completed42(object sender, AsyncCompletedEventArgs e)
+        private void ReleaseDownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
             try
             {
                 // Only a first line of exactly True offers the release; False or anything else
                 // does nothing.
-                string LINEReleaseON = File.ReadLines("data/Release.txt").Skip(0).Take(1).First();
+                string LINEReleaseON = File.ReadLines("data/Release.txt").Take(1).First();
 
                 if (LINEReleaseON == "False" || LINEReleaseON == "False")
                 {
@@ -682,16 +680,16 @@ namespace Application_HUB
                     // The argument assigns the field too: defLang is cleared before the call, so
                     // the next SetLanguage uses SelectedLanguage instead of the UK default. The
                     // list refresh runs at once, before the download finishes.
-                    DownloadLanguageData(defLang = false, "PL"); ListBox1_actualizationlang();
+                    DownloadLanguageData(defLang = false, "PL"); RefreshLanguageList();
                 }
                 else
                 {
-                    SetLanguage(); ListBox1_actualizationlang();
+                    SetLanguage(); RefreshLanguageList();
                 }
                 if (messageEnabled)
                 {
                     // Line 1 of message.cvid is the Polish text, matching the layout read in
-                    // Completed46.
+                    // MessageDownloadComplete.
                     string textPL = File.ReadLines("data/message.cvid").Skip(1).Take(1).First();
                     label12.Text = textPL;
                 }
@@ -719,19 +717,19 @@ namespace Application_HUB
 
                 if (!File.Exists(@"data\Lang\UK.cvid"))
                 {
-                    DownloadLanguageData(defLang = false, "UK"); ListBox1_actualizationlang();
+                    DownloadLanguageData(defLang = false, "UK"); RefreshLanguageList();
                 }
                 else
                 {
-                    SetLanguage(); ListBox1_actualizationlang();
+                    SetLanguage(); RefreshLanguageList();
                 }
 
                 if (messageEnabled)
                 {
                     // Line 2 of message.cvid is the English text, matching the layout read in
-                    // Completed46.
-                    string textPL = File.ReadLines("data/message.cvid").Skip(2).Take(1).First();
-                    label12.Text = textPL;
+                    // MessageDownloadComplete.
+                    string textEN = File.ReadLines("data/message.cvid").Skip(2).Take(1).First();
+                    label12.Text = textEN;
                 }
 
                 ImportantMessage();
@@ -754,7 +752,7 @@ namespace Application_HUB
             this.Hide();
         }
 
-        private void rjButton1_MouseLeave_1(object sender, EventArgs e)
+        private void rjButton1_MouseLeave(object sender, EventArgs e)
         {
             greenbutton1 = false;
 
@@ -821,7 +819,7 @@ namespace Application_HUB
             button1.Visible = true;
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - RJButton1.Click Undo the Additional Settings Menu");
             liveLogFile.Add(DateTime.Now.ToString() + " - RJButton1.Click Undo the Additional settings menu");
@@ -830,7 +828,7 @@ namespace Application_HUB
             button1.Visible = false;
         }
 
-        private void panel1_Paint_1(object sender, PaintEventArgs e)
+        private void panel1_Paint(object sender, PaintEventArgs e)
         {
        
         }
@@ -876,7 +874,7 @@ namespace Application_HUB
         }
 
 
-        private async void rjButton3_Click_1(object sender, EventArgs e)
+        private async void rjButton3_Click(object sender, EventArgs e)
         {
             PlaySoundEffects("buttonClick", MusicEffects);
 
@@ -909,7 +907,7 @@ namespace Application_HUB
             // second.
             if (!File.Exists("version.txt"))
             {
-                string versionHUB = FileVersionInfo.GetVersionInfo(Application.ExecutablePath.ToString()).FileVersion;
+                string versionHUB = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
 
                 filesCreated.Add("TelnoVik version: " + versionHUB);
                 File.Create("version.txt").Close();
@@ -935,7 +933,7 @@ namespace Application_HUB
             MessageBox.Show(message);
         }
 
-        private void button3_Click_2(object sender, EventArgs e)
+        private void button3_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - Button3.Click Mode selection menu");
             liveLogFile.Add(DateTime.Now.ToString() + " - Button3.Click Mode selection menu");
