@@ -1358,9 +1358,9 @@ namespace Application_HUB
             this.panel45.Location = new System.Drawing.Point(2, 59);
             this.panel45.Margin = new System.Windows.Forms.Padding(4);
             this.panel45.Name = "panel45";
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeDriversHelpAndSettings();
+            InitializeSettingsMenuTesterAndNews();
+            InitializeGamesAndProfile();
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace Application_HUB {
     partial class Application_HUB_Pl {
-        private void InitializeComponentPart2() {
+        private void InitializeDriversHelpAndSettings() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Application_HUB_Pl));
             this.panel45.Size = new System.Drawing.Size(651, 478);
             this.panel45.TabIndex = 56;

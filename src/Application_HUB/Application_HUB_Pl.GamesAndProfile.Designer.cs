@@ -15,7 +15,7 @@ namespace Application_HUB
 {
     public partial class Application_HUB_Pl : Form
     {
-        private void InitializeComponentPart4()
+        private void InitializeGamesAndProfile()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(Application_HUB_Pl));
             

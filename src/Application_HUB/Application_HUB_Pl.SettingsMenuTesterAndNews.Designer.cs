@@ -28,7 +28,7 @@ namespace Application_HUB
         /// Every control must already exist before this runs. The settings, requirements,
         /// developer, info and panel7 pages share one position and size, and all start hidden.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeSettingsMenuTesterAndNews()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Application_HUB_Pl));
             this.linkLabel19.Size = new System.Drawing.Size(150, 35);
