@@ -541,7 +541,7 @@ namespace Application_HUB
         /// and the seventh "attempt = N". The file must exist, because File.ReadLines throws
         /// FileNotFoundException otherwise.
         /// </summary>
-        private async void GetUserID(object sender, AsyncCompletedEventArgs e)
+        private async void ShowTesterStatus(object sender, AsyncCompletedEventArgs e)
         {
             // Set back to black because the refused branches turn it red, and a later call may
             // show a different state.

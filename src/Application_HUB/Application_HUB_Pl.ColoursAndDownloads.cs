@@ -417,8 +417,8 @@ namespace Application_HUB
                 try
                 {
                     webClient = new WebClient();
-                    webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed150);
-                    webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChanged2);
+                    webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(GameDownloadCompleted);
+                    webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(GameDownloadProgressChanged);
                     sw.Start();
                     webClient.DownloadFileAsync(new Uri("https://downloads.example/game/Game.zip"), @"data\Game.zip");
                     metroButton17.Visible = false;
@@ -429,7 +429,7 @@ namespace Application_HUB
                 }
             }
         }
-        private void ProgressChanged2(object sender, DownloadProgressChangedEventArgs e)
+        private void GameDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             progressBar2.Visible = true;
             label16.Visible = true;
@@ -442,7 +442,7 @@ namespace Application_HUB
             label62.Visible = true;
             label62.Text = string.Format("{0} MB / {1} MB", (e.BytesReceived / 1024d / 1024d).ToString("0.00"), (e.TotalBytesToReceive / 1024d / 1024d).ToString("0.00"));
         }
-        private void Completed150(object sender, AsyncCompletedEventArgs e)
+        private void GameDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             progressBar2.Visible = false;
             label16.Visible = false;
@@ -639,7 +639,7 @@ namespace Application_HUB
 
         private void metroButton77_Click(object sender, EventArgs e)
         {
-            if (webClient10.IsBusy)
+            if (downloadInstaller.IsBusy)
             {
                 return;
             }
@@ -660,18 +660,18 @@ namespace Application_HUB
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - metroButton77.Click Download NVIDIA GeForce Experience");
                 liveLogFile.Add(DateTime.Now.ToString() + " - metroButton77.Click Download NVIDIA GeForce Experience");
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/GFE/GFEClient/3.26.0.160/GeForce_Experience_v3.26.0.160.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/GFE/GFEClient/3.26.0.160/GeForce_Experience_v3.26.0.160.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (gpuName.StartsWith("AMD"))
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - metroButton77.Click Download AMD Adrenalin");
                 liveLogFile.Add(DateTime.Now.ToString() + " - metroButton77.Click Download AMD Adrenalin");
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://drivers.amd.com/drivers/installer/22.40/whql/amd-software-adrenalin-edition-23.4.1-minimalsetup-230405_web.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://drivers.amd.com/drivers/installer/22.40/whql/amd-software-adrenalin-edition-23.4.1-minimalsetup-230405_web.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
         }
@@ -679,7 +679,7 @@ namespace Application_HUB
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - metroButton6.Click Finish asynchronous download");
             liveLogFile.Add(DateTime.Now.ToString() + " - metroButton6.Click Finish asynchronous download");
-            webClient10.CancelAsync();
+            downloadInstaller.CancelAsync();
             try
             {
                 File.Delete(@"data\Install.exe");

@@ -153,9 +153,9 @@ namespace Application_HUB
 
         private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // webClient10 allows one pending operation: a link clicked while a download runs does
-            // nothing, as starting another would throw NotSupportedException.
-            if (webClient10.IsBusy)
+            // downloadInstaller allows one pending operation: a link clicked while a download runs
+            // does nothing, as starting another would throw NotSupportedException.
+            if (downloadInstaller.IsBusy)
             {
                 return;
             }
@@ -165,95 +165,96 @@ namespace Application_HUB
             // entry in liveLogFile.
             if (Ready10 == linkLabel4.Text)
             {
-                // webClient10 is shared by every download link, so all of them report through
-                // Completed45 and ProgressChanged45, which Completed45 unsubscribes again.
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
+                // downloadInstaller is shared by every download link, so all of them report
+                // through InstallerDownloadCompleted and InstallerDownloadProgressChanged, which
+                // InstallerDownloadCompleted unsubscribes again.
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
                 // Every download goes to the same data\Install.exe, so a new download overwrites
                 // the previous installer.
-                webClient10.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/Windows/471.11/471.11-desktop-win10-64bit-international-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/Windows/471.11/471.11-desktop-win10-64bit-international-dch-whql.exe"), @"data\Install.exe");
                 // Showing metroButton6 fires metroButton6_VisibleChanged, which hides metroButton5
                 // for the duration of the download.
                 metroButton6.Visible = true;
             }
             else if (Ready11 == linkLabel4.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (Studio10Qu == linkLabel4.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/Quadro_Certified/527.27/527.27-quadro-rtx-desktop-notebook-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/Quadro_Certified/527.27/527.27-quadro-rtx-desktop-notebook-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (Studio11Qu == linkLabel4.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/Quadro_Certified/527.27/527.27-quadro-rtx-desktop-notebook-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/Quadro_Certified/527.27/527.27-quadro-rtx-desktop-notebook-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (Ready10TI == linkLabel4.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (Ready11TI == linkLabel4.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
         }
 
         private void linkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (webClient10.IsBusy)
+            if (downloadInstaller.IsBusy)
             {
                 return;
             }
             liveLogFile.Add(DateTime.Now.ToString() + " - ");
             if (Studio10 == linkLabel5.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (Studio11 == linkLabel5.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (Studio10TI == linkLabel5.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (Studio11TI == linkLabel5.Text)
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://us.download.nvidia.com/Windows/527.56/527.56-desktop-win10-win11-64bit-international-nsd-dch-whql.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
         }
 
         private void metroButton6_VisibleChanged(object sender, EventArgs e)
         {
-            // One-way only. Hiding metroButton6 never restores metroButton5; Completed45 does
-            // that.
+            // One-way only. Hiding metroButton6 never restores metroButton5;
+            // InstallerDownloadCompleted does that.
             if (metroButton6.Visible)
             {
                 metroButton5.Visible = false;
@@ -271,7 +272,7 @@ namespace Application_HUB
 
         private void linkLabel9_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (webClient10.IsBusy)
+            if (downloadInstaller.IsBusy)
             {
                 return;
             }
@@ -295,23 +296,23 @@ namespace Application_HUB
             }
             if (win_namey.StartsWith("Microsoft Windows 10"))
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (win_namey.StartsWith("Microsoft Windows 11"))
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
         }
 
         private void linkLabel8_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (webClient10.IsBusy)
+            if (downloadInstaller.IsBusy)
             {
                 return;
             }
@@ -325,23 +326,23 @@ namespace Application_HUB
             // message.
             if (win_name.StartsWith("Microsoft Windows 10"))
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://download.oracle.com/java/17/archive/jdk-17.0.4.1_windows-x64_bin.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://download.oracle.com/java/17/archive/jdk-17.0.4.1_windows-x64_bin.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (win_name.StartsWith("Microsoft Windows 11"))
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://download.oracle.com/java/17/archive/jdk-17.0.4.1_windows-x64_bin.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://download.oracle.com/java/17/archive/jdk-17.0.4.1_windows-x64_bin.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
         }
 
         private void linkLabel7_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (webClient10.IsBusy)
+            if (downloadInstaller.IsBusy)
             {
                 return;
             }
@@ -353,16 +354,16 @@ namespace Application_HUB
             }
             if (win_name.StartsWith("Microsoft Windows 10"))
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://download.visualstudio.microsoft.com/download/pr/2d6bb6b2-226a-4baa-bdec-798822606ff1/8494001c276a4b96804cde7829c04d7f/ndp48-x86-x64-allos-enu.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://download.visualstudio.microsoft.com/download/pr/2d6bb6b2-226a-4baa-bdec-798822606ff1/8494001c276a4b96804cde7829c04d7f/ndp48-x86-x64-allos-enu.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (win_name.StartsWith("Microsoft Windows 11"))
             {
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://download.visualstudio.microsoft.com/download/pr/2d6bb6b2-226a-4baa-bdec-798822606ff1/8494001c276a4b96804cde7829c04d7f/ndp48-x86-x64-allos-enu.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://download.visualstudio.microsoft.com/download/pr/2d6bb6b2-226a-4baa-bdec-798822606ff1/8494001c276a4b96804cde7829c04d7f/ndp48-x86-x64-allos-enu.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
         }
@@ -372,10 +373,10 @@ namespace Application_HUB
         /// hidden here. The handlers each download link added are removed, so that the next
         /// download runs them once.
         /// </summary>
-        private void Completed45(object sender, AsyncCompletedEventArgs e)
+        private void InstallerDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            webClient10.DownloadFileCompleted -= Completed45;
-            webClient10.DownloadProgressChanged -= ProgressChanged45;
+            downloadInstaller.DownloadFileCompleted -= InstallerDownloadCompleted;
+            downloadInstaller.DownloadProgressChanged -= InstallerDownloadProgressChanged;
             progressBar3.Visible = false;
             label20.Visible = false;
             label85.Visible = false;
@@ -399,7 +400,7 @@ namespace Application_HUB
         /// WebClient raises this on the UI thread when the download was started from it, so
         /// controls are set directly.
         /// </summary>
-        private void ProgressChanged45(object sender, DownloadProgressChangedEventArgs e)
+        private void InstallerDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             progressBar3.Visible = true;
             label20.Visible = true;

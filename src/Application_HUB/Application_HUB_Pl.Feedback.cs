@@ -123,20 +123,20 @@ namespace Application_HUB
         }
 
         /// <summary>
-        /// GetUserID shows the status once data\UPref.cvid has arrived.
+        /// ShowTesterStatus shows the status once data\UPref.cvid has arrived.
         /// </summary>
         private void DownloadTesterStatus()
         {
             label132.Text = "Waiting for user data...";
             label132.Visible = true;
             WebClient client = new WebClient();
-            client.DownloadFileCompleted += new AsyncCompletedEventHandler(GetUserID);
+            client.DownloadFileCompleted += new AsyncCompletedEventHandler(ShowTesterStatus);
             client.DownloadFileAsync(new Uri("https://raw.githubusercontent.com/hub-owner/Users/UPref/" + playerID), @"data\UPref.cvid");
         }
 
         /// <summary>
-        /// Sends the application as the status file, lines 5 and 6 as GetUserID reads them and the
-        /// message after them, then shows the status the server now has.
+        /// Sends the application as the status file, lines 5 and 6 as ShowTesterStatus reads them and
+        /// the message after them, then shows the status the server now has.
         /// </summary>
         private async void metroButton60_Click(object sender, EventArgs e)
         {

@@ -632,18 +632,19 @@ namespace Application_HUB
         private void button12_Click(object sender, EventArgs e)
         {
             label34.Visible = false;
-            // "NULL" stays in label102 if Completed10 cannot read the downloaded file.
+            // "NULL" stays in label102 if AppVersionDownloadCompleted cannot read the downloaded
+            // file.
             label102.Text = "NULL";
             WebClient webClient = new WebClient();
             // Subscribed before the download starts so completion cannot be missed. Because the
             // download is started from the UI thread, WebClient raises the event on that thread,
-            // so Completed10 may update controls directly.
-            webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed10);
+            // so AppVersionDownloadCompleted may update controls directly.
+            webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(AppVersionDownloadCompleted);
             // The relative target resolves against the current working directory, the same place
-            // Completed10 reads it from as data\version.txt.
+            // AppVersionDownloadCompleted reads it from as data\version.txt.
             webClient.DownloadFileAsync(new Uri("https://hub.example/version.txt"), "data/version.txt");
         }
-        private void Completed10(object sender, AsyncCompletedEventArgs e)
+        private void AppVersionDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             try
             {

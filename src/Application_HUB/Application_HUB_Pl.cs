@@ -96,7 +96,7 @@ namespace Application_HUB
 
         Dictionary<string, int> gameEntries = new Dictionary<string, int>();
 
-        WebClient webClient10 = new WebClient();
+        WebClient downloadInstaller = new WebClient();
 
         /// <summary>
         /// Entries are '|'-separated: key, display name, store, and for most Steam entries a

@@ -302,7 +302,7 @@ namespace TelnoVik.Tests
                         Ui.WaitUntil(() => !pl.Get<Button>("metroButton6").Visible, "the AMD download");
                         Assert.Equal("AMD Adrenalin (example)", File.ReadAllText("data/Install.exe"));
                         // No download left its handlers on the shared client.
-                        Assert.Null(Priv.Get(Priv.Get(pl.Window, "webClient10"), "DownloadFileCompleted"));
+                        Assert.Null(Priv.Get(Priv.Get(pl.Window, "downloadInstaller"), "DownloadFileCompleted"));
                     }
                 });
 
