@@ -417,17 +417,17 @@ namespace Application_HUB
                         scanLocalization = d.Name + "Games";
                         // A non-empty textBox3 takes priority over scanLocalization in the scan,
                         // so text typed there is scanned instead of these folders.
-                        await metroButton4_Click(null, null);
+                        await ScanForGames(null, null);
                     }
                     if (Directory.Exists(d.Name + "SteamLibrary"))
                     {
                         scanLocalization = d.Name + "SteamLibrary";
-                        await metroButton4_Click(null, null);
+                        await ScanForGames(null, null);
                     }
                     if (Directory.Exists(d.Name + "ProgramData"))
                     {
                         scanLocalization = d.Name + "ProgramData";
-                        await metroButton4_Click(null, null);
+                        await ScanForGames(null, null);
                     }
                 }
             }
@@ -436,11 +436,11 @@ namespace Application_HUB
         /// <summary>
         /// Adapts the Task-returning scan to the void signature an event handler needs.
         /// </summary>
-        private async void metroButton4_(object sender, EventArgs e)
+        private async void metroButton4_Click(object sender, EventArgs e)
         {
-            await metroButton4_Click(null, null);
+            await ScanForGames(null, null);
         }
-        private async Task metroButton4_Click(object sender, EventArgs e)
+        private async Task ScanForGames(object sender, EventArgs e)
         {
             loadingCircle1.Visible = true;
             scanning = true;

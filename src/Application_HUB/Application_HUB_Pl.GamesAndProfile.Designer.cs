@@ -355,7 +355,7 @@ namespace Application_HUB
             metroButton4.TabIndex = 36;
             metroButton4.UseCustomBackColor = true;
             metroButton4.UseSelectable = true;
-            metroButton4.Click += metroButton4_;
+            metroButton4.Click += metroButton4_Click;
             
             label70.AutoSize = true;
             label70.Location = new Point(4, 353);
