@@ -580,14 +580,14 @@ namespace Application_HUB
                     string tries = System.IO.File.ReadLines("data\\UPref.cvid").Skip(6).Take(1).First();
                     // "attempt = 3" splits on '=' into " 3", and removing the spaces leaves "3",
                     // shown as "3/5". The line must contain '=' or index [1] throws.
-                    string number = tries.Split('=')[1].Replace(" ", "").ToString();
+                    string number = tries.Split('=')[1].Replace(" ", "");
                     // Only the exact text "attempt = 5" counts as out of attempts. Any other
                     // value, including a higher number, takes the retry branch.
                     if (tries == "attempt = 5")
                     {
                         label126.Visible = false;
                         label132.ForeColor = Color.Red;
-                        label132.Text = "You have not been accepted! (You've run out of attempts)\nAttempts: " + number.ToString() + "/5";
+                        label132.Text = "You have not been accepted! (You've run out of attempts)\nAttempts: " + number + "/5";
                         textBox1.Visible = false;
                         label127.Visible = false;
                         textBox5.Visible = false;
@@ -600,7 +600,7 @@ namespace Application_HUB
                     {
                         label126.Visible = false;
                         label132.ForeColor = Color.Red;
-                        label132.Text = "You have not been accepted! (You can try again)\nAttempts: " + number.ToString() + "/5";
+                        label132.Text = "You have not been accepted! (You can try again)\nAttempts: " + number + "/5";
                         textBox1.Visible = false;
                         label127.Visible = false;
                         textBox5.Visible = false;

@@ -347,7 +347,7 @@ namespace Application_HUB
             }
             label106.Text = "User ID: " + processorId + serialNumber;
             var line = File.ReadLines("data\\HUBSettings.config").Skip(16).Take(1).First();
-            var line333 = File.ReadLines("version.txt").Skip(0).Take(1).First();
+            var line333 = File.ReadLines("version.txt").Take(1).First();
             label105.Text = "App Version: " + line333;
         }
         private void metroButton23_Click(object sender, EventArgs e)

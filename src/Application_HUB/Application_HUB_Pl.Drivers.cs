@@ -662,7 +662,7 @@ namespace Application_HUB
                         // GetVersionInfo throws FileNotFoundException for a missing file, and
                         // FileVersion is null without a version resource. Both leave exeExists
                         // null, so the version label is hidden.
-                        exeExists = Convert.ToString(FileVersionInfo.GetVersionInfo(detectedDir).FileVersion);
+                        exeExists = FileVersionInfo.GetVersionInfo(detectedDir).FileVersion;
                     }
                     catch { }
                     // A version of "0" is treated the same as no version.

@@ -164,7 +164,7 @@ namespace Application_HUB
                                 // elevation; a refused prompt throws and lands in the catch below.
                                 // The emulator process is not monitored, so no play time is
                                 // recorded.
-                                string filePath = File.ReadLines("xenia_directory.txt").Skip(0).Take(1).First();
+                                string filePath = File.ReadLines("xenia_directory.txt").Take(1).First();
                                 string selectedIsoPath = null;
                                 selectedIsoPath = property.Split('|')[2];
                                 string directoryName = Path.GetDirectoryName(filePath);

@@ -279,8 +279,8 @@ namespace Application_HUB
             {
                 // Only the first line of each file is used. An empty or missing file throws, and
                 // the empty catch leaves both labels with their earlier text.
-                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Skip(0).Take(1).First();
-                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Skip(0).Take(1).First();
+                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Take(1).First();
+                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Take(1).First();
                 label64.Text = versionValue;
                 label66.Text = dataFileVersion;
             }
@@ -302,8 +302,8 @@ namespace Application_HUB
             panel8.Visible = true;
             try
             {
-                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Skip(0).Take(1).First();
-                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Skip(0).Take(1).First();
+                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Take(1).First();
+                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Take(1).First();
                 label64.Text = versionValue;
                 label66.Text = dataFileVersion;
             }
@@ -648,10 +648,10 @@ namespace Application_HUB
         {
             try
             {
-                string versionNumber = File.ReadLines("data\\version.txt").Skip(0).Take(1).First();
-                string newNumber = File.ReadLines("version.txt").Skip(0).Take(1).First();
-                label101.Text = newNumber;
-                label102.Text = versionNumber;
+                string latestVersion = File.ReadLines("data\\version.txt").Take(1).First();
+                string installedVersion = File.ReadLines("version.txt").Take(1).First();
+                label101.Text = installedVersion;
+                label102.Text = latestVersion;
 
                 label101.Visible = true;
                 label102.Visible = true;

@@ -200,7 +200,7 @@ namespace Application_HUB
             {
                 // An empty file makes First() throw here, and this read is not in a try.
                 string dirHolder =
-                    File.ReadLines(@"xenia_directory.txt").Skip(0).Take(1).First();
+                    File.ReadLines(@"xenia_directory.txt").Take(1).First();
                 label97.Visible = true;
                 label97.Text = @"Xenia Path:" + "\n" + dirHolder;
                 xeniaCopyPath = dirHolder;
@@ -256,7 +256,7 @@ namespace Application_HUB
                 liveLogFile.Add(DateTime.Now.ToString() + " - Calculation of the Xenia system");
                 // This reads the same file as above but is guarded. If it fails, xeniaPath keeps
                 // its previous value and a warning is logged.
-                xeniaPath = File.ReadLines(@"xenia_directory.txt").Skip(0).Take(1).First();
+                xeniaPath = File.ReadLines(@"xenia_directory.txt").Take(1).First();
             }
             catch
             {
@@ -349,7 +349,7 @@ namespace Application_HUB
             try
             {
                 // Only the first line is used. A missing or empty file falls back to "0:00".
-                string playTime = File.ReadLines(@"data\Versions\Latest\filesData\PlayTime.txt").Skip(0).Take(1)
+                string playTime = File.ReadLines(@"data\Versions\Latest\filesData\PlayTime.txt").Take(1)
                     .First();
 
                 // The player ID is the processor ID followed by the board serial number, with no

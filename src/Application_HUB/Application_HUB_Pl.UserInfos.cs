@@ -109,7 +109,7 @@ namespace Application_HUB
                     createPlayer = true;
                     // Only the text between the first and second ':' is used, so a nickname
                     // containing ':' is cut there. For "Nickname: Bob|VIP|MVP" this gives "Bob".
-                    playerNickName = lineNick.Split(':')[1].TrimStart().TrimEnd().Split('|')[0].ToString();
+                    playerNickName = lineNick.Split(':')[1].TrimStart().TrimEnd().Split('|')[0];
                     
                     // Index 0 is the nickname, and every later '|' segment is a rank, giving
                     // ["VIP", "MVP"] in the example above.
@@ -126,7 +126,7 @@ namespace Application_HUB
                     // Parsed with the current culture's number format. A value it cannot read
                     // throws and lands in the catch.
                     playerLvl = float.Parse(linePlayerLvl.Split(':')[1].Split('|')[0].TrimStart().TrimEnd());
-                    lastPlayedGame = lastPlayedGameT.Split(':')[1].Split('|')[0].ToString();
+                    lastPlayedGame = lastPlayedGameT.Split(':')[1].Split('|')[0];
                     label136.Text = ProcessTranslation(data.TelnoVik.nick);
                     label137.Text = ProcessTranslation(data.TelnoVik.playerLvl) + " " + playerLvl.ToString("F2");
                     label147.Text = ProcessTranslation(data.TelnoVik.lastPlayed) + " " + lastPlayedGame.TrimStart();
