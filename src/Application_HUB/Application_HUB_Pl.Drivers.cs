@@ -640,12 +640,12 @@ namespace Application_HUB
                 {
                     label95.Visible = true;
                     label107.Visible = true;
-                    string detectedDir = null;
+                    string exePath = null;
                     try
                     {
                         // Builds folder\exe.exe. For "game|Game|C:\Games", that gives
                         // "C:\Games\game.exe".
-                        detectedDir = output.Split('|')[2] + "\\" + output.Split('|')[0] + ".exe";
+                        exePath = output.Split('|')[2] + "\\" + output.Split('|')[0] + ".exe";
                     }
                     catch
                     {
@@ -656,26 +656,26 @@ namespace Application_HUB
                     }
                     label95.Text = "Game Folder: " + output.Split('|')[2];
                     label107.Text = "Game Version: ";
-                    string exeExists = null;
+                    string fileVersion = null;
                     try
                     {
                         // GetVersionInfo throws FileNotFoundException for a missing file, and
-                        // FileVersion is null without a version resource. Both leave exeExists
+                        // FileVersion is null without a version resource. Both leave fileVersion
                         // null, so the version label is hidden.
-                        exeExists = FileVersionInfo.GetVersionInfo(detectedDir).FileVersion;
+                        fileVersion = FileVersionInfo.GetVersionInfo(exePath).FileVersion;
                     }
                     catch { }
                     // A version of "0" is treated the same as no version.
-                    if (exeExists != null && exeExists != "0")
+                    if (fileVersion != null && fileVersion != "0")
                     {
-                        label107.Text += exeExists;
+                        label107.Text += fileVersion;
                     }
                     else
                     {
                         label107.Visible = false;
                     }
-                    // The game folder is kept in setText after the labels are filled.
-                    setText = output.Split('|')[2];
+                    // Kept for label95, which opens the folder, after the labels are filled.
+                    gameFolder = output.Split('|')[2];
                     break;
                 }
             }

@@ -783,7 +783,7 @@ namespace Application_HUB
             tm_panel.Dock = DockStyle.Fill;
             tm_panel.AutoScroll = true;
             tm_box.Controls.Add(tm_panel);
-            string descriptiong = "Supported Games:" + "\n\n";
+            string description = "Supported Games:" + "\n\n";
             foreach (string fileGamePair in fileGamePairs)
             {
                 string[] gameAndProtocol = fileGamePair.Split('|');
@@ -791,18 +791,18 @@ namespace Application_HUB
                 // at least three '|' fields.
                 if (fileGamePair.Split('|')[2] == "Steam")
                 {
-                    descriptiong += gameAndProtocol[1] + " (Windows and Steam)" + "\n";
+                    description += gameAndProtocol[1] + " (Windows and Steam)" + "\n";
                 }
                 else if (fileGamePair.Split('|')[2] == "Epic")
                 {
-                    descriptiong += gameAndProtocol[1] + " (Windows and Epic)" + "\n";
+                    description += gameAndProtocol[1] + " (Windows and Epic)" + "\n";
                 }
                 else
                 {
-                    descriptiong += gameAndProtocol[1] + " (Windows)" + "\n";
+                    description += gameAndProtocol[1] + " (Windows)" + "\n";
                 }
             }
-            tm_boxlb.Text = descriptiong += "\n" + "All Xbox 360 Xenia Emulator Games";
+            tm_boxlb.Text = description += "\n" + "All Xbox 360 Xenia Emulator Games";
             tm_boxlb.AutoSize = true;
 
             tm_panel.Controls.Add(tm_boxlb);
@@ -892,20 +892,20 @@ namespace Application_HUB
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                filePath = openFileDialog.FileName;
+                xeniaFilePath = openFileDialog.FileName;
                 if (!File.Exists("xenia_directory.txt"))
                 {
                     File.Create("xenia_directory.txt").Close();
                 }
                 // xenia_directory.txt holds only this path, read back as its first line when a
                 // Xenia game starts.
-                File.WriteAllText("xenia_directory.txt", filePath);
+                File.WriteAllText("xenia_directory.txt", xeniaFilePath);
             }
             else
             {
-                // Cancelling clears filePath but leaves the path already saved in
+                // Cancelling clears xeniaFilePath but leaves the path already saved in
                 // xenia_directory.txt in place.
-                filePath = null;
+                xeniaFilePath = null;
             }
         }
         private void metroButton11_Click(object sender, EventArgs e)

@@ -217,14 +217,14 @@ namespace Application_HUB
 
         private void label95_Click(object sender, EventArgs e)
         {
-            logFile.WriteLine(DateTime.Now.ToString() + " - label95.Click Game Folder: " + setText);
-            liveLogFile.Add(DateTime.Now.ToString() + " - label95.Click Game Folder: " + setText);
-            System.Diagnostics.Process.Start("explorer.exe", "\"" + setText + "\"");
+            logFile.WriteLine(DateTime.Now.ToString() + " - label95.Click Game Folder: " + gameFolder);
+            liveLogFile.Add(DateTime.Now.ToString() + " - label95.Click Game Folder: " + gameFolder);
+            System.Diagnostics.Process.Start("explorer.exe", "\"" + gameFolder + "\"");
         }
 
         private void label95_MouseHover(object sender, EventArgs e)
         {
-            new ToolTip().Show(setText, label95, 2000);
+            new ToolTip().Show(gameFolder, label95, 2000);
         }
 
         private void metroButton36_Click(object sender, EventArgs e)

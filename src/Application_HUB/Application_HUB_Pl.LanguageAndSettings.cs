@@ -27,7 +27,7 @@ namespace Application_HUB
                 // Index 21 is the 22nd line of the settings file. A file with fewer lines makes
                 // First() throw, and like every failure in this method, that ends the application
                 // through the catch below.
-                string languageSelection = File.ReadLines("data\\HUBSettings.config").Skip(21).Take(1).First();
+                string detailLevel = File.ReadLines("data\\HUBSettings.config").Skip(21).Take(1).First();
                 string jsonContent = File.ReadAllText(selectedLangF);
                 TranslationData data = JsonConvert.DeserializeObject<TranslationData>(jsonContent);
 
@@ -220,15 +220,15 @@ namespace Application_HUB
                 // Only the exact strings "Minimal", "Recommended" and "NONE" change button6.
                 // "NONE" gets the same text as "Recommended", and any other value leaves button6
                 // with its previous text.
-                if (languageSelection == "Minimal") //Minimalne
+                if (detailLevel == "Minimal") //Minimalne
                 {
                     button6.Text = data.TelnoVik.button6_1;
                 }
-                else if (languageSelection == "Recommended") //Zalecane
+                else if (detailLevel == "Recommended") //Zalecane
                 {
                     button6.Text = data.TelnoVik.button6_2;
                 }
-                else if (languageSelection == "NONE")
+                else if (detailLevel == "NONE")
                 {
                     button6.Text = data.TelnoVik.button6_2;
                 }
@@ -454,8 +454,8 @@ namespace Application_HUB
             {
                 string cpuVersion = processor.GetValue("ProcessorNameString").ToString();
                 label54.Text = cpuVersion;
-                string GHZ = processor.GetValue("~MHz").ToString();
-                label58.Text = GHZ + " MHz";
+                string mhz = processor.GetValue("~MHz").ToString();
+                label58.Text = mhz + " MHz";
                 label58.ForeColor = System.Drawing.Color.Green;
             }
         }

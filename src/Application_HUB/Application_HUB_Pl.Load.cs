@@ -20,7 +20,7 @@ namespace Application_HUB
     {
         private void Application_HUB_Pl_Load(object sender, EventArgs e)
         {
-            var main_Pl__Labels_Data = JsonConvert.DeserializeObject<TranslationData>(File.ReadAllText(selectedLangF));
+            var data = JsonConvert.DeserializeObject<TranslationData>(File.ReadAllText(selectedLangF));
 
             targetWidth = panel44.Width;
             panel44.Visible = false;
@@ -59,28 +59,28 @@ namespace Application_HUB
             // and 4 shows 3x. Any other line leaves both label172 and vipMultiplier unchanged.
             if (holderMulti == "multiplier = 1")
             {
-                label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 1.5x";
+                label172.Text = data.TelnoVik.label172 + " 1.5x";
                 vipMultiplier = 1;
             }
             else
             {
                 if (holderMulti == "multiplier = 2")
                 {
-                    label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 2x";
+                    label172.Text = data.TelnoVik.label172 + " 2x";
                     vipMultiplier = 2;
                 }
                 else
                 {
                     if (holderMulti == "multiplier = 3")
                     {
-                        label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 2.5x";
+                        label172.Text = data.TelnoVik.label172 + " 2.5x";
                         vipMultiplier = 3;
                     }
                     else
                     {
                         if (holderMulti == "multiplier = 4")
                         {
-                            label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 3x";
+                            label172.Text = data.TelnoVik.label172 + " 3x";
                             vipMultiplier = 4;
                         }
                     }
@@ -320,7 +320,7 @@ namespace Application_HUB
 
             // This holds the installed RAM total summed above, not free memory: two 8 GiB modules
             // give 17179869184 bytes, or 16.0 after the GiB division.
-            double FreeMemory = totalPhysicalMemory;
+            double installedMemory = totalPhysicalMemory;
             DriveInfo s = new DriveInfo(Directory.GetCurrentDirectory());
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_processor");
             ManagementObjectCollection mObject = searcher.Get();
@@ -368,7 +368,7 @@ namespace Application_HUB
 
             // 1073741824.0 is 2^30, so disk space and RAM are compared in GiB; MaxClockSpeed is in
             // MHz, so dividing by 1000 gives GHz (2500 MHz gives 2.5).
-            if ((s.AvailableFreeSpace / 1073741824.0 >= 5.0 || FreeMemory / 1073741824.0 >= 5.0 ||
+            if ((s.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
                 maxSpeed / 1000.0 >= 2.5) && Directory.Exists(@"data\Versions\Latest\filesData"))
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Your system is compatible with the app");
@@ -390,7 +390,7 @@ namespace Application_HUB
                     label67.Text = @"Your system is compatible.";
                 }
             }
-            else if (s.AvailableFreeSpace / 1073741824.0 >= 5.0 || FreeMemory / 1073741824.0 >= 5.0 ||
+            else if (s.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
                      maxSpeed / 1000.0 >= 2.5)
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Your system is compatible with the app");
@@ -810,10 +810,10 @@ namespace Application_HUB
                 if (parts.Length == 2)
                 {
                     var timeParts = parts[1].Split(':');
-                    if (timeParts.Length == 3 && int.TryParse(timeParts[0], out int hours) &&
-                        int.TryParse(timeParts[1], out int minutes) && int.TryParse(timeParts[2], out int seconds))
+                    if (timeParts.Length == 3 && int.TryParse(timeParts[0], out int days) &&
+                        int.TryParse(timeParts[1], out int hours) && int.TryParse(timeParts[2], out int minutes))
                     {
-                        TimeSpan czasDoDodania = new TimeSpan(hours, minutes, seconds, 0);
+                        TimeSpan czasDoDodania = new TimeSpan(days, hours, minutes, 0);
                         sumaCzasu += czasDoDodania;
                     }
                 }

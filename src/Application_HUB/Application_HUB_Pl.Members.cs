@@ -96,7 +96,7 @@ namespace Application_HUB
         /// <summary>
         /// The Xenia executable and the game file chosen in the Xenia editor.
         /// </summary>
-        private string filePath;
+        private string xeniaFilePath;
         private string gameFilePath;
 
         private bool copyCode;
@@ -104,7 +104,7 @@ namespace Application_HUB
         /// <summary>
         /// The folder of the selected game.
         /// </summary>
-        private string setText;
+        private string gameFolder;
 
         /// <summary>
         /// Mirrors the live log into richTextBox1. Entries also come from the play time thread, so

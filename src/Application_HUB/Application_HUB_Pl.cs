@@ -618,7 +618,7 @@ namespace Application_HUB
 
             logFile.WriteLine(DateTime.Now.ToString() + " - button1.Click Extracted application files");
 
-            ProcessStartInfo startinfoGame = new ProcessStartInfo
+            ProcessStartInfo startInfo = new ProcessStartInfo
             {
                 FileName = "uninst.exe",
                 Arguments = "1 HUBSettings.config 1.jpg 2.jpg 3.jpg 4.jpg 5.jpg 6.jpg 7.jpg 8.jpg FriendsData.cvid event.cvid event.png TelnoVik.tmp xenia_directory.txt game_properties.txt uninst.exe PlayedTime.cvid",
@@ -630,7 +630,7 @@ namespace Application_HUB
             // only with shell execute, which is the ProcessStartInfo default on .NET Framework.
             try
             {
-                Process.Start(startinfoGame);
+                Process.Start(startInfo);
             }
             catch (Win32Exception ex)
             {
