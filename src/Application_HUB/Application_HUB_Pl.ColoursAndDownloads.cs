@@ -144,9 +144,8 @@ namespace Application_HUB
             }
             colorDialog1.AnyColor = false;
             Color selectedColorBar = colorDialog1.Color;
-            string selectedColorBar2 = ColorTranslator.ToHtml(selectedColorBar);
             var lines = File.ReadAllLines("data/HUBSettings.config");
-            lines[30] = selectedColorBar2;
+            lines[30] = ColorTranslator.ToHtml(selectedColorBar);
             File.WriteAllLines("data/HUBSettings.config", lines);
             panel15.BackColor = selectedColorBar;
             panel7.BackColor = selectedColorBar;
@@ -169,9 +168,8 @@ namespace Application_HUB
             colorDialog1.AnyColor = false;
             Color selectedColor = colorDialog1.Color;
             BackColor = selectedColor;
-            string selectedColor2 = ColorTranslator.ToHtml(selectedColor);
             var lines = File.ReadAllLines("data/HUBSettings.config");
-            lines[28] = selectedColor2;
+            lines[28] = ColorTranslator.ToHtml(selectedColor);
             File.WriteAllLines("data/HUBSettings.config", lines);
             var lines4 = File.ReadAllLines("data/HUBSettings.config");
             lines4[31] = "NONE";
@@ -200,20 +198,14 @@ namespace Application_HUB
             logFile.WriteLine(DateTime.Now.ToString() + " - button26.Click Save design");
             liveLogFile.Add(DateTime.Now.ToString() + " - button26.Click Save design");
             fioletGradient.Visible = true;
-            string textColor = TopGradient;
             var lines = File.ReadAllLines("data/HUBSettings.config");
-            lines[31] = textColor;
+            lines[31] = TopGradient;
             File.WriteAllLines("data/HUBSettings.config", lines);
-            string htmlCode000 = textColor;
-            Color colorColor00 = ColorTranslator.FromHtml(htmlCode000);
-            fioletGradient.BackColor = colorColor00;
-            string textColor2 = BottomGradient;
+            fioletGradient.BackColor = ColorTranslator.FromHtml(TopGradient);
             var lines2 = File.ReadAllLines("data/HUBSettings.config");
-            lines2[32] = textColor2;
+            lines2[32] = BottomGradient;
             File.WriteAllLines("data/HUBSettings.config", lines2);
-            string htmlCode000222 = textColor2;
-            Color colorColor005 = ColorTranslator.FromHtml(htmlCode000222);
-            fioletGradient.ColorBottom = colorColor005;
+            fioletGradient.ColorBottom = ColorTranslator.FromHtml(BottomGradient);
             var lines3 = File.ReadAllLines("data/HUBSettings.config");
             lines3[28] = "CustomGradient";
             File.WriteAllLines("data/HUBSettings.config", lines3);
@@ -347,8 +339,7 @@ namespace Application_HUB
             }
             label106.Text = "User ID: " + processorId + serialNumber;
             var line = File.ReadLines("data\\HUBSettings.config").Skip(16).Take(1).First();
-            var line333 = File.ReadLines("version.txt").Take(1).First();
-            label105.Text = "App Version: " + line333;
+            label105.Text = "App Version: " + File.ReadLines("version.txt").Take(1).First();
         }
         private void metroButton23_Click(object sender, EventArgs e)
         {
@@ -560,8 +551,7 @@ namespace Application_HUB
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - metroButton3.Click View game requirements");
             liveLogFile.Add(DateTime.Now.ToString() + " - metroButton3.Click View game requirements");
-            WymaganiaGry yyy = new WymaganiaGry();
-            yyy.ShowDialog();
+            new WymaganiaGry().ShowDialog();
         }
         private void label67_VisibleChanged(object sender, EventArgs e)
         {

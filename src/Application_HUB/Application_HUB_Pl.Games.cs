@@ -50,7 +50,6 @@ namespace Application_HUB
                         if (!selectedFile.StartsWith("[Xenia]"))
                         {
                             gamePath = property.Split('|')[2];
-                            string gamePathStore = gamePath;
                             string gameExecutable = property.Split('|')[0] + ".exe";
 
                             if (System.IO.File.Exists(System.IO.Path.Combine(gamePath, gameExecutable)))
@@ -64,7 +63,7 @@ namespace Application_HUB
                                         // entry whose path has just one of them matches neither
                                         // Steam branch and falls through to the generic start
                                         // below.
-                                        if (gameWithLauncher.Split('|')[2] == "Steam" && gamePathStore.Contains("SteamLibrary") && gamePathStore.Contains("steamapps"))
+                                        if (gameWithLauncher.Split('|')[2] == "Steam" && gamePath.Contains("SteamLibrary") && gamePath.Contains("steamapps"))
                                         {
                                             GetSteamandEpicLoc();
                                             if (steamlocation != null)
@@ -79,7 +78,7 @@ namespace Application_HUB
                                                 return;
                                             }
                                         }
-                                        else if (gameWithLauncher.Split('|')[2] == "Steam" && !gamePathStore.Contains("SteamLibrary") && !gamePathStore.Contains("steamapps"))
+                                        else if (gameWithLauncher.Split('|')[2] == "Steam" && !gamePath.Contains("SteamLibrary") && !gamePath.Contains("steamapps"))
                                         {
                                             ProcessStartInfo startInfo = new ProcessStartInfo
                                             {
@@ -165,8 +164,7 @@ namespace Application_HUB
                                 // The emulator process is not monitored, so no play time is
                                 // recorded.
                                 string filePath = File.ReadLines("xenia_directory.txt").Take(1).First();
-                                string selectedIsoPath = null;
-                                selectedIsoPath = property.Split('|')[2];
+                                string selectedIsoPath = property.Split('|')[2];
                                 string directoryName = Path.GetDirectoryName(filePath);
                                 Process.Start(new ProcessStartInfo
                                 {
@@ -444,7 +442,7 @@ namespace Application_HUB
         {
             loadingCircle1.Visible = true;
             scanning = true;
-            if (!autoScan && !autoScan && listBox3.SelectedIndex == 0 && listBox4.SelectedIndex == 0 && textBox3.Text == null)
+            if (!autoScan && listBox3.SelectedIndex == 0 && listBox4.SelectedIndex == 0 && textBox3.Text == null)
             {
                 metroButton4.Enabled = false;
                 scanning = false;
@@ -658,8 +656,7 @@ namespace Application_HUB
         }
         private void metroButton18_Click(object sender, EventArgs e)
         {
-            DialogResult result = DialogResult.None;
-            result = MessageBox.Show("This is an early stage of development feature,\nsome features may not work.\nDo you want to continue?", "Warning", MessageBoxButtons.YesNo);
+            DialogResult result = MessageBox.Show("This is an early stage of development feature,\nsome features may not work.\nDo you want to continue?", "Warning", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
                 // The achievements form is shown modeless, so the hub stays usable while it is
