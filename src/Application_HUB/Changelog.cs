@@ -23,8 +23,8 @@ namespace Application_HUB
 
 		private void Changelog_Load(object sender, EventArgs e)
 		{
-			string fileVersion = FileVersionInfo.GetVersionInfo(Application.ExecutablePath.ToString()).FileVersion;
-			if (fileVersion.ToString().Split(new char[]
+			string fileVersion = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
+			if (fileVersion.Split(new char[]
 			{
 				'.'
 			})[3] != "0")
@@ -39,12 +39,12 @@ namespace Application_HUB
 			// Line five (index 4) of HUBSettings.config holds the setting. The checkbox is
 			// inverted: ticked means autochangelog is false. Any other text leaves the box as it
 			// is. Ticking it here fires CheckedChanged, which writes the same value back.
-			string text = File.ReadLines("data\\HUBSettings.config").Skip(4).Take(1).First();
-			if (text == "autochangelog = true")
+			string autoChangelog = File.ReadLines("data\\HUBSettings.config").Skip(4).Take(1).First();
+			if (autoChangelog == "autochangelog = true")
 			{
 				checkBox1.Checked = false;
 			}
-			else if (text == "autochangelog = false")
+			else if (autoChangelog == "autochangelog = false")
 			{
 				checkBox1.Checked = true;
 			}
@@ -53,8 +53,8 @@ namespace Application_HUB
 				// version.txt gives the version on line one and an HTML colour on line two. A
 				// missing file, missing line or bad colour falls back to the file version in
 				// black.
-				string text2 = File.ReadLines("version.txt").Skip(0).Take(1).First();
-				label14.Text = "Wersja " + text2;
+				string version = File.ReadLines("version.txt").Take(1).First();
+				label14.Text = "Wersja " + version;
 				Color foreColor = ColorTranslator.FromHtml(File.ReadLines("version.txt").Skip(1).Take(1).First());
 				label14.ForeColor = foreColor;
 			}
@@ -293,16 +293,16 @@ namespace Application_HUB
 		{
 			if (checkBox1.Checked)
 			{
-				string[] array = File.ReadAllLines("data/HUBSettings.config");
-				array[4] = "autochangelog = false";
-				File.WriteAllLines("data/HUBSettings.config", array);
+				string[] lines = File.ReadAllLines("data/HUBSettings.config");
+				lines[4] = "autochangelog = false";
+				File.WriteAllLines("data/HUBSettings.config", lines);
 				return;
 			}
 			if (!checkBox1.Checked)
 			{
-				string[] array2 = File.ReadAllLines("data/HUBSettings.config");
-				array2[4] = "autochangelog = true";
-				File.WriteAllLines("data/HUBSettings.config", array2);
+				string[] lines = File.ReadAllLines("data/HUBSettings.config");
+				lines[4] = "autochangelog = true";
+				File.WriteAllLines("data/HUBSettings.config", lines);
 			}
 		}
 
