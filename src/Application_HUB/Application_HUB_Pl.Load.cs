@@ -104,9 +104,9 @@ namespace Application_HUB
                 // DownloadFileAsync returns at once, and UserInfos runs when the download ends.
                 // Network failures reach the handler through its event args, so this catch sees
                 // only errors raised while starting the call.
-                WebClient APHUseV = new WebClient();
-                APHUseV.DownloadFileCompleted += UserInfos;
-                APHUseV.DownloadFileAsync(
+                WebClient userDownload = new WebClient();
+                userDownload.DownloadFileCompleted += UserInfos;
+                userDownload.DownloadFileAsync(
                     new Uri("https://raw.githubusercontent.com/hub-owner/Users/Users/" + playerID),
                     @"data\User.cvid");
             }
@@ -118,9 +118,9 @@ namespace Application_HUB
 
             try
             {
-                WebClient APHWldStatsV = new WebClient();
-                APHWldStatsV.DownloadFileCompleted += GamesStatsL;
-                APHWldStatsV.DownloadFileAsync(
+                WebClient statsDownload = new WebClient();
+                statsDownload.DownloadFileCompleted += GamesStatsL;
+                statsDownload.DownloadFileAsync(
                     new Uri("https://raw.githubusercontent.com/hub-owner/Data/GamesStats/GamesStats.cvid"),
                     @"data\WorldStats.cvid");
             }
@@ -321,16 +321,16 @@ namespace Application_HUB
             // This holds the installed RAM total summed above, not free memory: two 8 GiB modules
             // give 17179869184 bytes, or 16.0 after the GiB division.
             double installedMemory = totalPhysicalMemory;
-            DriveInfo s = new DriveInfo(Directory.GetCurrentDirectory());
+            DriveInfo currentDrive = new DriveInfo(Directory.GetCurrentDirectory());
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_processor");
             ManagementObjectCollection mObject = searcher.Get();
-            string hold = "";
+            string processorId = "";
 
             foreach (ManagementObject mo in mObject)
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Checking the processor");
                 liveLogFile.Add(DateTime.Now.ToString() + " - Checking the processor");
-                hold = mo["ProcessorID"].ToString();
+                processorId = mo["ProcessorID"].ToString();
             }
 
             ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard");
@@ -354,13 +354,13 @@ namespace Application_HUB
 
                 // The player ID is the processor ID followed by the board serial number, with no
                 // separator.
-                label35.Text = "Player ID: " + hold + motherboard + "\n\r" + "In-Game played time: " + playTime;
+                label35.Text = "Player ID: " + processorId + motherboard + "\n\r" + "In-Game played time: " + playTime;
             }
             catch
             {
                 string playTime = "0:00";
 
-                label35.Text = "Player ID: " + hold + motherboard + "\n\r" + "In-Game played time: " + playTime;
+                label35.Text = "Player ID: " + processorId + motherboard + "\n\r" + "In-Game played time: " + playTime;
             }
 
             string holder4 = File.ReadLines(@"data\HUBSettings.config").Skip(20).Take(1).First();
@@ -368,7 +368,7 @@ namespace Application_HUB
 
             // 1073741824.0 is 2^30, so disk space and RAM are compared in GiB; MaxClockSpeed is in
             // MHz, so dividing by 1000 gives GHz (2500 MHz gives 2.5).
-            if ((s.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
+            if ((currentDrive.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
                 maxSpeed / 1000.0 >= 2.5) && Directory.Exists(@"data\Versions\Latest\filesData"))
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Your system is compatible with the app");
@@ -390,7 +390,7 @@ namespace Application_HUB
                     label67.Text = @"Your system is compatible.";
                 }
             }
-            else if (s.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
+            else if (currentDrive.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
                      maxSpeed / 1000.0 >= 2.5)
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Your system is compatible with the app");

@@ -571,8 +571,8 @@ namespace Application_HUB
             progressBar1.MarqueeAnimationSpeed = 30;
 
             // Taken off first, so that a retry after a failure or a cancel runs it once.
-            downloadNewApp.DownloadFileCompleted -= MeldeniaActualization;
-            downloadNewApp.DownloadFileCompleted += new AsyncCompletedEventHandler(MeldeniaActualization);
+            downloadNewApp.DownloadFileCompleted -= NewAppDownloadCompleted;
+            downloadNewApp.DownloadFileCompleted += new AsyncCompletedEventHandler(NewAppDownloadCompleted);
             // The target path is relative to the working directory, and the data folder must
             // already exist there for the file to be written.
             downloadNewApp.DownloadFileAsync(new Uri("https://downloads.example/AplicationHUB/zip/refs/heads/main"), "data\\TelnoVik.tmp");
@@ -582,7 +582,7 @@ namespace Application_HUB
         /// WebClient raises completion through the captured synchronization context. That is why
         /// controls are touched here directly.
         /// </summary>
-        private void MeldeniaActualization(object sender, AsyncCompletedEventArgs e)
+        private void NewAppDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             progressBar1.Visible = false;
 
@@ -706,11 +706,11 @@ namespace Application_HUB
                 this.BackColor = Color.AliceBlue;
                 panel6.BackColor = System.Drawing.ColorTranslator.FromHtml("#323232");
             }
-            catch (Exception message) 
+            catch (Exception ex) 
             {
-                logFile.WriteLine(DateTime.Now.ToString() + " - button14.Click WARN error: " + message.Message);
+                logFile.WriteLine(DateTime.Now.ToString() + " - button14.Click WARN error: " + ex.Message);
 
-                liveLogFile.Add(DateTime.Now.ToString() + " - button14.Click WARN error: " + message.Message);
+                liveLogFile.Add(DateTime.Now.ToString() + " - button14.Click WARN error: " + ex.Message);
             }
 }
 
@@ -730,11 +730,11 @@ private void button15_Click(object sender, EventArgs e)
                 this.BackColor = Color.Gray;
                 panel6.BackColor = System.Drawing.ColorTranslator.FromHtml("#202020");
             }
-            catch (Exception message)
+            catch (Exception ex)
             {
-                logFile.WriteLine(DateTime.Now.ToString() + " - button15.Click WARN error: " + message.Message);
+                logFile.WriteLine(DateTime.Now.ToString() + " - button15.Click WARN error: " + ex.Message);
 
-                liveLogFile.Add(DateTime.Now.ToString() + " - button15.Click WARN error: " + message.Message);
+                liveLogFile.Add(DateTime.Now.ToString() + " - button15.Click WARN error: " + ex.Message);
             }
         }
 
