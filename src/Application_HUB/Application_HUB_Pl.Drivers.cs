@@ -277,7 +277,7 @@ namespace Application_HUB
                 return;
             }
             string win_name = String.Empty;
-            string win_namey = String.Empty;
+            string windowsVersion = String.Empty;
             ManagementObjectSearcher info = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
             foreach (ManagementObject os in info.Get())
             {
@@ -285,23 +285,22 @@ namespace Application_HUB
                 win_name = os["Caption"].ToString();
             }
             win_name = win_name.Trim();
-            win_namey = "";
             if (win_name.Contains(" "))
             {
                 // Drops the last word of the caption, so "Microsoft Windows 10 Pro" becomes
                 // "Microsoft Windows 10", and "Microsoft Windows 10 Pro for Workstations" still
-                // starts with it. A caption without a space leaves win_namey empty, and nothing
-                // is downloaded.
-                win_namey = win_name.Substring(0, win_name.LastIndexOf(' ')).TrimEnd();
+                // starts with it. A caption without a space leaves windowsVersion empty, and
+                // nothing is downloaded.
+                windowsVersion = win_name.Substring(0, win_name.LastIndexOf(' ')).TrimEnd();
             }
-            if (win_namey.StartsWith("Microsoft Windows 10"))
+            if (windowsVersion.StartsWith("Microsoft Windows 10"))
             {
                 downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
                 downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
                 downloadInstaller.DownloadFileAsync(new Uri("https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
-            else if (win_namey.StartsWith("Microsoft Windows 11"))
+            else if (windowsVersion.StartsWith("Microsoft Windows 11"))
             {
                 downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
                 downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;

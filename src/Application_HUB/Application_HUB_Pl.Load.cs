@@ -525,20 +525,20 @@ namespace Application_HUB
                 rjButton9.BackColor = ColorTranslator.FromHtml(btnStyle);
             }
 
-            string Custompnlcole =
+            string panelColor =
                 File.ReadLines(@"data\HUBSettings.config").Skip(30).Take(1).First();
 
             // "Default" keeps the designer colors. Any other value is parsed as one HTML color for
             // all seven panels.
-            if (Custompnlcole != "Default")
+            if (panelColor != "Default")
             {
-                panel15.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel7.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel16.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel4.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel22.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel12.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel26.BackColor = ColorTranslator.FromHtml(Custompnlcole);
+                panel15.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel7.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel16.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel4.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel22.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel12.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel26.BackColor = ColorTranslator.FromHtml(panelColor);
             }
 
             // Color equality also compares how a color was made, so this matches only the named
