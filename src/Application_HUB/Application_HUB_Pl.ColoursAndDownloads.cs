@@ -144,9 +144,8 @@ namespace Application_HUB
             }
             colorDialog1.AnyColor = false;
             Color selectedColorBar = colorDialog1.Color;
-            string selectedColorBar2 = ColorTranslator.ToHtml(selectedColorBar);
             var lines = File.ReadAllLines("data/HUBSettings.config");
-            lines[30] = selectedColorBar2;
+            lines[30] = ColorTranslator.ToHtml(selectedColorBar);
             File.WriteAllLines("data/HUBSettings.config", lines);
             panel15.BackColor = selectedColorBar;
             panel7.BackColor = selectedColorBar;
@@ -169,9 +168,8 @@ namespace Application_HUB
             colorDialog1.AnyColor = false;
             Color selectedColor = colorDialog1.Color;
             BackColor = selectedColor;
-            string selectedColor2 = ColorTranslator.ToHtml(selectedColor);
             var lines = File.ReadAllLines("data/HUBSettings.config");
-            lines[28] = selectedColor2;
+            lines[28] = ColorTranslator.ToHtml(selectedColor);
             File.WriteAllLines("data/HUBSettings.config", lines);
             var lines4 = File.ReadAllLines("data/HUBSettings.config");
             lines4[31] = "NONE";
@@ -200,20 +198,14 @@ namespace Application_HUB
             logFile.WriteLine(DateTime.Now.ToString() + " - button26.Click Save design");
             liveLogFile.Add(DateTime.Now.ToString() + " - button26.Click Save design");
             fioletGradient.Visible = true;
-            string textColor = TopGradient;
             var lines = File.ReadAllLines("data/HUBSettings.config");
-            lines[31] = textColor;
+            lines[31] = TopGradient;
             File.WriteAllLines("data/HUBSettings.config", lines);
-            string htmlCode000 = textColor;
-            Color colorColor00 = ColorTranslator.FromHtml(htmlCode000);
-            fioletGradient.BackColor = colorColor00;
-            string textColor2 = BottomGradient;
+            fioletGradient.BackColor = ColorTranslator.FromHtml(TopGradient);
             var lines2 = File.ReadAllLines("data/HUBSettings.config");
-            lines2[32] = textColor2;
+            lines2[32] = BottomGradient;
             File.WriteAllLines("data/HUBSettings.config", lines2);
-            string htmlCode000222 = textColor2;
-            Color colorColor005 = ColorTranslator.FromHtml(htmlCode000222);
-            fioletGradient.ColorBottom = colorColor005;
+            fioletGradient.ColorBottom = ColorTranslator.FromHtml(BottomGradient);
             var lines3 = File.ReadAllLines("data/HUBSettings.config");
             lines3[28] = "CustomGradient";
             File.WriteAllLines("data/HUBSettings.config", lines3);
@@ -347,8 +339,7 @@ namespace Application_HUB
             }
             label106.Text = "User ID: " + processorId + serialNumber;
             var line = File.ReadLines("data\\HUBSettings.config").Skip(16).Take(1).First();
-            var line333 = File.ReadLines("version.txt").Skip(0).Take(1).First();
-            label105.Text = "App Version: " + line333;
+            label105.Text = "App Version: " + File.ReadLines("version.txt").Take(1).First();
         }
         private void metroButton23_Click(object sender, EventArgs e)
         {
@@ -417,8 +408,8 @@ namespace Application_HUB
                 try
                 {
                     webClient = new WebClient();
-                    webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed150);
-                    webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChanged2);
+                    webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(GameDownloadCompleted);
+                    webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(GameDownloadProgressChanged);
                     sw.Start();
                     webClient.DownloadFileAsync(new Uri("https://downloads.example/game/Game.zip"), @"data\Game.zip");
                     metroButton17.Visible = false;
@@ -429,7 +420,7 @@ namespace Application_HUB
                 }
             }
         }
-        private void ProgressChanged2(object sender, DownloadProgressChangedEventArgs e)
+        private void GameDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             progressBar2.Visible = true;
             label16.Visible = true;
@@ -442,7 +433,7 @@ namespace Application_HUB
             label62.Visible = true;
             label62.Text = string.Format("{0} MB / {1} MB", (e.BytesReceived / 1024d / 1024d).ToString("0.00"), (e.TotalBytesToReceive / 1024d / 1024d).ToString("0.00"));
         }
-        private void Completed150(object sender, AsyncCompletedEventArgs e)
+        private void GameDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             progressBar2.Visible = false;
             label16.Visible = false;
@@ -560,8 +551,7 @@ namespace Application_HUB
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - metroButton3.Click View game requirements");
             liveLogFile.Add(DateTime.Now.ToString() + " - metroButton3.Click View game requirements");
-            WymaganiaGry yyy = new WymaganiaGry();
-            yyy.ShowDialog();
+            new WymaganiaGry().ShowDialog();
         }
         private void label67_VisibleChanged(object sender, EventArgs e)
         {
@@ -639,7 +629,7 @@ namespace Application_HUB
 
         private void metroButton77_Click(object sender, EventArgs e)
         {
-            if (webClient10.IsBusy)
+            if (downloadInstaller.IsBusy)
             {
                 return;
             }
@@ -660,18 +650,18 @@ namespace Application_HUB
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - metroButton77.Click Download NVIDIA GeForce Experience");
                 liveLogFile.Add(DateTime.Now.ToString() + " - metroButton77.Click Download NVIDIA GeForce Experience");
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/GFE/GFEClient/3.26.0.160/GeForce_Experience_v3.26.0.160.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://pl.download.nvidia.com/GFE/GFEClient/3.26.0.160/GeForce_Experience_v3.26.0.160.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
             else if (gpuName.StartsWith("AMD"))
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - metroButton77.Click Download AMD Adrenalin");
                 liveLogFile.Add(DateTime.Now.ToString() + " - metroButton77.Click Download AMD Adrenalin");
-                webClient10.DownloadFileCompleted += Completed45;
-                webClient10.DownloadProgressChanged += ProgressChanged45;
-                webClient10.DownloadFileAsync(new Uri("https://drivers.amd.com/drivers/installer/22.40/whql/amd-software-adrenalin-edition-23.4.1-minimalsetup-230405_web.exe"), @"data\Install.exe");
+                downloadInstaller.DownloadFileCompleted += InstallerDownloadCompleted;
+                downloadInstaller.DownloadProgressChanged += InstallerDownloadProgressChanged;
+                downloadInstaller.DownloadFileAsync(new Uri("https://drivers.amd.com/drivers/installer/22.40/whql/amd-software-adrenalin-edition-23.4.1-minimalsetup-230405_web.exe"), @"data\Install.exe");
                 metroButton6.Visible = true;
             }
         }
@@ -679,7 +669,7 @@ namespace Application_HUB
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - metroButton6.Click Finish asynchronous download");
             liveLogFile.Add(DateTime.Now.ToString() + " - metroButton6.Click Finish asynchronous download");
-            webClient10.CancelAsync();
+            downloadInstaller.CancelAsync();
             try
             {
                 File.Delete(@"data\Install.exe");

@@ -50,7 +50,6 @@ namespace Application_HUB
                         if (!selectedFile.StartsWith("[Xenia]"))
                         {
                             gamePath = property.Split('|')[2];
-                            string gamePathStore = gamePath;
                             string gameExecutable = property.Split('|')[0] + ".exe";
 
                             if (System.IO.File.Exists(System.IO.Path.Combine(gamePath, gameExecutable)))
@@ -64,7 +63,7 @@ namespace Application_HUB
                                         // entry whose path has just one of them matches neither
                                         // Steam branch and falls through to the generic start
                                         // below.
-                                        if (gameWithLauncher.Split('|')[2] == "Steam" && gamePathStore.Contains("SteamLibrary") && gamePathStore.Contains("steamapps"))
+                                        if (gameWithLauncher.Split('|')[2] == "Steam" && gamePath.Contains("SteamLibrary") && gamePath.Contains("steamapps"))
                                         {
                                             GetSteamandEpicLoc();
                                             if (steamlocation != null)
@@ -79,7 +78,7 @@ namespace Application_HUB
                                                 return;
                                             }
                                         }
-                                        else if (gameWithLauncher.Split('|')[2] == "Steam" && !gamePathStore.Contains("SteamLibrary") && !gamePathStore.Contains("steamapps"))
+                                        else if (gameWithLauncher.Split('|')[2] == "Steam" && !gamePath.Contains("SteamLibrary") && !gamePath.Contains("steamapps"))
                                         {
                                             ProcessStartInfo startInfo = new ProcessStartInfo
                                             {
@@ -164,9 +163,8 @@ namespace Application_HUB
                                 // elevation; a refused prompt throws and lands in the catch below.
                                 // The emulator process is not monitored, so no play time is
                                 // recorded.
-                                string filePath = File.ReadLines("xenia_directory.txt").Skip(0).Take(1).First();
-                                string selectedIsoPath = null;
-                                selectedIsoPath = property.Split('|')[2];
+                                string filePath = File.ReadLines("xenia_directory.txt").Take(1).First();
+                                string selectedIsoPath = property.Split('|')[2];
                                 string directoryName = Path.GetDirectoryName(filePath);
                                 Process.Start(new ProcessStartInfo
                                 {
@@ -417,17 +415,17 @@ namespace Application_HUB
                         scanLocalization = d.Name + "Games";
                         // A non-empty textBox3 takes priority over scanLocalization in the scan,
                         // so text typed there is scanned instead of these folders.
-                        await metroButton4_Click(null, null);
+                        await ScanForGames(null, null);
                     }
                     if (Directory.Exists(d.Name + "SteamLibrary"))
                     {
                         scanLocalization = d.Name + "SteamLibrary";
-                        await metroButton4_Click(null, null);
+                        await ScanForGames(null, null);
                     }
                     if (Directory.Exists(d.Name + "ProgramData"))
                     {
                         scanLocalization = d.Name + "ProgramData";
-                        await metroButton4_Click(null, null);
+                        await ScanForGames(null, null);
                     }
                 }
             }
@@ -436,15 +434,15 @@ namespace Application_HUB
         /// <summary>
         /// Adapts the Task-returning scan to the void signature an event handler needs.
         /// </summary>
-        private async void metroButton4_(object sender, EventArgs e)
+        private async void metroButton4_Click(object sender, EventArgs e)
         {
-            await metroButton4_Click(null, null);
+            await ScanForGames(null, null);
         }
-        private async Task metroButton4_Click(object sender, EventArgs e)
+        private async Task ScanForGames(object sender, EventArgs e)
         {
             loadingCircle1.Visible = true;
             scanning = true;
-            if (!autoScan && !autoScan && listBox3.SelectedIndex == 0 && listBox4.SelectedIndex == 0 && textBox3.Text == null)
+            if (!autoScan && listBox3.SelectedIndex == 0 && listBox4.SelectedIndex == 0 && textBox3.Text == null)
             {
                 metroButton4.Enabled = false;
                 scanning = false;
@@ -658,8 +656,7 @@ namespace Application_HUB
         }
         private void metroButton18_Click(object sender, EventArgs e)
         {
-            DialogResult result = DialogResult.None;
-            result = MessageBox.Show("This is an early stage of development feature,\nsome features may not work.\nDo you want to continue?", "Warning", MessageBoxButtons.YesNo);
+            DialogResult result = MessageBox.Show("This is an early stage of development feature,\nsome features may not work.\nDo you want to continue?", "Warning", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
                 // The achievements form is shown modeless, so the hub stays usable while it is
@@ -783,7 +780,7 @@ namespace Application_HUB
             tm_panel.Dock = DockStyle.Fill;
             tm_panel.AutoScroll = true;
             tm_box.Controls.Add(tm_panel);
-            string descriptiong = "Supported Games:" + "\n\n";
+            string description = "Supported Games:" + "\n\n";
             foreach (string fileGamePair in fileGamePairs)
             {
                 string[] gameAndProtocol = fileGamePair.Split('|');
@@ -791,18 +788,18 @@ namespace Application_HUB
                 // at least three '|' fields.
                 if (fileGamePair.Split('|')[2] == "Steam")
                 {
-                    descriptiong += gameAndProtocol[1] + " (Windows and Steam)" + "\n";
+                    description += gameAndProtocol[1] + " (Windows and Steam)" + "\n";
                 }
                 else if (fileGamePair.Split('|')[2] == "Epic")
                 {
-                    descriptiong += gameAndProtocol[1] + " (Windows and Epic)" + "\n";
+                    description += gameAndProtocol[1] + " (Windows and Epic)" + "\n";
                 }
                 else
                 {
-                    descriptiong += gameAndProtocol[1] + " (Windows)" + "\n";
+                    description += gameAndProtocol[1] + " (Windows)" + "\n";
                 }
             }
-            tm_boxlb.Text = descriptiong += "\n" + "All Xbox 360 Xenia Emulator Games";
+            tm_boxlb.Text = description += "\n" + "All Xbox 360 Xenia Emulator Games";
             tm_boxlb.AutoSize = true;
 
             tm_panel.Controls.Add(tm_boxlb);
@@ -892,20 +889,20 @@ namespace Application_HUB
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                filePath = openFileDialog.FileName;
+                xeniaFilePath = openFileDialog.FileName;
                 if (!File.Exists("xenia_directory.txt"))
                 {
                     File.Create("xenia_directory.txt").Close();
                 }
                 // xenia_directory.txt holds only this path, read back as its first line when a
                 // Xenia game starts.
-                File.WriteAllText("xenia_directory.txt", filePath);
+                File.WriteAllText("xenia_directory.txt", xeniaFilePath);
             }
             else
             {
-                // Cancelling clears filePath but leaves the path already saved in
+                // Cancelling clears xeniaFilePath but leaves the path already saved in
                 // xenia_directory.txt in place.
-                filePath = null;
+                xeniaFilePath = null;
             }
         }
         private void metroButton11_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace Application_HUB
     {
         private void Application_HUB_Pl_Load(object sender, EventArgs e)
         {
-            var main_Pl__Labels_Data = JsonConvert.DeserializeObject<TranslationData>(File.ReadAllText(selectedLangF));
+            var data = JsonConvert.DeserializeObject<TranslationData>(File.ReadAllText(selectedLangF));
 
             targetWidth = panel44.Width;
             panel44.Visible = false;
@@ -59,28 +59,28 @@ namespace Application_HUB
             // and 4 shows 3x. Any other line leaves both label172 and vipMultiplier unchanged.
             if (holderMulti == "multiplier = 1")
             {
-                label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 1.5x";
+                label172.Text = data.TelnoVik.label172 + " 1.5x";
                 vipMultiplier = 1;
             }
             else
             {
                 if (holderMulti == "multiplier = 2")
                 {
-                    label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 2x";
+                    label172.Text = data.TelnoVik.label172 + " 2x";
                     vipMultiplier = 2;
                 }
                 else
                 {
                     if (holderMulti == "multiplier = 3")
                     {
-                        label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 2.5x";
+                        label172.Text = data.TelnoVik.label172 + " 2.5x";
                         vipMultiplier = 3;
                     }
                     else
                     {
                         if (holderMulti == "multiplier = 4")
                         {
-                            label172.Text = main_Pl__Labels_Data.TelnoVik.label172 + " 3x";
+                            label172.Text = data.TelnoVik.label172 + " 3x";
                             vipMultiplier = 4;
                         }
                     }
@@ -104,9 +104,9 @@ namespace Application_HUB
                 // DownloadFileAsync returns at once, and UserInfos runs when the download ends.
                 // Network failures reach the handler through its event args, so this catch sees
                 // only errors raised while starting the call.
-                WebClient APHUseV = new WebClient();
-                APHUseV.DownloadFileCompleted += UserInfos;
-                APHUseV.DownloadFileAsync(
+                WebClient userDownload = new WebClient();
+                userDownload.DownloadFileCompleted += UserInfos;
+                userDownload.DownloadFileAsync(
                     new Uri("https://raw.githubusercontent.com/hub-owner/Users/Users/" + playerID),
                     @"data\User.cvid");
             }
@@ -118,9 +118,9 @@ namespace Application_HUB
 
             try
             {
-                WebClient APHWldStatsV = new WebClient();
-                APHWldStatsV.DownloadFileCompleted += GamesStatsL;
-                APHWldStatsV.DownloadFileAsync(
+                WebClient statsDownload = new WebClient();
+                statsDownload.DownloadFileCompleted += GamesStatsL;
+                statsDownload.DownloadFileAsync(
                     new Uri("https://raw.githubusercontent.com/hub-owner/Data/GamesStats/GamesStats.cvid"),
                     @"data\WorldStats.cvid");
             }
@@ -200,7 +200,7 @@ namespace Application_HUB
             {
                 // An empty file makes First() throw here, and this read is not in a try.
                 string dirHolder =
-                    File.ReadLines(@"xenia_directory.txt").Skip(0).Take(1).First();
+                    File.ReadLines(@"xenia_directory.txt").Take(1).First();
                 label97.Visible = true;
                 label97.Text = @"Xenia Path:" + "\n" + dirHolder;
                 xeniaCopyPath = dirHolder;
@@ -256,7 +256,7 @@ namespace Application_HUB
                 liveLogFile.Add(DateTime.Now.ToString() + " - Calculation of the Xenia system");
                 // This reads the same file as above but is guarded. If it fails, xeniaPath keeps
                 // its previous value and a warning is logged.
-                xeniaPath = File.ReadLines(@"xenia_directory.txt").Skip(0).Take(1).First();
+                xeniaPath = File.ReadLines(@"xenia_directory.txt").Take(1).First();
             }
             catch
             {
@@ -320,17 +320,17 @@ namespace Application_HUB
 
             // This holds the installed RAM total summed above, not free memory: two 8 GiB modules
             // give 17179869184 bytes, or 16.0 after the GiB division.
-            double FreeMemory = totalPhysicalMemory;
-            DriveInfo s = new DriveInfo(Directory.GetCurrentDirectory());
+            double installedMemory = totalPhysicalMemory;
+            DriveInfo currentDrive = new DriveInfo(Directory.GetCurrentDirectory());
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_processor");
             ManagementObjectCollection mObject = searcher.Get();
-            string hold = "";
+            string processorId = "";
 
             foreach (ManagementObject mo in mObject)
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Checking the processor");
                 liveLogFile.Add(DateTime.Now.ToString() + " - Checking the processor");
-                hold = mo["ProcessorID"].ToString();
+                processorId = mo["ProcessorID"].ToString();
             }
 
             ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard");
@@ -349,18 +349,18 @@ namespace Application_HUB
             try
             {
                 // Only the first line is used. A missing or empty file falls back to "0:00".
-                string playTime = File.ReadLines(@"data\Versions\Latest\filesData\PlayTime.txt").Skip(0).Take(1)
+                string playTime = File.ReadLines(@"data\Versions\Latest\filesData\PlayTime.txt").Take(1)
                     .First();
 
                 // The player ID is the processor ID followed by the board serial number, with no
                 // separator.
-                label35.Text = "Player ID: " + hold + motherboard + "\n\r" + "In-Game played time: " + playTime;
+                label35.Text = "Player ID: " + processorId + motherboard + "\n\r" + "In-Game played time: " + playTime;
             }
             catch
             {
                 string playTime = "0:00";
 
-                label35.Text = "Player ID: " + hold + motherboard + "\n\r" + "In-Game played time: " + playTime;
+                label35.Text = "Player ID: " + processorId + motherboard + "\n\r" + "In-Game played time: " + playTime;
             }
 
             string holder4 = File.ReadLines(@"data\HUBSettings.config").Skip(20).Take(1).First();
@@ -368,7 +368,7 @@ namespace Application_HUB
 
             // 1073741824.0 is 2^30, so disk space and RAM are compared in GiB; MaxClockSpeed is in
             // MHz, so dividing by 1000 gives GHz (2500 MHz gives 2.5).
-            if ((s.AvailableFreeSpace / 1073741824.0 >= 5.0 || FreeMemory / 1073741824.0 >= 5.0 ||
+            if ((currentDrive.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
                 maxSpeed / 1000.0 >= 2.5) && Directory.Exists(@"data\Versions\Latest\filesData"))
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Your system is compatible with the app");
@@ -390,7 +390,7 @@ namespace Application_HUB
                     label67.Text = @"Your system is compatible.";
                 }
             }
-            else if (s.AvailableFreeSpace / 1073741824.0 >= 5.0 || FreeMemory / 1073741824.0 >= 5.0 ||
+            else if (currentDrive.AvailableFreeSpace / 1073741824.0 >= 5.0 || installedMemory / 1073741824.0 >= 5.0 ||
                      maxSpeed / 1000.0 >= 2.5)
             {
                 logFile.WriteLine(DateTime.Now.ToString() + " - Your system is compatible with the app");
@@ -525,20 +525,20 @@ namespace Application_HUB
                 rjButton9.BackColor = ColorTranslator.FromHtml(btnStyle);
             }
 
-            string Custompnlcole =
+            string panelColor =
                 File.ReadLines(@"data\HUBSettings.config").Skip(30).Take(1).First();
 
             // "Default" keeps the designer colors. Any other value is parsed as one HTML color for
             // all seven panels.
-            if (Custompnlcole != "Default")
+            if (panelColor != "Default")
             {
-                panel15.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel7.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel16.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel4.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel22.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel12.BackColor = ColorTranslator.FromHtml(Custompnlcole);
-                panel26.BackColor = ColorTranslator.FromHtml(Custompnlcole);
+                panel15.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel7.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel16.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel4.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel22.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel12.BackColor = ColorTranslator.FromHtml(panelColor);
+                panel26.BackColor = ColorTranslator.FromHtml(panelColor);
             }
 
             // Color equality also compares how a color was made, so this matches only the named
@@ -810,10 +810,10 @@ namespace Application_HUB
                 if (parts.Length == 2)
                 {
                     var timeParts = parts[1].Split(':');
-                    if (timeParts.Length == 3 && int.TryParse(timeParts[0], out int hours) &&
-                        int.TryParse(timeParts[1], out int minutes) && int.TryParse(timeParts[2], out int seconds))
+                    if (timeParts.Length == 3 && int.TryParse(timeParts[0], out int days) &&
+                        int.TryParse(timeParts[1], out int hours) && int.TryParse(timeParts[2], out int minutes))
                     {
-                        TimeSpan czasDoDodania = new TimeSpan(hours, minutes, seconds, 0);
+                        TimeSpan czasDoDodania = new TimeSpan(days, hours, minutes, 0);
                         sumaCzasu += czasDoDodania;
                     }
                 }

@@ -27,7 +27,7 @@ namespace Application_HUB
                 // Index 21 is the 22nd line of the settings file. A file with fewer lines makes
                 // First() throw, and like every failure in this method, that ends the application
                 // through the catch below.
-                string languageSelection = File.ReadLines("data\\HUBSettings.config").Skip(21).Take(1).First();
+                string detailLevel = File.ReadLines("data\\HUBSettings.config").Skip(21).Take(1).First();
                 string jsonContent = File.ReadAllText(selectedLangF);
                 TranslationData data = JsonConvert.DeserializeObject<TranslationData>(jsonContent);
 
@@ -220,15 +220,15 @@ namespace Application_HUB
                 // Only the exact strings "Minimal", "Recommended" and "NONE" change button6.
                 // "NONE" gets the same text as "Recommended", and any other value leaves button6
                 // with its previous text.
-                if (languageSelection == "Minimal") //Minimalne
+                if (detailLevel == "Minimal") //Minimalne
                 {
                     button6.Text = data.TelnoVik.button6_1;
                 }
-                else if (languageSelection == "Recommended") //Zalecane
+                else if (detailLevel == "Recommended") //Zalecane
                 {
                     button6.Text = data.TelnoVik.button6_2;
                 }
-                else if (languageSelection == "NONE")
+                else if (detailLevel == "NONE")
                 {
                     button6.Text = data.TelnoVik.button6_2;
                 }
@@ -279,8 +279,8 @@ namespace Application_HUB
             {
                 // Only the first line of each file is used. An empty or missing file throws, and
                 // the empty catch leaves both labels with their earlier text.
-                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Skip(0).Take(1).First();
-                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Skip(0).Take(1).First();
+                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Take(1).First();
+                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Take(1).First();
                 label64.Text = versionValue;
                 label66.Text = dataFileVersion;
             }
@@ -302,8 +302,8 @@ namespace Application_HUB
             panel8.Visible = true;
             try
             {
-                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Skip(0).Take(1).First();
-                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Skip(0).Take(1).First();
+                string dataFileVersion = File.ReadLines("data\\GameVersions.cvid").Take(1).First();
+                string versionValue = File.ReadLines("data\\Versions\\Latest\\filesData\\version.cvid").Take(1).First();
                 label64.Text = versionValue;
                 label66.Text = dataFileVersion;
             }
@@ -454,8 +454,8 @@ namespace Application_HUB
             {
                 string cpuVersion = processor.GetValue("ProcessorNameString").ToString();
                 label54.Text = cpuVersion;
-                string GHZ = processor.GetValue("~MHz").ToString();
-                label58.Text = GHZ + " MHz";
+                string mhz = processor.GetValue("~MHz").ToString();
+                label58.Text = mhz + " MHz";
                 label58.ForeColor = System.Drawing.Color.Green;
             }
         }
@@ -632,25 +632,26 @@ namespace Application_HUB
         private void button12_Click(object sender, EventArgs e)
         {
             label34.Visible = false;
-            // "NULL" stays in label102 if Completed10 cannot read the downloaded file.
+            // "NULL" stays in label102 if AppVersionDownloadCompleted cannot read the downloaded
+            // file.
             label102.Text = "NULL";
             WebClient webClient = new WebClient();
             // Subscribed before the download starts so completion cannot be missed. Because the
             // download is started from the UI thread, WebClient raises the event on that thread,
-            // so Completed10 may update controls directly.
-            webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed10);
+            // so AppVersionDownloadCompleted may update controls directly.
+            webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(AppVersionDownloadCompleted);
             // The relative target resolves against the current working directory, the same place
-            // Completed10 reads it from as data\version.txt.
+            // AppVersionDownloadCompleted reads it from as data\version.txt.
             webClient.DownloadFileAsync(new Uri("https://hub.example/version.txt"), "data/version.txt");
         }
-        private void Completed10(object sender, AsyncCompletedEventArgs e)
+        private void AppVersionDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             try
             {
-                string versionNumber = File.ReadLines("data\\version.txt").Skip(0).Take(1).First();
-                string newNumber = File.ReadLines("version.txt").Skip(0).Take(1).First();
-                label101.Text = newNumber;
-                label102.Text = versionNumber;
+                string latestVersion = File.ReadLines("data\\version.txt").Take(1).First();
+                string installedVersion = File.ReadLines("version.txt").Take(1).First();
+                label101.Text = installedVersion;
+                label102.Text = latestVersion;
 
                 label101.Visible = true;
                 label102.Visible = true;
