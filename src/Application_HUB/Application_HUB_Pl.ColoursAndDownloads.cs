@@ -70,15 +70,15 @@ namespace Application_HUB
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - button25.Click Default Design");
             liveLogFile.Add(DateTime.Now.ToString() + " - button25.Click Default Design");
-            var lines0 = File.ReadAllLines("data/HUBSettings.config");
-            lines0[31] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines0);
-            var lines1 = File.ReadAllLines("data/HUBSettings.config");
-            lines1[32] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines1);
-            var lines9 = File.ReadAllLines("data/HUBSettings.config");
-            lines9[29] = "Default";
-            File.WriteAllLines("data/HUBSettings.config", lines9);
+            var topGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            topGradientLines[31] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", topGradientLines);
+            var bottomGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            bottomGradientLines[32] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", bottomGradientLines);
+            var buttonStyleLines = File.ReadAllLines("data/HUBSettings.config");
+            buttonStyleLines[29] = "Default";
+            File.WriteAllLines("data/HUBSettings.config", buttonStyleLines);
             rjButton10.BackColor = ColorTranslator.FromHtml("#202020");
             rjButton1.BackColor = ColorTranslator.FromHtml("#202020");
             rjButton7.BackColor = ColorTranslator.FromHtml("#202020");
@@ -91,9 +91,9 @@ namespace Application_HUB
             File.WriteAllLines("data/HUBSettings.config", lines);
             BackColor = Color.Gray;
             panel6.BackColor = ColorTranslator.FromHtml("#202020");
-            var lines111 = File.ReadAllLines("data/HUBSettings.config");
-            lines111[30] = "Default";
-            File.WriteAllLines("data/HUBSettings.config", lines111);
+            var panelColorLines = File.ReadAllLines("data/HUBSettings.config");
+            panelColorLines[30] = "Default";
+            File.WriteAllLines("data/HUBSettings.config", panelColorLines);
             panel15.BackColor = Color.Gainsboro;
             panel7.BackColor = Color.Gainsboro;
             panel16.BackColor = Color.Gainsboro;
@@ -112,12 +112,12 @@ namespace Application_HUB
             var lines = File.ReadAllLines("data/HUBSettings.config");
             lines[28] = "VioletBackgroundGradient";
             File.WriteAllLines("data/HUBSettings.config", lines);
-            var lines333 = File.ReadAllLines("data/HUBSettings.config");
-            lines333[31] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines333);
-            var lines3333 = File.ReadAllLines("data/HUBSettings.config");
-            lines3333[32] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines3333);
+            var topGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            topGradientLines[31] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", topGradientLines);
+            var bottomGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            bottomGradientLines[32] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", bottomGradientLines);
         }
         private void gradient2_MouseClick(object sender, MouseEventArgs e)
         {
@@ -127,14 +127,14 @@ namespace Application_HUB
             var lines = File.ReadAllLines("data/HUBSettings.config");
             lines[28] = "OrangeBackgroundGradient";
             File.WriteAllLines("data/HUBSettings.config", lines);
-            var lines4 = File.ReadAllLines("data/HUBSettings.config");
-            lines4[31] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines4);
-            var lines44 = File.ReadAllLines("data/HUBSettings.config");
-            lines44[32] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines44);
+            var topGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            topGradientLines[31] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", topGradientLines);
+            var bottomGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            bottomGradientLines[32] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", bottomGradientLines);
         }
-        private void button23_Click_1(object sender, EventArgs e)
+        private void button23_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - button23.Click Panels Color");
             liveLogFile.Add(DateTime.Now.ToString() + " - button23.Click Panels Color");
@@ -171,12 +171,12 @@ namespace Application_HUB
             var lines = File.ReadAllLines("data/HUBSettings.config");
             lines[28] = ColorTranslator.ToHtml(selectedColor);
             File.WriteAllLines("data/HUBSettings.config", lines);
-            var lines4 = File.ReadAllLines("data/HUBSettings.config");
-            lines4[31] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines4);
-            var lines44 = File.ReadAllLines("data/HUBSettings.config");
-            lines44[32] = "NONE";
-            File.WriteAllLines("data/HUBSettings.config", lines44);
+            var topGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            topGradientLines[31] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", topGradientLines);
+            var bottomGradientLines = File.ReadAllLines("data/HUBSettings.config");
+            bottomGradientLines[32] = "NONE";
+            File.WriteAllLines("data/HUBSettings.config", bottomGradientLines);
         }
         private void button27_Click(object sender, EventArgs e)
         {
@@ -190,7 +190,7 @@ namespace Application_HUB
         {
 
         }
-        private void button26_Click_1(object sender, EventArgs e)
+        private void button26_Click(object sender, EventArgs e)
         {
             metroButton39.Visible = false;
             metroButton40.Visible = false;
@@ -487,7 +487,7 @@ namespace Application_HUB
                 metroButton17.Location = new System.Drawing.Point(458, 432);
             }
         }
-        private void button2_Click_1(object sender, EventArgs e)
+        private void button2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -603,7 +603,7 @@ namespace Application_HUB
                 panel25.Visible = false;
             }
         }
-        private void panel12_VisibleChanged_1(object sender, EventArgs e)
+        private void panel12_VisibleChanged(object sender, EventArgs e)
         {
             if (panel12.Visible)
             {
@@ -615,7 +615,7 @@ namespace Application_HUB
             }
         }
 
-        private void panel45_VisibleChanged_1(object sender, EventArgs e)
+        private void panel45_VisibleChanged(object sender, EventArgs e)
         {
             if (panel45.Visible)
             {

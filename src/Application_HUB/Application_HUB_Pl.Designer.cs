@@ -910,7 +910,7 @@ namespace Application_HUB
             this.panel12.Size = new System.Drawing.Size(651, 478);
             this.panel12.TabIndex = 13;
             this.panel12.Visible = false;
-            this.panel12.VisibleChanged += new System.EventHandler(this.panel12_VisibleChanged_1);
+            this.panel12.VisibleChanged += new System.EventHandler(this.panel12_VisibleChanged);
             // 
             // metroButton3
             // 
@@ -1051,7 +1051,7 @@ namespace Application_HUB
             this.metroButton29.Text = "Biblioteki / Wersje Gier";
             this.metroButton29.UseSelectable = true;
             this.metroButton29.Visible = false;
-            this.metroButton29.Click += new System.EventHandler(this.metroButton29_Click_1);
+            this.metroButton29.Click += new System.EventHandler(this.metroButton29_Click);
             // 
             // panel8
             // 

@@ -16,7 +16,7 @@ namespace Application_HUB
 {
     public partial class Application_HUB_Pl : Form
     {
-        private void checkBox1_CheckedChanged_2(object sender, EventArgs e)
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
             ManagementObjectSearcher search = new ManagementObjectSearcher("SELECT * FROM Win32_DisplayConfiguration");
             string gpuInfo = "";
@@ -431,7 +431,7 @@ namespace Application_HUB
             panel52.Visible = false;
         }
 
-        private void button6_Click_1(object sender, EventArgs e)
+        private void button6_Click(object sender, EventArgs e)
         {
             // Both lines are zero-based. Index 16 holds the language and index 21 the detail
             // level, so the file needs at least 22 lines, or First() throws

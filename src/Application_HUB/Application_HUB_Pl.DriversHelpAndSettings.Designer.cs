@@ -5,7 +5,7 @@ namespace Application_HUB {
             this.panel45.Size = new System.Drawing.Size(651, 478);
             this.panel45.TabIndex = 56;
             this.panel45.Visible = false;
-            this.panel45.VisibleChanged += new System.EventHandler(this.panel45_VisibleChanged_1);
+            this.panel45.VisibleChanged += new System.EventHandler(this.panel45_VisibleChanged);
             // 
             // label86
             // 
@@ -213,7 +213,7 @@ namespace Application_HUB {
             this.checkBox1.Size = new System.Drawing.Size(18, 17);
             this.checkBox1.TabIndex = 33;
             this.checkBox1.UseVisualStyleBackColor = true;
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged_2);
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
             // 
             // linkLabel6
             // 
@@ -328,7 +328,7 @@ namespace Application_HUB {
             this.rjButton3.Text = "Cofnij";
             this.rjButton3.TextColor = System.Drawing.SystemColors.WindowText;
             this.rjButton3.UseVisualStyleBackColor = false;
-            this.rjButton3.Click += new System.EventHandler(this.rjButton3_Click_2);
+            this.rjButton3.Click += new System.EventHandler(this.rjButton3_Click);
             // 
             // panel23
             // 
@@ -549,7 +549,7 @@ namespace Application_HUB {
             this.panel16.Size = new System.Drawing.Size(651, 478);
             this.panel16.TabIndex = 45;
             this.panel16.Visible = false;
-            this.panel16.VisibleChanged += new System.EventHandler(this.panel16_VisibleChanged_1);
+            this.panel16.VisibleChanged += new System.EventHandler(this.panel16_VisibleChanged);
             // 
             // metroButton19
             // 
@@ -837,7 +837,7 @@ namespace Application_HUB {
             this.button2.Text = "Select Xenia File";
             this.button2.UseCustomBackColor = true;
             this.button2.UseSelectable = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click_1);
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // button7
             // 
@@ -1184,7 +1184,7 @@ namespace Application_HUB {
             this.button6.Text = "Default";
             this.button6.UseCustomBackColor = true;
             this.button6.UseSelectable = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click_1);
+            this.button6.Click += new System.EventHandler(this.button6_Click);
             // 
             // label36
             // 
@@ -1364,7 +1364,7 @@ namespace Application_HUB {
             this.button26.Text = "Zapisz";
             this.button26.UseVisualStyleBackColor = false;
             this.button26.Visible = false;
-            this.button26.Click += new System.EventHandler(this.button26_Click_1);
+            this.button26.Click += new System.EventHandler(this.button26_Click);
             // 
             // metroButton40
             // 
@@ -1450,7 +1450,7 @@ namespace Application_HUB {
             this.button23.Text = "Kolor paneli";
             this.button23.UseCustomBackColor = true;
             this.button23.UseSelectable = true;
-            this.button23.Click += new System.EventHandler(this.button23_Click_1);
+            this.button23.Click += new System.EventHandler(this.button23_Click);
             // 
             // button25
             // 

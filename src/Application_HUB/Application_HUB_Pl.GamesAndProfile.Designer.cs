@@ -169,7 +169,7 @@ namespace Application_HUB
             metroButton13.Text = "Edit Xenia Games";
             metroButton13.UseCustomBackColor = true;
             metroButton13.UseSelectable = true;
-            metroButton13.Click += metroButton13_Click_1;
+            metroButton13.Click += metroButton13_Click;
             
             linkLabel17.AutoSize = true;
             linkLabel17.Location = new Point(4, 151);

@@ -139,7 +139,7 @@ namespace Application_HUB
         /// <summary>
         /// The live log, which Lista_CollectionChanged keeps in richTextBox1.
         /// </summary>
-        private void metroButton34_Click_1(object sender, EventArgs e)
+        private void metroButton34_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - metroButton34.Click Actions");
             liveLogFile.Add(DateTime.Now.ToString() + " - metroButton34.Click Actions");
@@ -251,7 +251,7 @@ namespace Application_HUB
             listBox1.Items.Add("[Xenia]: " + textBox100.Text);
         }
 
-        private void metroButton13_Click_1(object sender, EventArgs e)
+        private void metroButton13_Click(object sender, EventArgs e)
         {
             panel49_Click(sender, e);
         }

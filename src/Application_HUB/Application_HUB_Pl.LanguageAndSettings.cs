@@ -393,7 +393,7 @@ namespace Application_HUB
 
         /// <summary>
         /// Making panel4 visible again also hides the developer buttons and panels 21 and 22
-        /// through panel4_VisibleChanged_1.
+        /// through panel4_VisibleChanged.
         /// </summary>
         private void button16_Click(object sender, EventArgs e)
         {
@@ -478,7 +478,7 @@ namespace Application_HUB
         /// This button and metroButton30 form one toggle: after either click, exactly one of the
         /// two is visible.
         /// </summary>
-        private void metroButton29_Click_1(object sender, EventArgs e)
+        private void metroButton29_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - metroButton29.Click Close the TelnoVik game version list");
             liveLogFile.Add(DateTime.Now.ToString() + " - metroButton29.Click Close the TelnoVik game version list");
@@ -553,7 +553,7 @@ namespace Application_HUB
             metroButton7.Visible = true;
         }
 
-        private void rjButton3_Click_2(object sender, EventArgs e)
+        private void rjButton3_Click(object sender, EventArgs e)
         {
             logFile.WriteLine(DateTime.Now.ToString() + " - rjButton3.Click Tests Back");
             liveLogFile.Add(DateTime.Now.ToString() + " - rjButton3.Click Tests Back");
@@ -566,7 +566,7 @@ namespace Application_HUB
         /// reveals, and closes panels 21 and 22. The other buttons that metroButton32 shows stay
         /// visible.
         /// </summary>
-        private void panel4_VisibleChanged_1(object sender, EventArgs e)
+        private void panel4_VisibleChanged(object sender, EventArgs e)
         {
             if (panel4.Visible == true)
             {
@@ -581,7 +581,7 @@ namespace Application_HUB
         /// <summary>
         /// Showing this panel closes panel22 so the two are never visible together.
         /// </summary>
-        private void panel16_VisibleChanged_1(object sender, EventArgs e)
+        private void panel16_VisibleChanged(object sender, EventArgs e)
         {
             if (panel16.Visible == true)
             {

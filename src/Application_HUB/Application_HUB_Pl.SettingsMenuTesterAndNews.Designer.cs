@@ -192,7 +192,7 @@ namespace Application_HUB
             this.metroButton34.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.metroButton34.UseSelectable = true;
             this.metroButton34.Visible = false;
-            this.metroButton34.Click += new System.EventHandler(this.metroButton34_Click_1);
+            this.metroButton34.Click += new System.EventHandler(this.metroButton34_Click);
             this.metroButton21.Location = new System.Drawing.Point(4, 529);
             this.metroButton21.Margin = new System.Windows.Forms.Padding(4);
             this.metroButton21.Name = "metroButton21";
@@ -368,7 +368,7 @@ namespace Application_HUB
             this.panel4.Size = new System.Drawing.Size(651, 478);
             this.panel4.TabIndex = 10;
             this.panel4.Visible = false;
-            this.panel4.VisibleChanged += new System.EventHandler(this.panel4_VisibleChanged_1);
+            this.panel4.VisibleChanged += new System.EventHandler(this.panel4_VisibleChanged);
             this.panel4.Paint += new System.Windows.Forms.PaintEventHandler(this.panel4_Paint);
             this.panel15.BackColor = System.Drawing.SystemColors.ControlLight;
             this.panel15.Controls.Add(this.button16);
