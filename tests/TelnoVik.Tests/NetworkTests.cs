@@ -148,11 +148,14 @@ namespace TelnoVik.Tests
                 Ui.Reach(hub.Menu, hub.Get<Panel>("panel20"));
                 Ui.WaitUntil(() => hub.Get<Panel>("panel20").Width >= 100, "the social bar to open");
                 hub.Click("button2");
-                foreach (string button in new[] { "rjButton13", "rjButton12", "rjButton11", "rjButton4" })
+                // Each page is waited for before the next click: the handlers' processes append
+                // to the log in the order they happen to end.
+                string[] buttons = { "rjButton13", "rjButton12", "rjButton11", "rjButton4" };
+                for (int opened = 1; opened <= buttons.Length; opened++)
                 {
-                    hub.Click(button);
+                    hub.Click(buttons[opened - 1]);
+                    Ui.WaitUntil(() => File.Exists(log) && File.ReadAllLines(log).Length == opened, buttons[opened - 1] + "'s page");
                 }
-                Ui.WaitUntil(() => File.Exists(log) && File.ReadAllLines(log).Length == 4, "the four pages");
                 Assert.Equal(new[] { "https://www.discord.com/invite/exampleinvite/", "https://www.instagram.com/ElmeZo/", "https://www.youtube.com/@ElmeZo", "https://github.com/example-user/" }, File.ReadAllLines(log));
             }
         }
